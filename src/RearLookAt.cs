@@ -1,0 +1,18 @@
+/*
+ * Each frame, turns this object in local space to face along the offset from target to itself,
+ * plus position.
+ */
+using UnityEngine;
+
+public class RearLookAt : MonoBehaviour {
+    public Transform target;
+    public Vector3 position;
+
+    void Update () {
+
+        Vector3 relPos = transform.localPosition - target.localPosition;
+        Quaternion x = Quaternion.LookRotation(relPos + position);
+
+        transform.localRotation = x;
+    }
+}

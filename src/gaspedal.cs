@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class gaspedal : MonoBehaviour {
+
+	void Start () {
+	
+	}
+	
+
+	void Update () {
+	
+	}
+}

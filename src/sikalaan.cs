@@ -1,0 +1,26 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class sikalaan : MonoBehaviour
+{
+    public int hitted;
+	public GameObject pigsss;
+	 private void Start()
+    {
+
+
+    }
+
+   public void hitnow()
+    {
+		if(hitted==0){
+			hitted=1;
+			GameObject k=Instantiate(pigsss, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			k.transform.position=GameObject.Find("pigplace").transform.position;
+			k.gameObject.name="pigs";
+		}
+		
+	
+    }
+
+}
