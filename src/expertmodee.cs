@@ -15,6 +15,7 @@ if(PlayerPrefs.GetInt("mopo") == 0 || PlayerPrefs.GetInt("mopo") == 23 || Player
 else{
 Destroy(GameObject.Find("gearbutton"));
 }
+ready = 1;
 	}
 	public void click(){
 		if(ready == 1){

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class BikeCamera : MonoBehaviour {
+
+	public Transform target;
+	public int Switch, ready;
+	public GameObject cameraSwitchView;
+	public GameObject BikerMan;
+
+	public void newtarget(){
+	}
+}

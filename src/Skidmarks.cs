@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Skidmarks : MonoBehaviour {
+
+	public void testtt(){
+	}
+}

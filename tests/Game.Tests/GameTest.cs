@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Every test starts from a fresh engine, empty PlayerPrefs and a new, unpaid player.
+public abstract class GameTest
+{
+	protected GameTest()
+	{
+		Engine.Reset();
+		Engine.LogToConsole = false;
+		PlayFab.PlayFabServerStandIn.Reset();
+	}
+
+	protected static GameObject Make(string name, params Type[] components) { return new GameObject(name, components); }
+	protected static GameObject Make(string name, GameObject parent, params Type[] components)
+	{
+		var go = new GameObject(name, components);
+		go.transform.SetParent(parent.transform, false);
+		return go;
+	}
+	protected static GameObject Label(string name, string text = "") { var go = Make(name, typeof(Text)); go.GetComponent<Text>().text = text; return go; }
+	protected static string TextOf(string name) { return GameObject.Find(name).GetComponent<Text>().text; }
+	protected static T Find<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
+	protected static T Call<T>(GameObject go, Action<T> action) { T c = go.GetComponent<T>(); action(c); return c; }
+	protected static void NoErrors() { Assert.Empty(Engine.Errors); }
+}
