@@ -1180,7 +1180,7 @@ void Start()
 
 
             //Turbon paikka
-            number = PlayerPrefs.GetInt(""+moponumero+"nitro");
+            number = PlayerPrefs.GetInt(""+moponumero+"turbo");
 
         if(number == 1)
         {
@@ -1524,7 +1524,7 @@ void Start()
 
 
     //Turbon paikka
-    number = PlayerPrefs.GetInt(""+moponumero+"nitro");
+    number = PlayerPrefs.GetInt(""+moponumero+"turbo");
 
 if(number == 1)
 {
@@ -1639,12 +1639,12 @@ else if(number == 5)
 
 
 //parts1
-       parts1 =PlayerPrefs.GetInt(""+GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo+"exhaust");
+       parts1 =PlayerPrefs.GetInt(""+GameObject.Find("renderplace").GetComponent<rendercamera>().mopo+"exhaust");
     //parts2
     //RIM:
-      parts2 = PlayerPrefs.GetInt(""+GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo+"rim");
+      parts2 = PlayerPrefs.GetInt(""+GameObject.Find("renderplace").GetComponent<rendercamera>().mopo+"rim");
         //chassis parts
-        parts3 = PlayerPrefs.GetInt(""+GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo+"brake");
+        parts3 = PlayerPrefs.GetInt(""+GameObject.Find("renderplace").GetComponent<rendercamera>().mopo+"brake");
 
         if(parts1 == 2)
         {

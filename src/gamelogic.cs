@@ -49,9 +49,9 @@ public class gamelogic : MonoBehaviour {
 
 
 	void Start () {
-        bestreaction = PlayerPrefs.GetFloat("reaction");
-        besttime8 = PlayerPrefs.GetFloat("besttime8");
-        besttime4 = PlayerPrefs.GetFloat("besttime4");
+        bestreaction = PlayerPrefs.GetFloat("reaction", bestreaction);
+        besttime8 = PlayerPrefs.GetFloat("besttime8", besttime8);
+        besttime4 = PlayerPrefs.GetFloat("besttime4", besttime4);
         besttime4manual = PlayerPrefs.GetFloat("besttime4manual");
         besttime1= PlayerPrefs.GetFloat("besttime1");
         difficult = PlayerPrefs.GetInt("difficult");

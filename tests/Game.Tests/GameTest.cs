@@ -26,5 +26,5 @@ public abstract class GameTest
 	protected static string TextOf(string name) { return GameObject.Find(name).GetComponent<Text>().text; }
 	protected static T Find<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
 	protected static T Call<T>(GameObject go, Action<T> action) { T c = go.GetComponent<T>(); action(c); return c; }
-	protected static void NoErrors() { Assert.Empty(Engine.Errors); }
+	protected static void NoErrors() { Assert.True(Engine.Errors.Count == 0, string.Join("\n", Engine.Errors)); }
 }
