@@ -1,0 +1,45 @@
+// The start: Unity is not here, so this program plays the engine's part. It registers the garage
+// (scene 0) and race (scene 1) builders and the bike prefabs, loads the garage as a new player, picks
+// a bike, presses the race button, then holds clutch and gas through the lights, lets the clutch go on
+// "Release Clutch!" and reports the finish contacts until gamelogic writes the result.
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Program
+{
+	static string TextOf(string name) { return GameObject.Find(name).GetComponent<Text>().text; }
+
+	public static int Main()
+	{
+		Engine.Reset();
+		Engine.LogToConsole = false;
+		Engine.RegisterScene(0, GarageScene.Build, "garage");
+		Engine.RegisterScene(1, () => RaceScene.Build(), "race");
+
+		Engine.LoadScene(0);
+		Engine.Run(1.5f);
+		Console.WriteLine("Garage: " + TextOf("globalname") + ", coins " + TextOf("coins") + ", rider " + TextOf("nametext"));
+		GarageScene.PickBikeAndRace();
+		Engine.Frame();
+		Console.WriteLine("Race, level " + PlayerPrefs.GetInt("maa") + ", bike " + PlayerPrefs.GetInt("mopo"));
+
+		string lights = "";
+		Engine.Press(KeyCode.Space);
+		Engine.Press(KeyCode.UpArrow);
+		RaceScene.RunUntil(() =>
+		{
+			if (TextOf("current wheelie") != lights && TextOf("current wheelie") != "")
+				Console.WriteLine("Lights: " + (lights = TextOf("current wheelie")));
+			return lights == "Release Clutch!";
+		}, 20);
+		Engine.Run(0.3f);
+		Engine.Release(KeyCode.Space);
+		bool done = RaceScene.RunUntil(() => TextOf("menuinfoa").StartsWith("You"), 90);
+		Console.WriteLine("Reaction: " + GameObject.Find("gamelogic").GetComponent<gamelogic>().myreaction.ToString("0.000") + " s");
+		Console.WriteLine(TextOf("menuinfoa"));
+		Console.WriteLine("Coins saved: " + PlayerPrefs.GetInt("coins"));
+		foreach (string error in Engine.Errors) Console.WriteLine(error);
+		return done && Engine.Errors.Count == 0 ? 0 : 1;
+	}
+}
