@@ -97,7 +97,7 @@ public class rendercamera : MonoBehaviour {
 		if (!PlayerPrefs.HasKey ("newplayergarages")) {
 			GameObject.Find ("bikespawn").GetComponent<bikespawn> ().newplayergarage ();
 			PlayerPrefs.SetInt ("newplayergarages", 1);
-			PlayerPrefs.SetInt ("shadow", 1);
+			PlayerPrefs.SetInt ("shadow2", 1);
 
 			GameObject.Find ("cup2button").GetComponent<Button> ().interactable = false;
 			GameObject.Find ("cup3button").GetComponent<Button> ().interactable = false;

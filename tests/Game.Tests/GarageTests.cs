@@ -1,0 +1,403 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// G1–G6: the garage (scene 0) as a player uses it.
+public class GarageTests : GameTest
+{
+	static readonly Vector3 Far = new Vector3(9990, 150, 0);
+	rendercamera rc;
+	sound1 snd;
+
+	// Bike i (0..11): "Bike i+1", price 12 500 × i, speed 100 + 10 × i; only the first is the player's from the start.
+	static GameObject Bike(int i)
+	{
+		return Engine.Prefab(() =>
+		{
+			var b = Make("bike" + (i + 1), typeof(rendertiedot));
+			b.tag = "rendermopo";
+			var t = b.GetComponent<rendertiedot>();
+			t.mopo = i; t.unlocked = i == 0 ? 1 : 0; t.name = "Bike " + (i + 1); t.prize = 12500 * i;
+			t.speed = 100 + 10 * i; t.acc = 50; t.wheelie = 50; t.grip = 100; t.durability = 100;
+			Holder(b, "putkenpaikka1", 5); Holder(b, "WheelBack1", 6); Holder(b, "WheelFront1", 5); Holder(b, "chassisparent", 5);
+			Holder(b, "nitronpaikka", 5); Holder(b, "turbonpaikka", 2); Holder(b, "iskarinpaikka", 5); Make("takarenkaanpaikka", b);
+			return b;
+		});
+	}
+	static void Holder(GameObject bike, string name, int n) { var h = Make(name, bike); for (int i = 0; i < n; i++) Make(name + i, h); }
+	static GameObject Child(GameObject parent, GameObject child) { child.transform.SetParent(parent.transform, false); return child; }
+	static void Sliders(float min, float max, Type extra, params string[] names)
+	{
+		foreach (string n in names) { var s = Make(n, typeof(Slider), extra ?? typeof(Image)).GetComponent<Slider>(); s.minValue = min; s.maxValue = max; }
+	}
+	sound1 Sound()
+	{
+		snd = Make("sound1", typeof(AudioSource), typeof(sound1)).GetComponent<sound1>();
+		snd.startsound = new AudioClip(); snd.buttonpush = new AudioClip(); snd.cash = new AudioClip(); snd.moottoriminus = new AudioClip();
+		return snd;
+	}
+	static bool Played(AudioClip clip) { return Find<AudioSource>("sound1").played.Contains(clip); }
+
+	// The garage objects rendercamera.Start, rendertiedot, saveparts, selectparts and the menus look up.
+	void Garage(Action extra = null)
+	{
+		var bikes = new GameObject[12];
+		for (int i = 0; i < 12; i++) bikes[i] = Bike(i);
+		Engine.BuildScene(() =>
+		{
+			var cam = Make("Main Camera", typeof(Camera));
+			Make("paintlight", cam);
+			Make("Canvas");
+			foreach (string l in new[] { "coins", "nametext", "globalname", "selectglobalmopotext", "selectglobalprize", "inputfieldtextt" }) Label(l);
+			Make("InputFieldname", typeof(InputField));
+			var names = Make("namemenu");
+			names.transform.localPosition = Far;
+			for (int i = 0; i < 4; i++) Make("namepart" + i, names);
+			names.transform.GetChild(3).gameObject.SetActive(false);
+			foreach (string b in new[] { "gotoplay", "openpartsmenu", "openpaintmenu", "openupgradesmenu", "opensellmenu", "cup2button", "cup3button", "cup4button", "cup5button" }) Make(b, typeof(Button));
+			Sliders(0.5f, 2f, typeof(tuneslider), "nitroslider", "camshaftslider", "wheelslider", "airslider");
+			Sliders(0f, 1000f, null, "scalespeed", "scaleacc", "scalewheelie", "scalegrip", "scaledura");
+			foreach (string m in new[] { "paintmenu", "sellmenu", "upgradeskehys" }) Make(m);
+			Make("shopmenu").transform.localPosition = Far;
+			Make("selectglobalmopo", typeof(selectglobalmopo));
+			var save = Make("savepartsbutton", typeof(saveparts));
+			Make("icon", save);
+			Child(save, Label("partsprice"));
+			// parts menu: row 0 rims, 1 exhausts, 2 chassis, 3 suspension, 4 turbo, 5 nitro; child n (1..5) picks part n
+			var menu = Make("partsmenu");
+			for (int r = 0; r < 6; r++)
+			{
+				var row = Make("row" + r, menu);
+				for (int n = 0; n < 6; n++)
+				{
+					var p = Make("part" + r + n, row, typeof(Image), typeof(Button));
+					if (n > 0) { var s = p.AddComponent<selectparts>(); s.isexhaust = r; s.number = n; }
+				}
+			}
+			Sound();
+			Make("bikespawn", typeof(bikespawn)).GetComponent<bikespawn>().enabled = false;
+			var paint = Make("savepaintbutton", typeof(sliderpaintchange)).GetComponent<sliderpaintchange>();
+			paint.bodymaterial = new Material((Shader)null); paint.chassismaterial = new Material((Shader)null);
+			paint.vanne1material = new Material((Shader)null); paint.vanne2material = new Material((Shader)null); paint.seatmaterial = new Material((Shader)null);
+			if (extra != null) extra();
+			var place = Make("renderplace", typeof(rendercamera));
+			place.transform.position = new Vector3(0, 1, 40);
+			rc = place.GetComponent<rendercamera>();
+			rc.camera = cam.GetComponent<Camera>();
+			rc.coinobject = GameObject.Find("coins");
+			for (int i = 0; i < 12; i++) typeof(rendercamera).GetField("mopo" + (i + 1)).SetValue(rc, bikes[i]);
+		});
+	}
+	static Transform Part(string holder, int i) { return GameObject.Find(holder).transform.GetChild(i); }
+	static Transform Row(int r) { return GameObject.Find("partsmenu").transform.GetChild(r); }
+	static float Bar(string name) { return Find<Slider>(name).value; }
+
+	[Fact]
+	public void G1_GarageOpensOnTheSavedBike()
+	{
+		// A new player: the name menu opens on a made-up name, cups 2-5 are shut, bike 1 stands with stock parts and first colours.
+		Garage(() => { Make("graphicsbutton", typeof(shadowsettings)); Label("graphicstext"); Make("Directional Light", typeof(Light)); });
+		Engine.Run(1.1f);
+		Assert.Equal("Bike 1", TextOf("globalname"));
+		Assert.Equal(new Vector3(0, 1.9f, 40), GameObject.Find("mopo33").transform.position);
+		Assert.Equal(Vector3.zero, GameObject.Find("namemenu").transform.localPosition);
+		Assert.True(GameObject.Find("namemenu").transform.GetChild(3).gameObject.activeSelf);
+		string name = PlayerPrefs.GetString("myname");
+		Assert.StartsWith("Dragracer", name);
+		Assert.Equal(name, TextOf("nametext"));
+		Assert.Equal(name, Find<InputField>("InputFieldname").text);
+		Assert.False(Find<Button>("cup2button").interactable);
+		Assert.False(Find<Button>("cup5button").interactable);
+		Assert.True(Find<Button>("gotoplay").interactable);
+		Assert.Equal("0", TextOf("coins"));
+		Assert.Equal("Graphics:\nHigh", TextOf("graphicstext"));
+		Assert.Equal(143f, Bar("scalespeed"));
+		Assert.Equal(Color.green, Row(1).GetChild(1).GetComponent<Image>().color);
+		Assert.True(Part("putkenpaikka1", 0).gameObject.activeSelf);
+		Assert.False(Part("putkenpaikka1", 1).gameObject.activeSelf);
+		var paint = Find<sliderpaintchange>("savepaintbutton");
+		Assert.True(new Color(PlayerPrefs.GetFloat("0bodycolor1"), PlayerPrefs.GetFloat("0bodycolor3"), PlayerPrefs.GetFloat("0bodycolor2")) == paint.bodymaterial.color);
+		Assert.True(new Color(0.1f, 0.1f, 0.3f) == paint.vanne2material.color);
+		NoErrors();
+
+		// Coming back on a bought bike with a better exhaust: no name menu, the saved name, coins grouped, cups open.
+		PlayerPrefs.SetInt("mopo", 2);
+		PlayerPrefs.SetInt("unlocked2", 1);
+		PlayerPrefs.SetInt("2exhaust", 3);
+		PlayerPrefs.SetInt("coins", 1234567);
+		Garage();
+		Engine.Run(1.1f);
+		Assert.Equal("Bike 3", TextOf("globalname"));
+		Assert.Equal(Far, GameObject.Find("namemenu").transform.localPosition);
+		Assert.Equal(name, TextOf("nametext"));
+		Assert.Equal("1 234 567", TextOf("coins"));
+		Assert.True(Find<Button>("cup2button").interactable);
+		Assert.True(Find<Button>("gotoplay").interactable);
+		Assert.Equal(9990f, GameObject.Find("selectglobalmopo").transform.position.x);
+		Assert.True(Part("putkenpaikka1", 2).gameObject.activeSelf);
+		Assert.False(Part("putkenpaikka1", 0).gameObject.activeSelf);
+		Assert.True(new Color(PlayerPrefs.GetFloat("2bodycolor1"), PlayerPrefs.GetFloat("2bodycolor3"), PlayerPrefs.GetFloat("2bodycolor2")) == Find<sliderpaintchange>("savepaintbutton").bodymaterial.color);
+		NoErrors();
+	}
+
+	[Fact]
+	public void G2_BrowseBikesShowsNamePriceLockAndStats()
+	{
+		Garage();
+		Engine.Run(0.2f);
+		rc.nextmopo();
+		Engine.Frame();
+		Assert.Single(GameObject.FindGameObjectsWithTag("rendermopo"));
+		Assert.Equal("Bike 2", TextOf("globalname"));
+		Assert.Equal("Unlock", TextOf("selectglobalmopotext"));
+		Assert.Equal("12 500", TextOf("selectglobalprize"));
+		Assert.Equal(Vector3.zero, GameObject.Find("selectglobalmopo").transform.localPosition);
+		Assert.False(Find<Button>("gotoplay").interactable);
+		Assert.False(Find<Button>("openpartsmenu").interactable);
+		Assert.Equal(157f, Bar("scalespeed"));
+		Assert.Equal(50f, Bar("scaleacc"));
+		Assert.Equal(Far, GameObject.Find("partsmenu").transform.localPosition);
+		Assert.Equal(new Vector3(9990, 150, 0), GameObject.Find("upgradeskehys").transform.localPosition);
+		Assert.False(GameObject.Find("Main Camera").transform.GetChild(0).gameObject.activeSelf);
+		Assert.True(Played(snd.buttonpush));
+
+		// Back to the first bike: the player's own, so it can be raced.
+		rc.previousmopo();
+		Engine.Frame();
+		Assert.Equal("Bike 1", TextOf("globalname"));
+		Assert.True(Find<Button>("gotoplay").interactable);
+		Assert.Equal(9990f, GameObject.Find("selectglobalmopo").transform.position.x);
+		Assert.Equal(143f, Bar("scalespeed"));
+
+		// Before the first bike comes the last, and after the last the first.
+		rc.previousmopo();
+		Engine.Frame();
+		Assert.Equal("Bike 12", TextOf("globalname"));
+		Assert.Equal("137 500", TextOf("selectglobalprize"));
+		Assert.Equal(300f, Bar("scalespeed"));
+		rc.nextmopo();
+		Engine.Frame();
+		Assert.Equal("Bike 1", TextOf("globalname"));
+		Assert.Single(GameObject.FindGameObjectsWithTag("rendermopo"));
+		NoErrors();
+	}
+
+	[Fact]
+	public void G3_UnlockABikeWithCoinsOrGoToTheShop()
+	{
+		PlayerPrefs.SetInt("coins", 10000);
+		Garage();
+		Engine.Run(0.2f);
+		rc.nextmopo();
+		Engine.Frame();
+		var unlock = Find<selectglobalmopo>("selectglobalmopo");
+		unlock.click();
+		Assert.Equal(Vector3.zero, GameObject.Find("shopmenu").transform.localPosition);
+		Assert.Equal(10000, PlayerPrefs.GetInt("coins"));
+		Assert.Equal(0, PlayerPrefs.GetInt("unlocked1"));
+		Assert.False(Find<Button>("gotoplay").interactable);
+
+		GameObject.Find("shopmenu").transform.localPosition = Far;
+		PlayerPrefs.SetInt("coins", 20000);
+		unlock.click();
+		Assert.Equal(Far, GameObject.Find("shopmenu").transform.localPosition);
+		Assert.Equal(7500, PlayerPrefs.GetInt("coins"));
+		Assert.Equal("7 500", TextOf("coins"));
+		Assert.Equal(1, PlayerPrefs.GetInt("unlocked1"));
+		Assert.Equal(1, PlayerPrefs.GetInt("mopo"));
+		Assert.Equal(1, PlayerPrefs.GetInt("paidmoped"));
+		Assert.True(Find<Button>("gotoplay").interactable);
+		Assert.True(Find<Button>("openupgradesmenu").interactable);
+		Assert.Equal(9990f, GameObject.Find("selectglobalmopo").transform.position.x);
+		Assert.True(Played(snd.cash));
+		Engine.Run(0.2f);
+		Assert.False(Part("putkenpaikka1", 1).gameObject.activeSelf);
+
+		// Browsing away and back finds it the player's.
+		rc.nextmopo();
+		Engine.Frame();
+		rc.previousmopo();
+		Engine.Frame();
+		Assert.Equal("Bike 2", TextOf("globalname"));
+		Assert.True(Find<Button>("gotoplay").interactable);
+		NoErrors();
+	}
+
+	[Fact]
+	public void G4_BuyAndFitParts()
+	{
+		PlayerPrefs.SetInt("coins", 3000);
+		Garage();
+		Engine.Run(0.2f);
+		var exhausts = Row(1);
+		Assert.False(exhausts.GetChild(3).GetComponent<Button>().interactable);
+		var price = GameObject.Find("savepartsbutton").transform.GetChild(1).GetComponent<Text>();
+		var save = Find<saveparts>("savepartsbutton");
+
+		exhausts.GetChild(2).GetComponent<selectparts>().select();
+		Assert.True(Part("putkenpaikka1", 1).gameObject.activeSelf);
+		Assert.False(Part("putkenpaikka1", 0).gameObject.activeSelf);
+		Assert.Equal("5000", price.text);
+		Assert.Equal(Color.green, exhausts.GetChild(2).GetComponent<Image>().color);
+		Assert.Equal(Color.grey, exhausts.GetChild(1).GetComponent<Image>().color);
+		Assert.Equal(150f, Bar("scalespeed"));
+		Assert.Equal(51f, Bar("scaleacc"));
+		Assert.Equal(60f, Bar("scalewheelie"));
+
+		// Too few coins: the shop opens and nothing is fitted.
+		save.savepartsnow();
+		Assert.Equal(Vector3.zero, GameObject.Find("shopmenu").transform.localPosition);
+		Assert.Equal(3000, PlayerPrefs.GetInt("coins"));
+		Assert.Equal(1, PlayerPrefs.GetInt("0exhaust"));
+
+		PlayerPrefs.SetInt("coins", 20000);
+		save.savepartsnow();
+		Assert.Equal(15000, PlayerPrefs.GetInt("coins"));
+		Assert.Equal("15 000", TextOf("coins"));
+		Assert.Equal(2, PlayerPrefs.GetInt("0exhaust"));
+		Assert.Equal(1, PlayerPrefs.GetInt("0exhaustpaid2"));
+		Assert.Equal("", price.text);
+		Assert.True(exhausts.GetChild(3).GetComponent<Button>().interactable);
+		Assert.False(exhausts.GetChild(4).GetComponent<Button>().interactable);
+		Assert.True(Played(snd.cash));
+
+		// A part already paid for costs nothing to fit again.
+		exhausts.GetChild(1).GetComponent<selectparts>().select();
+		exhausts.GetChild(2).GetComponent<selectparts>().select();
+		Assert.Equal("0", price.text);
+		save.savepartsnow();
+		Assert.Equal(15000, PlayerPrefs.GetInt("coins"));
+
+		// Trying the next one and backing out shows the stock pipe and no price.
+		exhausts.GetChild(3).GetComponent<selectparts>().select();
+		Assert.Equal("5000", price.text);
+		Assert.True(Part("putkenpaikka1", 2).gameObject.activeSelf);
+		save.clear();
+		Assert.Equal("0", price.text);
+		Assert.True(Part("putkenpaikka1", 0).gameObject.activeSelf);
+		Assert.False(Part("putkenpaikka1", 2).gameObject.activeSelf);
+		Assert.Equal(15000, PlayerPrefs.GetInt("coins"));
+		NoErrors();
+	}
+
+	static buyupgrade Upgrade(string name, int isrpm, int bikenumber)
+	{
+		var b = Make(name, typeof(buyupgrade));
+		var up = b.GetComponent<buyupgrade>();
+		up.isrpm = isrpm; up.bikenumber = bikenumber; up.prize = 3000;
+		Child(b, Label(name + "price")); Make(name + "icon", b); Child(b, Label(name + "level"));
+		Make(name + "minus", b, typeof(minuslevel)).SetActive(false);
+		return up;
+	}
+	static string Price(buyupgrade up) { return up.transform.GetChild(0).GetComponent<Text>().text; }
+	static string Level(buyupgrade up) { return up.transform.GetChild(2).GetComponent<Text>().text; }
+
+	[Fact]
+	public void G5_UpgradesClimbAndStepDown()
+	{
+		PlayerPrefs.SetInt("coins", 3000);
+		buyupgrade motor = null, turbo = null;
+		Engine.BuildScene(() => { motor = Upgrade("motor", 0, 0); turbo = Upgrade("turbo", 3, 7); Label("coins"); Make("shopmenu").transform.localPosition = Far; Sound(); });
+		Engine.Frame();
+		Assert.Equal("4 800", Price(motor));
+		Assert.Equal("1 / 10", Level(motor));
+
+		// Too few coins: the shop opens, the level stays.
+		motor.click();
+		Assert.Equal(Vector3.zero, GameObject.Find("shopmenu").transform.localPosition);
+		Assert.Equal("1 / 10", Level(motor));
+		Assert.Equal(3000, PlayerPrefs.GetInt("coins"));
+
+		PlayerPrefs.SetInt("coins", 10000);
+		motor.click();
+		Assert.Equal(5200, PlayerPrefs.GetInt("coins"));
+		Assert.Equal("5 200", TextOf("coins"));
+		Assert.Equal("5 700", Price(motor));
+		Assert.Equal("2 / 10", Level(motor));
+		Assert.Equal(2, PlayerPrefs.GetInt("mopo0motor"));
+		Assert.Equal(2, PlayerPrefs.GetInt("mopo0motorpaid"));
+		Assert.Equal(1, PlayerPrefs.GetInt("paidpart"));
+		Assert.True(motor.transform.GetChild(3).gameObject.activeSelf);
+
+		// One step down is free and keeps what was paid; climbing back costs nothing.
+		motor.transform.GetChild(3).GetComponent<minuslevel>().click();
+		Assert.Equal("0 ", Price(motor));
+		Assert.Equal("1 / 10", Level(motor));
+		Assert.Equal(1, PlayerPrefs.GetInt("mopo0motor"));
+		Assert.Equal(2, PlayerPrefs.GetInt("mopo0motorpaid"));
+		Assert.False(motor.transform.GetChild(3).gameObject.activeSelf);
+		motor.click();
+		Assert.Equal(5200, PlayerPrefs.GetInt("coins"));
+		Assert.Equal("2 / 10", Level(motor));
+		Assert.Equal("5 700", Price(motor));
+		Assert.Equal(2, PlayerPrefs.GetInt("mopo0motor"));
+
+		// A dearer bike's turbo at level 9: opening the menu prices it by the bike's tier; the last level shows MAX.
+		PlayerPrefs.SetInt("mopo7turbo", 9);
+		PlayerPrefs.SetInt("mopo7turbopaid", 9);
+		PlayerPrefs.SetInt("coins", 30000);
+		turbo.check();
+		Assert.Equal("24 000", Price(turbo));
+		Assert.Equal("9 / 10", Level(turbo));
+		Assert.True(turbo.transform.GetChild(3).gameObject.activeSelf);
+		turbo.click();
+		Assert.Equal(6000, PlayerPrefs.GetInt("coins"));
+		Assert.Equal("MAX", Price(turbo));
+		Assert.Equal("10 / 10", Level(turbo));
+		Assert.Equal(10, PlayerPrefs.GetInt("mopo7turbo"));
+		GameObject.Find("shopmenu").transform.localPosition = Far;
+		turbo.click();
+		Assert.Equal(Vector3.zero, GameObject.Find("shopmenu").transform.localPosition);
+		Assert.Equal(6000, PlayerPrefs.GetInt("coins"));
+		Assert.Equal(10, PlayerPrefs.GetInt("mopo7turbo"));
+		NoErrors();
+	}
+
+	[Fact]
+	public void G6_TuneSavesPerBikeAndResets()
+	{
+		Garage();
+		Engine.Run(0.2f);
+		Find<Slider>("camshaftslider").value = 2f;
+		Find<tuneslider>("camshaftslider").valuechangee();
+		Assert.Equal(2f, PlayerPrefs.GetFloat("0camshaftamount"));
+		Assert.Equal(176f, Bar("scalespeed"));
+		Assert.Equal(120f, Bar("scalewheelie"));
+		Assert.Equal(50f, Bar("scalegrip"));
+		Assert.Equal(33f, Bar("scaledura"));
+		Find<Slider>("wheelslider").value = 2f;
+		Find<tuneslider>("wheelslider").valuechangee();
+		Assert.Equal(352f, Bar("scalespeed"));
+		Assert.Equal(18f, Bar("scaleacc"));
+
+		// Each bike keeps its own tune.
+		rc.nextmopo();
+		Engine.Frame();
+		Assert.Equal(1f, Find<Slider>("camshaftslider").value);
+		Assert.Equal(157f, Bar("scalespeed"));
+		rc.previousmopo();
+		Engine.Frame();
+		Assert.Equal(2f, Find<Slider>("camshaftslider").value);
+		Assert.Equal(352f, Bar("scalespeed"));
+
+		// Reset puts every tune back to neutral.
+		rc.resettuness();
+		Assert.Equal(1f, Find<Slider>("camshaftslider").value);
+		Assert.Equal(1f, Find<Slider>("wheelslider").value);
+		Assert.Equal(1f, PlayerPrefs.GetFloat("0wheelamount"));
+		Assert.Equal(143f, Bar("scalespeed"));
+		Assert.Equal(50f, Bar("scaleacc"));
+		NoErrors();
+
+		// A save from before tuning existed (first-run defaults done, no tunes stored) reads as neutral.
+		PlayerPrefs.DeleteAll();
+		PlayerPrefs.SetInt("varit", 1);
+		Garage();
+		Engine.Run(0.2f);
+		Assert.Equal(1f, Find<Slider>("camshaftslider").value);
+		Assert.Equal(143f, Bar("scalespeed"));
+		Assert.Equal(100f, Bar("scalegrip"));
+		NoErrors();
+	}
+}
