@@ -20,7 +20,20 @@ public static class Program
 		Engine.LoadScene(0);
 		Engine.Run(1.5f);
 		Console.WriteLine("Garage: " + TextOf("globalname") + ", coins " + TextOf("coins") + ", rider " + TextOf("nametext"));
-		GarageScene.PickBikeAndRace();
+		// With the starting coins the next bike is too dear (the shop opens); back to the free first
+		// bike, open the level window (it saves the bike's figures) and press the race button.
+		var garage = GameObject.Find("renderplace").GetComponent<rendercamera>();
+		garage.nextmopo();
+		Engine.Frame();
+		GameObject.Find("selectglobalmopo").GetComponent<selectglobalmopo>().click();
+		bool shop = GameObject.Find("shopmenu").transform.localPosition == Vector3.zero;
+		Console.WriteLine("Unlock " + TextOf("globalname") + " for " + TextOf("selectglobalprize") + ": " + (shop ? "too few coins, the shop opens" : "unlocked"));
+		garage.previousmopo();
+		Engine.Frame();
+		var options = GameObject.Find("optionsmenu").GetComponent<showoptions2>();
+		options.shownumber = 1;
+		options.showopti();
+		GameObject.Find("racebutton").GetComponent<startcompeti>().pressnow();
 		Engine.Frame();
 		Console.WriteLine("Race, level " + PlayerPrefs.GetInt("maa") + ", bike " + PlayerPrefs.GetInt("mopo"));
 

@@ -6,88 +6,20 @@ using Xunit;
 // G1–G6: the garage (scene 0) as a player uses it.
 public class GarageTests : GameTest
 {
-	static readonly Vector3 Far = new Vector3(9990, 150, 0);
+	static readonly Vector3 Far = GarageScene.Far;
 	rendercamera rc;
 	sound1 snd;
 
-	// Bike i (0..11): "Bike i+1", price 12 500 × i, speed 100 + 10 × i; only the first is the player's from the start.
-	static GameObject Bike(int i)
-	{
-		return Engine.Prefab(() =>
-		{
-			var b = Make("bike" + (i + 1), typeof(rendertiedot));
-			b.tag = "rendermopo";
-			var t = b.GetComponent<rendertiedot>();
-			t.mopo = i; t.unlocked = i == 0 ? 1 : 0; t.name = "Bike " + (i + 1); t.prize = 12500 * i;
-			t.speed = 100 + 10 * i; t.acc = 50; t.wheelie = 50; t.grip = 100; t.durability = 100;
-			Holder(b, "putkenpaikka1", 5); Holder(b, "WheelBack1", 6); Holder(b, "WheelFront1", 5); Holder(b, "chassisparent", 5);
-			Holder(b, "nitronpaikka", 5); Holder(b, "turbonpaikka", 2); Holder(b, "iskarinpaikka", 5); Make("takarenkaanpaikka", b);
-			return b;
-		});
-	}
-	static void Holder(GameObject bike, string name, int n) { var h = Make(name, bike); for (int i = 0; i < n; i++) Make(name + i, h); }
-	static GameObject Child(GameObject parent, GameObject child) { child.transform.SetParent(parent.transform, false); return child; }
-	static void Sliders(float min, float max, Type extra, params string[] names)
-	{
-		foreach (string n in names) { var s = Make(n, typeof(Slider), extra ?? typeof(Image)).GetComponent<Slider>(); s.minValue = min; s.maxValue = max; }
-	}
-	sound1 Sound()
-	{
-		snd = Make("sound1", typeof(AudioSource), typeof(sound1)).GetComponent<sound1>();
-		snd.startsound = new AudioClip(); snd.buttonpush = new AudioClip(); snd.cash = new AudioClip(); snd.moottoriminus = new AudioClip();
-		return snd;
-	}
+	static void Holder(GameObject bike, string name, int n) { GarageScene.Holder(bike, name, n); }
+	sound1 Sound() { return snd = GarageScene.Sound(); }
 	static bool Played(AudioClip clip) { return Find<AudioSource>("sound1").played.Contains(clip); }
 
-	// The garage objects rendercamera.Start, rendertiedot, saveparts, selectparts and the menus look up.
+	// The garage as the start builds it, with a job's own objects added.
 	void Garage(Action extra = null)
 	{
-		var bikes = new GameObject[12];
-		for (int i = 0; i < 12; i++) bikes[i] = Bike(i);
-		Engine.BuildScene(() =>
-		{
-			var cam = Make("Main Camera", typeof(Camera));
-			Make("paintlight", cam);
-			Make("Canvas");
-			foreach (string l in new[] { "coins", "nametext", "globalname", "selectglobalmopotext", "selectglobalprize", "inputfieldtextt" }) Label(l);
-			Make("InputFieldname", typeof(InputField));
-			var names = Make("namemenu");
-			names.transform.localPosition = Far;
-			for (int i = 0; i < 4; i++) Make("namepart" + i, names);
-			names.transform.GetChild(3).gameObject.SetActive(false);
-			foreach (string b in new[] { "gotoplay", "openpartsmenu", "openpaintmenu", "openupgradesmenu", "opensellmenu", "cup2button", "cup3button", "cup4button", "cup5button" }) Make(b, typeof(Button));
-			Sliders(0.5f, 2f, typeof(tuneslider), "nitroslider", "camshaftslider", "wheelslider", "airslider");
-			Sliders(0f, 1000f, null, "scalespeed", "scaleacc", "scalewheelie", "scalegrip", "scaledura");
-			foreach (string m in new[] { "paintmenu", "sellmenu", "upgradeskehys" }) Make(m);
-			Make("shopmenu").transform.localPosition = Far;
-			Make("selectglobalmopo", typeof(selectglobalmopo));
-			var save = Make("savepartsbutton", typeof(saveparts));
-			Make("icon", save);
-			Child(save, Label("partsprice"));
-			// parts menu: row 0 rims, 1 exhausts, 2 chassis, 3 suspension, 4 turbo, 5 nitro; child n (1..5) picks part n
-			var menu = Make("partsmenu");
-			for (int r = 0; r < 6; r++)
-			{
-				var row = Make("row" + r, menu);
-				for (int n = 0; n < 6; n++)
-				{
-					var p = Make("part" + r + n, row, typeof(Image), typeof(Button));
-					if (n > 0) { var s = p.AddComponent<selectparts>(); s.isexhaust = r; s.number = n; }
-				}
-			}
-			Sound();
-			Make("bikespawn", typeof(bikespawn)).GetComponent<bikespawn>().enabled = false;
-			var paint = Make("savepaintbutton", typeof(sliderpaintchange)).GetComponent<sliderpaintchange>();
-			paint.bodymaterial = new Material((Shader)null); paint.chassismaterial = new Material((Shader)null);
-			paint.vanne1material = new Material((Shader)null); paint.vanne2material = new Material((Shader)null); paint.seatmaterial = new Material((Shader)null);
-			if (extra != null) extra();
-			var place = Make("renderplace", typeof(rendercamera));
-			place.transform.position = new Vector3(0, 1, 40);
-			rc = place.GetComponent<rendercamera>();
-			rc.camera = cam.GetComponent<Camera>();
-			rc.coinobject = GameObject.Find("coins");
-			for (int i = 0; i < 12; i++) typeof(rendercamera).GetField("mopo" + (i + 1)).SetValue(rc, bikes[i]);
-		});
+		Engine.BuildScene(() => GarageScene.Build(extra));
+		rc = Find<rendercamera>("renderplace");
+		snd = Find<sound1>("sound1");
 	}
 	static Transform Part(string holder, int i) { return GameObject.Find(holder).transform.GetChild(i); }
 	static Transform Row(int r) { return GameObject.Find("partsmenu").transform.GetChild(r); }
@@ -286,7 +218,7 @@ public class GarageTests : GameTest
 		var b = Make(name, typeof(buyupgrade));
 		var up = b.GetComponent<buyupgrade>();
 		up.isrpm = isrpm; up.bikenumber = bikenumber; up.prize = 3000;
-		Child(b, Label(name + "price")); Make(name + "icon", b); Child(b, Label(name + "level"));
+		Make(name + "price", b, typeof(Text)); Make(name + "icon", b); Make(name + "level", b, typeof(Text));
 		Make(name + "minus", b, typeof(minuslevel)).SetActive(false);
 		return up;
 	}
