@@ -423,7 +423,7 @@ public class achi: MonoBehaviour {
 					transform.GetChild (0).GetComponent<Button> ().interactable = true;
 					transform.GetChild (0).GetComponent<Image> ().sprite = cash;
 				} else {
-					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetInt ("laprecord") + "/5";
+					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetInt ("lapsrecord") + "/5";
 				}
 							}
 							if (achinumber == 44) {
@@ -432,7 +432,7 @@ public class achi: MonoBehaviour {
 					transform.GetChild (0).GetComponent<Button> ().interactable = true;
 					transform.GetChild (0).GetComponent<Image> ().sprite = cash;
 				} else {
-					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetInt ("laprecord") + "/20";
+					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetInt ("lapsrecord") + "/20";
 				}
 							}
 							if (achinumber == 45) {
@@ -441,7 +441,7 @@ public class achi: MonoBehaviour {
 					transform.GetChild (0).GetComponent<Button> ().interactable = true;
 					transform.GetChild (0).GetComponent<Image> ().sprite = cash;
 				} else {
-					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetInt ("laprecord") + "/50";
+					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetInt ("lapsrecord") + "/50";
 				}
 							}
 							if (achinumber == 46) {
@@ -450,7 +450,7 @@ public class achi: MonoBehaviour {
 					transform.GetChild (0).GetComponent<Button> ().interactable = true;
 					transform.GetChild (0).GetComponent<Image> ().sprite = cash;
 				} else {
-					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetInt ("laprecord") + "/100";
+					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetInt ("lapsrecord") + "/100";
 				}
 							}
 							if (achinumber == 47) {

@@ -73,6 +73,7 @@ public class dailybonus : MonoBehaviour {
 			if(howmanyday==1)
 			{
 			}
+			coins=PlayerPrefs.GetInt("coins");
 			// Digits are grouped with spaces. For example, 1234567 takes the second branch:
 			// Insert(4) gives "1234 567", then Insert(1) gives "1 234 567". Values exactly on a
 			// bound, such as 9999, fall through to the plain ToString.

@@ -156,7 +156,7 @@ public class enemyspawn : MonoBehaviour
 					moppo.name = "vastusmopo";
 					moppo.transform.parent = GameObject.Find("enemyplacee").transform;
 					
-				if(challengenumber > 300 && challengenumber <401){
+				if(challengenumber > 299 && challengenumber <400){
 					 moppo.transform.position = GameObject.Find("enemyplacee").transform.position + new Vector3(0.99f, 0, 0);
 				}
 				} else if( moponumero == 2 ){

@@ -21,7 +21,7 @@ public class savepaint: MonoBehaviour
 
   public void loadmopo()
   {
-    mopo = GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo;
+    mopo = GameObject.Find("renderplace").GetComponent<rendercamera>().mopo;
     savedbody = PlayerPrefs.GetInt("" + mopo + "bodycolor");
     savedrim = PlayerPrefs.GetInt("" + mopo + "rimcolor");
     savedchassis = PlayerPrefs.GetInt("" + mopo + "chassiscolor");
@@ -46,6 +46,7 @@ public class savepaint: MonoBehaviour
   public void savepainttomopo()
   {
         coins = PlayerPrefs.GetInt("coins");
+        mopo = GameObject.Find("renderplace").GetComponent<rendercamera>().mopo;
 
         prize = hinta+hinta2+hinta3;
         if (coins >= prize)
@@ -66,7 +67,7 @@ public class savepaint: MonoBehaviour
   public void paint1(int prizee)
   {
 
-    if (GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo < 6)
+    if (GameObject.Find("renderplace").GetComponent<rendercamera>().mopo < 6)
     {
 
       if (prizee < 7)
@@ -95,7 +96,7 @@ public class savepaint: MonoBehaviour
       }
     }
     else
-    if (GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo < 10)
+    if (GameObject.Find("renderplace").GetComponent<rendercamera>().mopo < 10)
     {
 
       if (prizee < 7)
@@ -155,7 +156,7 @@ public class savepaint: MonoBehaviour
 
   public void paint2(int prizee)
   {
-    if (GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo < 6)
+    if (GameObject.Find("renderplace").GetComponent<rendercamera>().mopo < 6)
     {
       if (prizee < 7)
       {
@@ -183,7 +184,7 @@ public class savepaint: MonoBehaviour
       }
     }
     else
-    if (GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo < 10)
+    if (GameObject.Find("renderplace").GetComponent<rendercamera>().mopo < 10)
     {
 
       if (prizee < 7)
@@ -245,7 +246,7 @@ public class savepaint: MonoBehaviour
 
   public void paint3(int prizee)
   {
-    if (GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo < 6)
+    if (GameObject.Find("renderplace").GetComponent<rendercamera>().mopo < 6)
     {
       if (prizee < 7)
       {
@@ -273,7 +274,7 @@ public class savepaint: MonoBehaviour
       }
     }
     else
-    if (GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo < 10)
+    if (GameObject.Find("renderplace").GetComponent<rendercamera>().mopo < 10)
     {
 
       if (prizee < 7)

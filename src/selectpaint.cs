@@ -15,7 +15,7 @@ public class selectpaint : MonoBehaviour {
 			respawns = GameObject.FindGameObjectsWithTag ("body1");
 			if (colornumber != 12) {
 				foreach (GameObject respawn in respawns) {
-					if (GameObject.Find ("rendercamera").GetComponent<rendercamera> ().mopo == 6) {
+					if (GameObject.Find ("renderplace").GetComponent<rendercamera> ().mopo == 6) {
 						if (respawn.gameObject.name != "Steer") {
 
 
@@ -125,7 +125,7 @@ public class selectpaint : MonoBehaviour {
 			respawns = GameObject.FindGameObjectsWithTag ("chassis");
 			if (colornumber != 12) {
 				foreach (GameObject respawn in respawns) {
-					if (GameObject.Find ("rendercamera").GetComponent<rendercamera> ().mopo == 6) {
+					if (GameObject.Find ("renderplace").GetComponent<rendercamera> ().mopo == 6) {
 						if (respawn.gameObject.name == "crossirunko") {
 							if (colornumber == 1) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor1, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor1 };
@@ -153,13 +153,13 @@ public class selectpaint : MonoBehaviour {
 								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 9) {
 
-								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor8, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor9 };
+								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor9, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor9 };
 								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 10) {
-								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor8, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor10 };
+								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor10, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor10 };
 								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 11) {
-								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor8, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor11 };
+								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor11, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor11 };
 								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
 							}
 						} else {
