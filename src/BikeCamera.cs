@@ -9,4 +9,8 @@ public class BikeCamera : MonoBehaviour {
 
 	public void newtarget(){
 	}
+	public System.Collections.IEnumerator findparts2(){
+		yield return new WaitForSeconds(1f);
+		newtarget();
+	}
 }

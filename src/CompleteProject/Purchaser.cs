@@ -233,7 +233,7 @@ namespace CompleteProject
               PlayerPrefs.SetInt("coins",coins);
                  if(coins>9999999 && coins<99999999)
             {
-            GameObject.Find("coins").GetComponent<Text> ().text = coins.ToString("#").Insert(4, " ").Insert(2, " ");
+            GameObject.Find("coins").GetComponent<Text> ().text = coins.ToString("#").Insert(5, " ").Insert(2, " ");
       
             }
             else if(coins>999999 && coins<9999999)
@@ -268,7 +268,7 @@ namespace CompleteProject
               PlayerPrefs.SetInt("coins",coins);
               if(coins>9999999 && coins<99999999)
             {
-            GameObject.Find("coins").GetComponent<Text> ().text = coins.ToString("#").Insert(4, " ").Insert(2, " ");
+            GameObject.Find("coins").GetComponent<Text> ().text = coins.ToString("#").Insert(5, " ").Insert(2, " ");
       
             }
             else if(coins>999999 && coins<9999999)
@@ -304,7 +304,7 @@ namespace CompleteProject
               PlayerPrefs.SetInt("coins",coins);
               if(coins>9999999 && coins<99999999)
             {
-            GameObject.Find("coins").GetComponent<Text> ().text = coins.ToString("#").Insert(4, " ").Insert(2, " ");
+            GameObject.Find("coins").GetComponent<Text> ().text = coins.ToString("#").Insert(5, " ").Insert(2, " ");
       
             }
             else if(coins>999999 && coins<9999999)
@@ -339,7 +339,7 @@ namespace CompleteProject
               PlayerPrefs.SetInt("coins",coins);
               if(coins>9999999 && coins<99999999)
             {
-            GameObject.Find("coins").GetComponent<Text> ().text = coins.ToString("#").Insert(4, " ").Insert(2, " ");
+            GameObject.Find("coins").GetComponent<Text> ().text = coins.ToString("#").Insert(5, " ").Insert(2, " ");
       
             }
             else if(coins>999999 && coins<9999999)
