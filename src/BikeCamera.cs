@@ -31,8 +31,4 @@ public class BikeCamera : MonoBehaviour {
 			transform.LookAt(target);
 		}
 	}
-	public System.Collections.IEnumerator findparts2(){
-		yield return new WaitForSeconds(1f);
-		newtarget();
-	}
 }
