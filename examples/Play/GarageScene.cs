@@ -90,6 +90,22 @@ public static class GarageScene
 		Make("camerapivot");
 		Make("optionsmenu", typeof(showoptions2));
 		Make("racebutton", typeof(startcompeti));
+		// The first challenge of the level window, its opponent and the opponent's render bike.
+		Make("startcompetion", typeof(Button)); Label("startcompetiontext"); Label("opponentnametext");
+		Make("opponentmopedplace");
+		var rival = Make("enemy", typeof(enemy)).GetComponent<enemy>();
+		rival.onkorata = 0;
+		rival.names = new string[500];
+		for (int i = 0; i < 500; i++) rival.names[i] = "Rival " + (i + 1);
+		Make("enemyspawn", typeof(enemyspawn));
+		var challenge = Make("challenge1", typeof(startchallenge));
+		Make("medal", challenge, typeof(Image)); Label("rank").transform.SetParent(challenge.transform, false);
+		Engine.Prefab(() =>
+		{
+			var o = Make("vastusmankirender", typeof(renderpyoritys));
+			Holder(o, "WheelBack1a", 6); Holder(o, "WheelFront1a", 5); Make("takarenkaanpaikka2", o);
+			return o;
+		}, "vastusmankirender");
 		if (extra != null) extra();
 		var place = Make("renderplace", typeof(rendercamera));
 		place.transform.position = new Vector3(0, 1, 40);

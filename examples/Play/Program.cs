@@ -33,6 +33,8 @@ public static class Program
 		var options = GameObject.Find("optionsmenu").GetComponent<showoptions2>();
 		options.shownumber = 1;
 		options.showopti();
+		GameObject.Find("challenge1").GetComponent<startchallenge>().click();
+		Console.WriteLine("Opponent: " + TextOf("opponentnametext").Replace("\n", ", "));
 		GameObject.Find("racebutton").GetComponent<startcompeti>().pressnow();
 		Engine.Frame();
 		Console.WriteLine("Race, level " + PlayerPrefs.GetInt("maa") + ", bike " + PlayerPrefs.GetInt("mopo"));

@@ -31,14 +31,12 @@ public static class RaceScene
 			var body = Child("body", bike, typeof(MeshRenderer));
 			body.tag = "body";
 			var player = Child("Player", bike);
-			Child("WheelFront", bike);
-			Child("WheelBack", bike);
 			Child("WheelBackWheelCollider", bike);
 			Child("takarenkaanpaikka", bike);
-			foreach (string place in new[] { "putkenpaikka", "nitronpaikka", "iskarinpaikka" })
+			foreach (string place in new[] { "WheelBack", "WheelFront", "chassisparent", "putkenpaikka", "nitronpaikka", "iskarinpaikka" })
 			{
 				var p = Child(place, bike);
-				for (int k = 0; k < 5; k++) Child(place + k, p);
+				for (int k = 0; k < (place == "WheelBack" ? 6 : 5); k++) Child(place + k, p);
 			}
 			var turbo = Child("turbonpaikka", bike);
 			Child("turbo0", turbo);
