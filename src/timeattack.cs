@@ -180,6 +180,10 @@ public class timeattack : MonoBehaviour {
 
                     GameObject.Find("lap record").GetComponent<Text>().text = "Lap time: " + record.ToString("#");
 
+                // The new best lap replaces the old replay, and the saved one ends where it ends.
+                ennatyspaikat.Clear();
+                ennatysasennot.Clear();
+                PlayerPrefs.DeleteKey(maa + "positionx" + paikat.Count);
                 for (int i = 0; i < paikat.Count; i++)
                 {
 
