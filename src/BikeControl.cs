@@ -60,7 +60,7 @@ public class BikeControl : MonoBehaviour {
 		{
 			mytime++;
 			motorRPM = Mathf.Max(idleRPM, maxRPM * speed / geartop);
-			if (accel == 1 && speed < geartop)
+			if (accel == 1 && ready == 1 && speed < geartop)
 				body.AddForce(transform.forward * power * 0.2f * (gears + 1 - currentGear) / gears, ForceMode.Acceleration);
 			if (ismanual != 1 && motorRPM >= maxRPM * 0.95f && currentGear < gears)
 				currentGear++;

@@ -17,7 +17,7 @@ public static class RaceScene
 	static GameObject Children(string name, int count)
 	{
 		var go = new GameObject(name);
-		for (int i = 0; i < count; i++) Child(name + i, go);
+		for (int i = 0; i < count; i++) Child(name + " part" + i, go);
 		return go;
 	}
 
@@ -26,11 +26,14 @@ public static class RaceScene
 	{
 		return Engine.Prefab(() =>
 		{
-			var bike = new GameObject(path, typeof(Rigidbody), typeof(BikeControl), typeof(BikeAnimation), typeof(AudioSource));
+			var bike = new GameObject(path, typeof(Rigidbody), typeof(BikeControl), typeof(AudioSource));
 			bike.GetComponent<Rigidbody>().useGravity = false;
+			Child("bikemodel", bike);
 			var body = Child("body", bike, typeof(MeshRenderer));
 			body.tag = "body";
-			var player = Child("Player", bike);
+			// The rider carries the crash and finish sequence (BikeAnimation) and the helmet the police chase.
+			var player = Child("Player", bike, typeof(BikeAnimation));
+			Child("helmet", player);
 			Child("WheelBackWheelCollider", bike);
 			Child("takarenkaanpaikka", bike);
 			foreach (string place in new[] { "WheelBack", "WheelFront", "chassisparent", "putkenpaikka", "nitronpaikka", "iskarinpaikka" })
@@ -44,7 +47,7 @@ public static class RaceScene
 			var control = bike.GetComponent<BikeControl>();
 			control.bikeSetting.MainBody = body;
 			control.lightoff = new Sprite();
-			var anim = bike.GetComponent<BikeAnimation>();
+			var anim = player.GetComponent<BikeAnimation>();
 			anim.myBike = bike.transform;
 			anim.player = player.transform;
 			anim.crashSound = bike.GetComponent<AudioSource>();
@@ -110,7 +113,8 @@ public static class RaceScene
 		Child("enemybody", enemyObject);
 		Child("enemyplacee", enemyObject);
 		var e = enemyObject.GetComponent<enemy>();
-		for (int i = 0; i < 200; i++) { e.reactions[i] = enemyReaction; e.maxspeeds[i] = enemyMaxSpeed; e.accelerations[i] = enemyAcceleration; e.names[i] = "Rival " + (i + 1); }
+		e.reactions = new float[500]; e.maxspeeds = new float[500]; e.accelerations = new float[500]; e.names = new string[500];
+		for (int i = 0; i < 500; i++) { e.reactions[i] = enemyReaction; e.maxspeeds[i] = enemyMaxSpeed; e.accelerations[i] = enemyAcceleration; e.names[i] = "Rival " + (i + 1); }
 		Child("nitro", new GameObject("nitrochild")).SetActive(false);
 		new GameObject("enemyspawn", typeof(enemyspawn)).GetComponent<enemyspawn>().isgarage = 0;
 

@@ -21,28 +21,10 @@ public class RaceEventsTests : GameTest
 		PlayerPrefs.SetInt("arvoacc", 100);
 	}
 
-	// The crash callers find BikeAnimation on the rider "Player", and the police car chases the
-	// rider's "helmet": the bike prefab carries them there. The pause hides the bike's first child,
-	// which must not be the body the rider sits on (the pause menu's level buttons find the rider).
+	// The result the rider's BikeAnimation (on "Player" in the bike prefab) writes at a crash or finish.
 	static void RiderOnBike(int isgoal)
 	{
-		Engine.Prefab(() =>
-		{
-			var bike = (GameObject)Resources.Load("mopo1manki");
-			var parts = new List<Transform>();
-			foreach (Transform part in bike.transform) parts.Add(part);
-			Make("bikemodel", bike);
-			foreach (Transform part in parts) part.SetParent(bike.transform, false);
-			UnityEngine.Object.DestroyImmediate(bike.GetComponent<BikeAnimation>());
-			Transform rider = bike.transform.Find("Player");
-			var anim = rider.gameObject.AddComponent<BikeAnimation>();
-			anim.myBike = bike.transform;
-			anim.player = rider;
-			anim.crashSound = bike.GetComponent<AudioSource>();
-			anim.isgoal = isgoal;
-			Make("helmet", rider.gameObject);
-			return bike;
-		}, "mopo1manki");
+		((GameObject)Resources.Load("mopo1manki")).transform.Find("Player").GetComponent<BikeAnimation>().isgoal = isgoal;
 	}
 
 	// The race with the rider on the bike, a turbo whine, and what the test adds.
@@ -259,11 +241,6 @@ public class RaceEventsTests : GameTest
 		System.Action build = () =>
 		{
 			RaceMenu();
-			// RaceScene's third "trackobjects" child shares the name "trackobjects2" that levels above 10 look up.
-			GameObject.Find("trackobjects").transform.GetChild(2).name = "trackobjects02";
-			var e = Find<enemy>("enemy");
-			e.reactions = new float[500]; e.maxspeeds = new float[500]; e.accelerations = new float[500]; e.names = new string[500];
-			for (int i = 0; i < 500; i++) { e.reactions[i] = 0.3f; e.maxspeeds[i] = 60; e.accelerations[i] = 10; e.names[i] = "Rival " + (i + 1); }
 			Make("spawnplace3").transform.position = new Vector3(400, 0, 0);
 			Label("tracklavaleveltext"); Label("trackdriftleveltext");
 			foreach (string level in new[] { "lava", "drift" })

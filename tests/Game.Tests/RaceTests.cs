@@ -49,7 +49,7 @@ public class RaceTests : GameTest
 		Engine.BuildScene(() => { RaceScene.Build(); GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint1 = paint; }, 1);
 		Engine.Frame();
 		GameObject mopo = GameObject.Find("mopo");
-		Assert.Same(paint, mopo.transform.GetChild(0).GetComponent<Renderer>().material);
+		Assert.Same(paint, mopo.transform.Find("body").GetComponent<Renderer>().material);
 		Assert.True(GameObject.Find("putkenpaikka1").activeSelf);
 		Assert.True(GameObject.Find("turbo1").activeSelf);
 		Assert.Same(mopo.transform, GameObject.Find("Main Camera").GetComponent<BikeCamera>().target);
