@@ -221,6 +221,13 @@ public class RaceEventsTests : GameTest
 			Assert.Equal(1, Find<turbosound>("sound4").ready);
 		}
 
+		// The skid marks follow the respawned bike's back wheel while it spins (gas with the clutch held).
+		Engine.Press(KeyCode.Space);
+		Engine.Run(0.5f);
+		var marks = Find<Skidmarks>("Skidmarks").marks;
+		Assert.NotEmpty(marks);
+		Assert.Equal(GameObject.Find("WheelBack").transform.position, marks[marks.Count - 1]);
+
 		// From the paused race to the garage.
 		Escape();
 		Assert.Equal(0f, Time.timeScale);
