@@ -85,6 +85,9 @@ namespace UnityEngine
 			pendingScene = -1;
 			time = fixedTime = fixedAccumulator = 0;
 			frameDelta = 0;
+			FrameTime = 1f / 60f;
+			ScreenWidth = 1920;
+			ScreenHeight = 1080;
 			frameCount = 0;
 			Time.timeScale = 1f;
 			Time.fixedDeltaTime = 0.02f;
@@ -362,7 +365,7 @@ namespace UnityEngine
 			{
 				if (i.owner.destroyed) { invokes.Remove(i); continue; }
 				if (!i.owner.owner.Live || time < i.at - 1e-5) continue;
-				if (i.repeat > 0) i.at += Math.Max(i.repeat, frameDelta > 0 ? 0 : i.repeat);
+				if (i.repeat > 0) i.at += i.repeat;
 				else invokes.Remove(i);
 				Call(i.owner, i.method);
 			}

@@ -33,7 +33,7 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float time { get { return (float)Engine.time; } }
-		public static float deltaTime { get { return Engine.inFixedStep ? fixedDeltaTime * (timeScale > 0 ? 1 : 0) : Engine.frameDelta; } }
+		public static float deltaTime { get { return Engine.inFixedStep ? fixedDeltaTime : Engine.frameDelta; } }
 		public static float unscaledDeltaTime { get { return Engine.FrameTime; } }
 		public static float fixedTime { get { return (float)Engine.fixedTime; } }
 		public static float fixedDeltaTime = 0.02f;

@@ -544,8 +544,7 @@ public class RoadTests : GameTest
 		Assert.Equal("16.7 ms (60 fps)", GUI.lastLabel);
 		Engine.Acceleration = new Vector3(-0.25f, -0.9f, 0);
 		Engine.FrameTime = 1f / 30;
-		try { Engine.Run(3f); }
-		finally { Engine.FrameTime = 1f / 60; }
+		Engine.Run(3f);
 		Assert.Equal(-0.25f, Find<gyro>("tilt").gyropower);
 		GameObject.Find("fps").SendMessage("OnGUI");
 		Assert.Equal("33.3 ms (30 fps)", GUI.lastLabel);
