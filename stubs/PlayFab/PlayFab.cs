@@ -12,22 +12,10 @@ namespace PlayFab
 		public static string TitleId;
 	}
 
-	/// <summary>The kinds of failure the stand-in server answers.</summary>
-	public enum PlayFabErrorCode
-	{
-		Unknown = 0,
-		NotLoggedIn = 1,
-		InvalidParams = 2,
-		AccountNotFound = 3,
-		NameNotAvailable = 4
-	}
-
 	/// <summary>A failed call, handed to the error callback.</summary>
 	public class PlayFabError
 	{
 		public string ApiEndpoint;
-		public int HttpCode;
-		public PlayFabErrorCode Error;
 		public string ErrorMessage;
 		public Dictionary<string, List<string>> ErrorDetails;
 
@@ -149,12 +137,6 @@ namespace PlayFab
 			PlayFabSettings.TitleId = null;
 		}
 
-		/// <summary>The PlayFabId of the logged-in player, or null before a login.</summary>
-		public static string LoggedInPlayFabId
-		{
-			get { return s_player == null ? null : s_player.PlayFabId; }
-		}
-
 		public static int AccountCount
 		{
 			get { return s_accounts.Count; }
@@ -216,7 +198,7 @@ namespace PlayFab
 			{
 				if (request.CreateAccount != true)
 				{
-					return Fail(api, 400, PlayFabErrorCode.AccountNotFound, "User not found",
+					return Fail(api, "User not found",
 						"CustomId", "No account has this CustomId; set CreateAccount to true to create one.");
 				}
 				s_lastId++;
@@ -277,7 +259,7 @@ namespace PlayFab
 			{
 				if (other != s_player && string.Equals(other.DisplayName, name, StringComparison.Ordinal))
 				{
-					return Fail(api, 400, PlayFabErrorCode.NameNotAvailable, "Name not available",
+					return Fail(api, "Name not available",
 						"DisplayName", "Another player already has the display name '" + name + "'.");
 				}
 			}
@@ -331,7 +313,7 @@ namespace PlayFab
 				account = Find(request.PlayFabId);
 				if (account == null)
 				{
-					return Fail(api, 400, PlayFabErrorCode.AccountNotFound, "User not found",
+					return Fail(api, "User not found",
 						"PlayFabId", "No player has the PlayFabId '" + request.PlayFabId + "'.");
 				}
 			}
@@ -419,7 +401,7 @@ namespace PlayFab
 		{
 			if (s_player == null)
 			{
-				return Fail(api, 401, PlayFabErrorCode.NotLoggedIn, "Must be logged in to call this method",
+				return Fail(api, "Must be logged in to call this method",
 					"SessionTicket", "No player is logged in; call LoginWithCustomID first.");
 			}
 			return request == null ? NullRequest(api) : null;
@@ -432,16 +414,14 @@ namespace PlayFab
 
 		private static PlayFabError InvalidParams(string api, string field, string text)
 		{
-			return Fail(api, 400, PlayFabErrorCode.InvalidParams, "Invalid input parameters", field, text);
+			return Fail(api, "Invalid input parameters", field, text);
 		}
 
-		private static PlayFabError Fail(string api, int httpCode, PlayFabErrorCode code, string message, string field, string text)
+		private static PlayFabError Fail(string api, string message, string field, string text)
 		{
 			return new PlayFabError
 			{
 				ApiEndpoint = api,
-				HttpCode = httpCode,
-				Error = code,
 				ErrorMessage = message,
 				ErrorDetails = new Dictionary<string, List<string>> { { field, new List<string> { text } } }
 			};

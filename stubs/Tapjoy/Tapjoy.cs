@@ -41,7 +41,6 @@ namespace TapjoyUnity.Internal
 		public static SceneCompat PreviousActiveScene;
 		public static SceneCompat ActiveScene;
 		public static SceneCompat LastLoaded;
-		public static int LastLoadMode;
 		public static SceneCompat LastUnloaded;
 
 		public static void OnActiveSceneChanged(SceneCompat oldScene, SceneCompat newScene)
@@ -53,7 +52,6 @@ namespace TapjoyUnity.Internal
 		public static void OnSceneLoaded(SceneCompat scene, int loadMode)
 		{
 			LastLoaded = scene;
-			LastLoadMode = loadMode;
 		}
 
 		public static void OnSceneUnloaded(SceneCompat scene)
@@ -70,7 +68,6 @@ namespace TapjoyUnity.Internal
 			PreviousActiveScene = null;
 			ActiveScene = null;
 			LastLoaded = null;
-			LastLoadMode = 0;
 			LastUnloaded = null;
 		}
 	}

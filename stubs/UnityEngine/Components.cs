@@ -54,7 +54,6 @@ namespace UnityEngine
 			else angularVelocity += mode == ForceMode.Impulse ? t / mass : t;
 		}
 		public void MoveRotation(Quaternion rot) { transform.rotation = rot; }
-		public void MovePosition(Vector3 pos) { transform.position = pos; }
 
 		// One physics step: forces, gravity, drag, constraints, then the body moves.
 		internal void Step(float dt)
@@ -91,7 +90,6 @@ namespace UnityEngine
 		public bool enabled = true;
 	}
 	public class BoxCollider : Collider { }
-	public class SphereCollider : Collider { }
 	public class Collider2D : Behaviour { public bool isTrigger; }
 	public class BoxCollider2D : Collider2D { }
 	public class Collision2D
@@ -111,15 +109,13 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float pitch = 1f, volume = 1f;
-		public bool loop, mute, playOnAwake = true;
+		public bool loop;
 		public bool isPlaying { get; private set; }
 		// What was played through this source, in order (Play records the clip, PlayOneShot its argument).
 		public readonly List<AudioClip> played = new List<AudioClip>();
 		public void Play() { isPlaying = true; played.Add(clip); }
 		public void PlayOneShot(AudioClip c) { played.Add(c); }
-		public void PlayOneShot(AudioClip c, float volumeScale) { played.Add(c); }
 		public void Stop() { isPlaying = false; }
-		public void Pause() { isPlaying = false; }
 	}
 	public class AudioListener : AudioBehaviour
 	{
@@ -129,16 +125,13 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public float fieldOfView = 60f, orthographicSize = 5f, nearClipPlane = 0.3f, farClipPlane = 1000f;
+		public float fieldOfView = 60f, orthographicSize = 5f;
 		public bool orthographic;
-		public Color backgroundColor;
-		public RenderTexture targetTexture;
 		public float aspect { get { return (float)Screen.width / Screen.height; } }
 	}
 	public class Light : Behaviour
 	{
 		public Color color = Color.white;
-		public float intensity = 1f;
 		public LightShadows shadows;
 		public LightShadowResolution shadowResolution;
 	}
@@ -163,7 +156,6 @@ namespace UnityEngine
 		public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
 		public void Apply() { }
 	}
-	public class RenderTexture : Texture { }
 	public class Sprite : Object { }
 	public class Mesh : Object { }
 	public class Material : Object
@@ -172,7 +164,6 @@ namespace UnityEngine
 		public Shader shader;
 		public Texture mainTexture;
 		public Material(Shader shader) { this.shader = shader; }
-		public Material(Material source) { shader = source.shader; color = source.color; mainTexture = source.mainTexture; name = source.name; }
 		internal Material() { }
 	}
 
@@ -200,7 +191,6 @@ namespace UnityEngine
 	public class Animation : Behaviour, IEnumerable
 	{
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
-		public readonly List<string> played = new List<string>();
 		public AnimationState this[string name]
 		{
 			get
@@ -210,16 +200,13 @@ namespace UnityEngine
 				return s;
 			}
 		}
-		public bool Play() { played.Add(""); return true; }
-		public bool Play(string animation) { played.Add(animation); return true; }
 		public IEnumerator GetEnumerator() { return states.Values.GetEnumerator(); }
 	}
 	public class Animator : Behaviour
 	{
-		// The states played, as "hash/layer/normalizedTime" or by name.
+		// The states played, as "hash/layer/normalizedTime".
 		public readonly List<string> played = new List<string>();
 		public void Play(int stateNameHash, int layer, float normalizedTime) { played.Add(stateNameHash + "/" + layer + "/" + normalizedTime); }
-		public void Play(string stateName) { played.Add(stateName); }
 	}
 
 	public class GUIStyleState
@@ -238,12 +225,6 @@ namespace UnityEngine
 		public static string lastLabel;
 		public static void Label(Rect position, string text) { lastLabel = text; }
 		public static void Label(Rect position, string text, GUIStyle style) { lastLabel = text; }
-	}
-	public static class Gizmos
-	{
-		public static Color color = Color.white;
-		public static void DrawSphere(Vector3 center, float radius) { }
-		public static void DrawWireSphere(Vector3 center, float radius) { }
 	}
 }
 
@@ -267,7 +248,6 @@ namespace UnityEngine.UI
 	public class Image : MaskableGraphic
 	{
 		public Sprite sprite;
-		public float fillAmount = 1f;
 	}
 	public class RawImage : MaskableGraphic
 	{

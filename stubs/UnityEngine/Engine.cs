@@ -38,7 +38,7 @@ namespace UnityEngine
 		internal static int deferAwake;
 		internal static bool makingPrefab;
 		static int pendingScene = -1;
-		internal static double time, fixedTime, fixedAccumulator;
+		internal static double time, fixedAccumulator;
 		internal static float frameDelta;
 		internal static bool inFixedStep;
 		internal static int frameCount;
@@ -83,7 +83,7 @@ namespace UnityEngine
 			deferAwake = 0;
 			makingPrefab = false;
 			pendingScene = -1;
-			time = fixedTime = fixedAccumulator = 0;
+			time = fixedAccumulator = 0;
 			frameDelta = 0;
 			FrameTime = 1f / 60f;
 			ScreenWidth = 1920;
@@ -118,12 +118,6 @@ namespace UnityEngine
 			Load(buildIndex, b.Key ?? "scene" + buildIndex, b.Value);
 		}
 		internal static void RequestScene(int buildIndex) { pendingScene = buildIndex; }
-		internal static int SceneIndex(string name)
-		{
-			foreach (var b in builders) if (b.Value.Key == name) return b.Key;
-			return -1;
-		}
-		internal static int SceneCountInBuild { get { return builders.Count; } }
 
 		// An object kept out of the scene (not found, no messages) that is only cloned; optionally served by Resources.Load(path).
 		public static GameObject Prefab(Func<GameObject> make, string resourcePath = null)
@@ -163,7 +157,6 @@ namespace UnityEngine
 			while (fixedAccumulator >= Time.fixedDeltaTime - 1e-6 && Time.fixedDeltaTime > 0)
 			{
 				fixedAccumulator -= Time.fixedDeltaTime;
-				fixedTime += Time.fixedDeltaTime;
 				inFixedStep = true;
 				try
 				{
@@ -202,7 +195,7 @@ namespace UnityEngine
 		{
 			Scene old = activeScene;
 			foreach (GameObject go in objects.ToArray())
-				if (go.InScene && !go.keepOnLoad && go.transform.parent == null) DestroyNow(go);
+				if (go.InScene && go.transform.parent == null) DestroyNow(go);
 			destroys.Clear();
 			activeScene = new Scene(buildIndex, name, true);
 			deferAwake++;

@@ -45,11 +45,6 @@ namespace UnityEngine
 		public static void Destroy(Object obj) { Engine.ScheduleDestroy(obj, 0f); }
 		public static void Destroy(Object obj, float t) { Engine.ScheduleDestroy(obj, t); }
 		public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
-		public static void DontDestroyOnLoad(Object target)
-		{
-			GameObject go = target as GameObject ?? (target as Component)?.gameObject;
-			if (go != null) go.transform.root.gameObject.keepOnLoad = true;
-		}
 
 		public static Object Instantiate(Object original) { return Engine.Clone(original, null, null, null); }
 		public static Object Instantiate(Object original, Transform parent) { return Engine.Clone(original, null, null, parent); }
@@ -63,7 +58,7 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool activeSelfValue = true, isPrefab, keepOnLoad;
+		internal bool activeSelfValue = true, isPrefab;
 		string tagValue = "Untagged";
 		public int layer;
 
@@ -113,7 +108,6 @@ namespace UnityEngine
 			}
 		}
 		[Obsolete] public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
-		public bool CompareTag(string t) { return tagValue == t; }
 
 		public void SetActive(bool value)
 		{
@@ -142,29 +136,12 @@ namespace UnityEngine
 				if (!c.destroyed && type.IsInstanceOfType(c)) return c;
 			return null;
 		}
-		public Component GetComponent(string type)
-		{
-			foreach (Component c in Check().components)
-				if (!c.destroyed && c.GetType().Name == type) return c;
-			return null;
-		}
 		public T[] GetComponents<T>()
 		{
 			var list = new List<T>();
 			foreach (Component c in Check().components)
 				if (!c.destroyed && c is T t) list.Add(t);
 			return list.ToArray();
-		}
-		public T GetComponentInChildren<T>()
-		{
-			T found = GetComponent<T>();
-			if (found != null) return found;
-			foreach (Transform child in transform.children)
-			{
-				found = child.owner.GetComponentInChildren<T>();
-				if (found != null) return found;
-			}
-			return default(T);
 		}
 
 		public void SendMessage(string methodName) { Engine.Send(this, methodName, null, false, SendMessageOptions.RequireReceiver); }
@@ -185,11 +162,6 @@ namespace UnityEngine
 				if (go.Live && go.tag == tag) list.Add(go);
 			return list.ToArray();
 		}
-		public static GameObject FindWithTag(string tag)
-		{
-			GameObject[] all = FindGameObjectsWithTag(tag);
-			return all.Length > 0 ? all[0] : null;
-		}
 	}
 
 	public class Component : Object
@@ -208,11 +180,9 @@ namespace UnityEngine
 		public Transform transform { get { return gameObject.transform; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
-		public bool CompareTag(string t) { return gameObject.tag == t; }
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 		public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
-		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
 		public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
 		public void SendMessage(string methodName, SendMessageOptions options) { gameObject.SendMessage(methodName, options); }
@@ -237,16 +207,7 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
-		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1f); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
-		public void CancelInvoke() { Engine.invokes.RemoveAll(i => i.owner == (object)this); }
-		public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(i => i.owner == (object)this && i.method == methodName); }
-		public bool IsInvoking(string methodName) { return Engine.invokes.Exists(i => i.owner == (object)this && i.method == methodName); }
-		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
-		public Coroutine StartCoroutine(string methodName) { return Engine.StartCoroutine(this, (IEnumerator)Engine.FindMethod(GetType(), methodName, 0).Invoke(this, null)); }
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-		public void StopAllCoroutines() { foreach (Coroutine c in Engine.coroutines) if (c.owner == (object)this) c.done = true; }
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class Transform : Component, IEnumerable
@@ -322,19 +283,12 @@ namespace UnityEngine
 			Vector3 v = Quaternion.Inverse(localRotation) * (local - localPosition);
 			return new Vector3(Div(v.x, localScale.x), Div(v.y, localScale.y), Div(v.z, localScale.z));
 		}
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
 
 		public void Rotate(float x, float y, float z) { localRotation = localRotation * Quaternion.Euler(x, y, z); }
 		public void Rotate(Vector3 eulers) { Rotate(eulers.x, eulers.y, eulers.z); }
 		public void Translate(Vector3 translation) { position = position + rotation * translation; }
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
 		public void LookAt(Transform target) { rotation = Quaternion.LookRotation(target.position - position); }
 	}
 
-	public class RectTransform : Transform
-	{
-		public Vector2 anchoredPosition { get { return localPosition; } set { localPosition = new Vector3(value.x, value.y, localPosition.z); } }
-		public Vector2 sizeDelta;
-	}
+	public class RectTransform : Transform { }
 }

@@ -27,19 +27,14 @@ namespace UnityEngine
 	public class Gyroscope
 	{
 		public bool enabled;
-		public Quaternion attitude = Quaternion.identity;
 	}
 
 	public static class Time
 	{
 		public static float time { get { return (float)Engine.time; } }
 		public static float deltaTime { get { return Engine.inFixedStep ? fixedDeltaTime : Engine.frameDelta; } }
-		public static float unscaledDeltaTime { get { return Engine.FrameTime; } }
-		public static float fixedTime { get { return (float)Engine.fixedTime; } }
 		public static float fixedDeltaTime = 0.02f;
 		public static float timeScale = 1f;
-		public static int frameCount { get { return Engine.frameCount; } }
-		public static float realtimeSinceStartup { get { return Engine.frameCount * Engine.FrameTime; } }
 	}
 
 	public static class Debug
@@ -50,10 +45,8 @@ namespace UnityEngine
 			if (Engine.LogToConsole) Console.WriteLine(line);
 		}
 		public static void Log(object message) { Write(message == null ? "Null" : message.ToString()); }
-		public static void Log(object message, Object context) { Log(message); }
 		public static void LogWarning(object message) { Write("Warning: " + message); }
 		public static void LogError(object message) { Write("Error: " + message); }
-		public static void LogException(Exception exception) { Engine.LogException(exception); }
 	}
 
 	public static class PlayerPrefs
@@ -72,22 +65,20 @@ namespace UnityEngine
 		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void DeleteKey(string key) { values.Remove(key); }
 		public static void DeleteAll() { values.Clear(); }
-		public static void Save() { }
 	}
 
 	public static class Input
 	{
-		static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
+		static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>();
 		static readonly Gyroscope gyroscope = new Gyroscope();
 
 		internal static void Press(KeyCode key) { if (held.Add(key)) down.Add(key); }
-		internal static void Release(KeyCode key) { if (held.Remove(key)) up.Add(key); }
-		internal static void EndFrame() { down.Clear(); up.Clear(); }
+		internal static void Release(KeyCode key) { held.Remove(key); }
+		internal static void EndFrame() { down.Clear(); }
 		internal static void Clear() { held.Clear(); EndFrame(); gyroscope.enabled = false; }
 
 		public static bool GetKey(KeyCode key) { return held.Contains(key); }
 		public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
-		public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
 		public static int touchCount { get { return Engine.Touches.Count; } }
 		public static Touch GetTouch(int index) { return Engine.Touches[index]; }
 		public static Vector3 acceleration { get { return Engine.Acceleration; } }
@@ -97,7 +88,6 @@ namespace UnityEngine
 	public static class Application
 	{
 		public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
-		public static bool isMobilePlatform { get { return false; } }
 		[Obsolete] public static void LoadLevel(int index) { SceneManagement.SceneManager.LoadScene(index); }
 		public static void OpenURL(string url)
 		{
@@ -125,7 +115,6 @@ namespace UnityEngine
 	public static class Resources
 	{
 		public static Object Load(string path) { Object o; return Engine.resources.TryGetValue(path, out o) ? o : null; }
-		public static T Load<T>(string path) where T : Object { return Load(path) as T; }
 		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
 	}
 
@@ -172,7 +161,6 @@ namespace UnityEngine.SceneManagement
 		public static event UnityAction<Scene, Scene> activeSceneChanged;
 
 		public static int sceneCount { get { return 1; } }
-		public static int sceneCountInBuildSettings { get { return Engine.SceneCountInBuild; } }
 		public static Scene GetActiveScene() { return Engine.activeScene; }
 		public static Scene GetSceneAt(int index)
 		{
@@ -181,7 +169,6 @@ namespace UnityEngine.SceneManagement
 		}
 		// As in Unity, the load happens at the end of the frame.
 		public static void LoadScene(int sceneBuildIndex) { Engine.RequestScene(sceneBuildIndex); }
-		public static void LoadScene(string sceneName) { Engine.RequestScene(Engine.SceneIndex(sceneName)); }
 
 		internal static void RaiseLoaded(Scene old, Scene now)
 		{

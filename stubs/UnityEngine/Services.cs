@@ -100,11 +100,6 @@ namespace UnityEngine.Purchasing
 			m_all = new List<Product>(products).ToArray();
 		}
 
-		public Product[] all
-		{
-			get { return m_all; }
-		}
-
 		/// <summary>The product with this id, or null.</summary>
 		public Product WithID(string id)
 		{
@@ -175,7 +170,6 @@ namespace UnityEngine.Purchasing
 	{
 		ProductCollection products { get; }
 		void InitiatePurchase(Product product);
-		void InitiatePurchase(string productId);
 	}
 
 	public interface IStoreExtension
@@ -236,15 +230,6 @@ namespace UnityEngine.Purchasing
 				Debug.Log("Unity IAP: no store here; the purchase of '" + product.definition.id + "' fails.");
 				m_listener.OnPurchaseFailed(product, PurchaseFailureReason.PurchasingUnavailable);
 			}
-
-			public void InitiatePurchase(string productId)
-			{
-				// An id that was not configured still answers through the listener, with a product
-				// that is not available to purchase.
-				Product product = products.WithID(productId)
-					?? new Product(new ProductDefinition(productId, ProductType.Consumable), false);
-				InitiatePurchase(product);
-			}
 		}
 
 		private sealed class ExtensionProvider : IExtensionProvider
@@ -288,11 +273,6 @@ namespace UnityEngine.Advertisements
 	/// <summary>There is no ad network here: no ad is ever ready and showing one fails.</summary>
 	public static class Advertisement
 	{
-		public static bool IsReady()
-		{
-			return false;
-		}
-
 		public static bool IsReady(string placementId)
 		{
 			return false;
@@ -363,7 +343,6 @@ namespace UnityEngine.SocialPlatforms
 	public interface ILocalUser : IUserProfile
 	{
 		void Authenticate(Action<bool> callback);
-		bool authenticated { get; }
 	}
 }
 

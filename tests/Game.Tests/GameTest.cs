@@ -25,6 +25,5 @@ public abstract class GameTest
 	protected static GameObject Label(string name, string text = "") { var go = Make(name, typeof(Text)); go.GetComponent<Text>().text = text; return go; }
 	protected static string TextOf(string name) { return GameObject.Find(name).GetComponent<Text>().text; }
 	protected static T Find<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
-	protected static T Call<T>(GameObject go, Action<T> action) { T c = go.GetComponent<T>(); action(c); return c; }
 	protected static void NoErrors() { Assert.True(Engine.Errors.Count == 0, string.Join("\n", Engine.Errors)); }
 }
