@@ -5,7 +5,8 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Every test starts from a fresh engine, empty PlayerPrefs and a new, unpaid player.
+// Every test starts from a fresh engine, empty PlayerPrefs, a new, unpaid player and the start's two
+// scenes registered (Engine.LoadScene(0) opens the garage, 1 the race).
 public abstract class GameTest
 {
 	protected GameTest()
@@ -13,6 +14,8 @@ public abstract class GameTest
 		Engine.Reset();
 		Engine.LogToConsole = false;
 		PlayFab.PlayFabServerStandIn.Reset();
+		Engine.RegisterScene(0, GarageScene.Build, "garage");
+		Engine.RegisterScene(1, () => RaceScene.Build(), "race");
 	}
 
 	protected static GameObject Make(string name, params Type[] components) { return new GameObject(name, components); }
