@@ -1,52 +1,76 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
-// The race scene's objects that bikespawn, gamelogic, enemy and enemyspawn look up, with the bike
-// prefabs under their Resources paths. The track runs along +x; the finish "maali" stands at Finish.
+// The race scene (scene 1) as its scene file holds it: every object, prefab and Resources path the
+// race scripts look up, with blank placeholder art. The strip runs along +x from the start line
+// "spawnplace"; the finish "maali" stands 120 m on, and gamelogic moves it to "spawnplace3" (levels
+// 101-400) or "spawnplace4" (above 400). The scene's tables cover levels 1-500 and time attack's 999.
 public static class RaceScene
 {
-	public const float Finish = 120f;
+	public static readonly Vector3 Start = new Vector3(300, 0, 0);
+	const int Levels = 1000;
+	static readonly string[] Bikes = { "mopo1manki", "mopo2isorengasmopo", "mopo3kevari1", "mopo5cross", "mopo4streetbike600cc", "mopo6fighter", "mopo7r1", "mopo8harley", "mopo9busa", "mopo10turbinebike", "mopo11dragbike", "mopo12dragbike2" };
+	static readonly string[] Rivals = { "vastusmankirender", "vastusmoporender", "vastuskevarirender", "vastus600render", "vastusfighterrender", "vastusr1render", "vastusbusarender", "vastusdragrender", "vastusskootterirender", "vastusturbinerender", "vastusskootteri2render", "vastusfighter2render" };
 
-	static GameObject Child(string name, GameObject parent, params Type[] components)
+	static GameObject Make(string name, GameObject parent, params Type[] components)
 	{
 		var go = new GameObject(name, components);
-		go.transform.SetParent(parent.transform, false);
+		if (parent != null) go.transform.SetParent(parent.transform, false);
 		return go;
 	}
-	static GameObject Children(string name, int count)
+	static GameObject At(GameObject go, float x, float y = 0, float z = 0) { go.transform.localPosition = new Vector3(x, y, z); return go; }
+	static GameObject Hidden(GameObject go) { go.SetActive(false); return go; }
+	static GameObject Label(string name, GameObject parent = null, string text = "") { var go = Make(name, parent, typeof(Text)); go.GetComponent<Text>().text = text; return go; }
+	// A holder with n children named holder + index.
+	static GameObject Row(string name, GameObject parent, int n, bool hidden = false)
 	{
-		var go = new GameObject(name);
-		for (int i = 0; i < count; i++) Child(name + " part" + i, go);
+		var row = Make(name, parent);
+		for (int i = 0; i < n; i++) { var c = Make(name + i, row); if (hidden) c.SetActive(false); }
+		return row;
+	}
+	// Blank art in every empty Sprite, AudioClip and Material field of the object's components.
+	static GameObject Art(GameObject go)
+	{
+		foreach (Component c in go.GetComponents<Component>())
+			foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+				if (f.GetValue(c) == null)
+				{
+					if (f.FieldType == typeof(Sprite)) f.SetValue(c, new Sprite());
+					else if (f.FieldType == typeof(AudioClip)) f.SetValue(c, new AudioClip());
+					else if (f.FieldType == typeof(Material)) f.SetValue(c, new Material((Shader)null));
+				}
 		return go;
 	}
+	static T With<T>(GameObject go) { return go.GetComponent<T>(); }
+	static Rigidbody Body(GameObject go, float mass = 1f) { var rb = go.GetComponent<Rigidbody>(); rb.useGravity = false; rb.mass = mass; return rb; }
 
-	// The player's bike as its prefab holds it: body, rider, wheels and part places.
-	public static GameObject BikePrefab(string path)
+	// The player's bike as its prefab holds it: model, body, rider, wheels, part places, stickers,
+	// the passenger on its joints.
+	static void BikePrefab(string path)
 	{
-		return Engine.Prefab(() =>
+		Engine.Prefab(() =>
 		{
-			var bike = new GameObject(path, typeof(Rigidbody), typeof(BikeControl), typeof(AudioSource));
-			bike.GetComponent<Rigidbody>().useGravity = false;
-			Child("bikemodel", bike);
-			var body = Child("body", bike, typeof(MeshRenderer));
+			var bike = Make(path, null, typeof(Rigidbody), typeof(BikeControl), typeof(AudioSource), typeof(SpringJoint2D), typeof(HingeJoint2D), typeof(SpringJoint2D), typeof(HingeJoint2D));
+			Body(bike);
+			Make("eturengas", Make("bikemodel", bike));
+			var body = Make("body", bike, typeof(MeshRenderer));
 			body.tag = "body";
-			// The rider carries the crash and finish sequence (BikeAnimation) and the helmet the police chase.
-			var player = Child("Player", bike, typeof(BikeAnimation));
-			Child("helmet", player);
-			Child("WheelBackWheelCollider", bike);
-			Child("takarenkaanpaikka", bike);
-			foreach (string place in new[] { "WheelBack", "WheelFront", "chassisparent", "putkenpaikka", "nitronpaikka", "iskarinpaikka" })
-			{
-				var p = Child(place, bike);
-				for (int k = 0; k < (place == "WheelBack" ? 6 : 5); k++) Child(place + k, p);
-			}
-			var turbo = Child("turbonpaikka", bike);
-			Child("turbo0", turbo);
-			Child("turbo1", turbo).SetActive(false);
-			var control = bike.GetComponent<BikeControl>();
-			control.bikeSetting.MainBody = body;
-			control.lightoff = new Sprite();
+			Make("Body", bike);
+			var player = Make("Player", bike, typeof(BikeAnimation));
+			At(Make("helmet", player), 0, 1);
+			Make("WheelBackWheelCollider", bike);
+			Make("takarenkaanpaikka", bike);
+			Row("WheelBack", bike, 6);
+			foreach (string place in new[] { "WheelFront", "chassisparent", "putkenpaikka", "nitronpaikka", "iskarinpaikka" }) Row(place, bike, 5);
+			Hidden(Row("turbonpaikka", bike, 2).transform.GetChild(1).gameObject);
+			Row("stickerparent", bike, 9, true);
+			Make("takarengas", bike, typeof(Rigidbody2D));
+			var riders = new[] { Make("katumies2", bike, typeof(Rigidbody2D), typeof(kyytilainen)), Make("kuski", bike, typeof(Rigidbody2D), typeof(BoxCollider2D)) };
+			var joints = bike.GetComponents<AnchoredJoint2D>();
+			for (int j = 0; j < 4; j++) joints[j].connectedBody = riders[j / 2].GetComponent<Rigidbody2D>();
+			Art(bike).GetComponent<BikeControl>().bikeSetting.MainBody = body;
 			var anim = player.GetComponent<BikeAnimation>();
 			anim.myBike = bike.transform;
 			anim.player = player.transform;
@@ -55,92 +79,242 @@ public static class RaceScene
 		}, path);
 	}
 
-	static GameObject EnemyBikePrefab(string path)
+	// A rival's bike as enemyspawn dresses it: painted body, wheels and part places (the turbine
+	// bike's model carries its turbines).
+	static void RivalPrefab(string path)
 	{
-		return Engine.Prefab(() =>
+		Engine.Prefab(() =>
 		{
-			var bike = new GameObject(path);
-			Child("WheelBack1a", bike);
-			Child("WheelFront1a", bike);
-			Child("takarenkaanpaikka2", bike);
+			var bike = Make(path, null, typeof(renderpyoritys));
+			var model = Make("model", bike, path == "vastusturbinerender" ? new[] { typeof(turbinevarikko) } : new Type[0]);
+			Hidden(Make("turbine1", model)); Hidden(Make("turbine2", model));
+			Make("vastusbody", bike, typeof(MeshRenderer)).tag = "vastusbody";
+			Row("WheelBack1a", bike, 6);
+			foreach (string place in new[] { "WheelFront1a", "chassisparenta", "putkenpaikka1a", "nitronpaikkaa" }) Row(place, bike, 5);
+			Hidden(Row("turbonpaikkaa", bike, 2).transform.GetChild(1).gameObject);
+			Make("takarenkaanpaikka2", bike);
 			return bike;
 		}, path);
 	}
 
-	// Builds the race scene for the saved level; the opponent's figures for that level are given.
-	public static void Build(float enemyReaction = 0.3f, float enemyMaxSpeed = 60f, float enemyAcceleration = 10f)
+	public static void Build()
 	{
-		foreach (string path in new[] { "mopo1manki", "mopo2isorengasmopo", "mopo3kevari1", "mopo5cross", "mopo4streetbike600cc", "mopo6fighter", "mopo7r1", "mopo8harley", "mopo9busa", "mopo10turbinebike", "mopo11dragbike", "mopo12dragbike2" })
-			BikePrefab(path);
-		EnemyBikePrefab("vastusmankirender");
-		GameObject explosion = Engine.Prefab(() => new GameObject("explosion", typeof(explosion)));
-		GameObject coin = Engine.Prefab(() => new GameObject("coin", typeof(RectTransform), typeof(Text), typeof(coinprefab)));
-		GameObject rider = Engine.Prefab(() => new GameObject("ragdoll", typeof(Rigidbody)));
+		foreach (string path in Bikes) BikePrefab(path);
+		foreach (string path in Rivals) RivalPrefab(path);
+		GameObject explosion = Engine.Prefab(() => Make("explosion", null, typeof(explosion)));
+		GameObject coin = Engine.Prefab(() => Make("coin", null, typeof(RectTransform), typeof(Text), typeof(coinprefab)));
+		GameObject ragdoll = Engine.Prefab(() => Make("ragdoll", null, typeof(Rigidbody)));
+		GameObject loading = Engine.Prefab(() => Make("loading", null, typeof(RectTransform)));
 
-		new GameObject("Canvas", typeof(RectTransform));
-		foreach (string label in new[] { "name1", "name2", "current wheelie", "timeattacktext", "menurestarttext", "menuinfoa", "lap record" })
-			new GameObject(label, typeof(Text));
-		new GameObject("Tachometer", typeof(Image));
-		new GameObject("warninglight", typeof(Image));
-		new GameObject("startlight", typeof(SpriteRenderer));
-		var menu = new GameObject("gamemenu", typeof(RectTransform));
-		menu.transform.localPosition = new Vector3(9990, 0, 0);
-		Child("menubuttons", menu);
-		new GameObject("restartmenu");
-		new GameObject("Directional Light", typeof(Light));
-		Children("planes", 2);
-		Children("grasses", 2);
-		Children("trackobjects", 3);
-		Children("trackobjects2", 3);
-		new GameObject("Main Camera", typeof(Camera), typeof(BikeCamera));
-		new GameObject("Skidmarks", typeof(Skidmarks));
-		new GameObject("sound1", typeof(AudioSource), typeof(sound1));
-		new GameObject("Low", typeof(AudioSource));
-		new GameObject("High", typeof(AudioSource));
-		new GameObject("spawnplace");
-		new GameObject("spawnplace2").transform.position = new Vector3(0, 0, 3);
-		var finish = new GameObject("maali", typeof(BoxCollider));
+		// HUD
+		Make("Canvas", null, typeof(RectTransform));
+		foreach (string label in new[] { "name1", "name2", "current wheelie", "timeattacktext", "lap record", "coins" }) Label(label);
+		Make("Tachometer", null, typeof(Image));
+		Make("warninglight", null, typeof(Image));
+		Make("startlight", null, typeof(SpriteRenderer));
+		With<showoptions2>(Art(Make("pausebutton", null, typeof(Button), typeof(showoptions2)))).shownumber = 11;
+		var gears = Make("gearbutton", null);
+		With<gearchange>(Make("gearup", gears, typeof(Button), typeof(gearchange))).isup = 1;
+		Make("geardown", gears, typeof(Button), typeof(gearchange));
+		Make("gasbutton", null, typeof(Button));
+		At(Make("refillwindow", null), 9999, -20);
+		With<showoptions2>(Make("close", Make("tip", null), typeof(Button), typeof(showoptions2))).shownumber = 12;
+
+		// The race menu, parked off-screen until a pause, crash or finish shows it.
+		var menu = At(Make("gamemenu", null, typeof(RectTransform)), 9990);
+		With<showoptions2>(Make("resumebutton", Make("menubuttons", menu), typeof(Button), typeof(showoptions2))).shownumber = 11;
+		Label("menuinfoa", menu);
+		Label("menurestarttext", Make("restart", menu, typeof(Button), typeof(restart)));
+		Make("garagebutton", menu, typeof(Button), typeof(gamemenu));
+		With<unityadsgamemode>(Make("unityads", menu, typeof(unityadsgamemode))).zoneId = "rewardedVideo";
+		foreach (int n in new[] { 3, 7 })
+		{
+			var track = Make("track" + n, menu, typeof(Button), typeof(selecttrack));
+			Label("label", track, "Buy");
+			Make("price", track);
+			Label("prize", track, n == 3 ? "10 000" : "20 000");
+			var t = With<selecttrack>(track);
+			t.maanumero = n;
+			t.prize = n == 3 ? 10000 : 20000;
+		}
+		foreach (string mode in new[] { "lava", "drift" })
+		{
+			Label("track" + mode + "leveltext", menu);
+			var button = Make(mode, menu, typeof(Button), mode == "lava" ? typeof(selectlavalevel) : typeof(selectdriftlevel));
+			Make("down", button); Make("up", button);
+		}
+		Make("Toggle", menu, typeof(Toggle), typeof(expertmodee));
+		Art(Make("graphics", menu, typeof(Button), typeof(shadowsettings)));
+		Label("graphicstext", menu);
+		Make("coinoffers", menu, typeof(coinoffer));
+		// The shop the coin offer opens.
+		var shop = At(Make("shopmenu", null, typeof(CompleteProject.Purchaser)), 9990);
+		Make("premiumpaintimage", shop);
+		for (int i = 1; i <= 4; i++) Make("buybutton" + i, shop, typeof(Button));
+		Make("restartmenu", null);
+
+		// The track and its scenery per level (gamelogic shows and hides their children).
+		Make("Directional Light", null, typeof(Light));
+		Row("planes", null, 2);
+		Row("grasses", null, 2);
+		var strip = Row("trackobjects", null, 3);
+		Hidden(strip.transform.GetChild(1).gameObject); Hidden(strip.transform.GetChild(2).gameObject);
+		Row("trackobjects2", null, 3, true);
+		var cam = Make("Main Camera", null, typeof(Camera), typeof(BikeCamera));
+		Hidden(Make("effects", cam));
+		var mirror = At(Make("rearview", cam, typeof(Camera), typeof(RearLookAt)), 0, 0, -3);
+		mirror.GetComponent<RearLookAt>().target = Make("rearviewtarget", cam).transform;
+		With<Animation>(Make("katsoja1", null, typeof(Animation))).enabled = false;
+		Make("Skidmarks", null, typeof(Skidmarks));
+		With<AudioSource>(Art(Make("sound1", null, typeof(AudioSource), typeof(sound1)))).clip = new AudioClip();
+		Art(Make("sound3", null, typeof(AudioSource), typeof(sound1)));
+		Make("sound4", null, typeof(AudioSource), typeof(turbosound));
+		Make("boostneedle", Make("boostmittari", null));
+		Art(Make("sound5", null, typeof(AudioSource), typeof(sound5)));
+		Make("Low", null, typeof(AudioSource));
+		Make("High", null, typeof(AudioSource));
+		At(Make("spawnplace", null), Start.x);
+		At(Make("spawnplace2", null), Start.x, 0, 3);
+		At(Make("spawnplace3", null), Start.x + 400);
+		At(Make("spawnplace4", null), Start.x + 1600);
+		var finish = At(Make("maali", null, typeof(BoxCollider)), Start.x + 120);
 		finish.tag = "maali";
-		finish.transform.position = new Vector3(Finish, 0, 0);
+		finish.GetComponent<Collider>().isTrigger = true;
 
-		var logic = new GameObject("gamelogic", typeof(AudioSource), typeof(gamelogic)).GetComponent<gamelogic>();
-		logic.valo1 = new Sprite(); logic.valo2 = new Sprite(); logic.valo3 = new Sprite();
+		Art(Make("gamelogic", null, typeof(AudioSource), typeof(gamelogic)));
 
-		var enemyObject = new GameObject("enemy", typeof(Rigidbody), typeof(enemy));
-		enemyObject.GetComponent<Rigidbody>().useGravity = false;
-		enemyObject.transform.position = new Vector3(0, 0, 3);
-		enemyObject.transform.localEulerAngles = new Vector3(0, 90, 0);
-		Child("enemybody", enemyObject);
-		Child("enemyplacee", enemyObject);
-		var e = enemyObject.GetComponent<enemy>();
-		e.reactions = new float[500]; e.maxspeeds = new float[500]; e.accelerations = new float[500]; e.names = new string[500];
-		for (int i = 0; i < 500; i++) { e.reactions[i] = enemyReaction; e.maxspeeds[i] = enemyMaxSpeed; e.accelerations[i] = enemyAcceleration; e.names[i] = "Rival " + (i + 1); }
-		Child("nitro", new GameObject("nitrochild")).SetActive(false);
-		new GameObject("enemyspawn", typeof(enemyspawn)).GetComponent<enemyspawn>().isgarage = 0;
+		// The rival and its tables: level L (1-500, 999) at index L-1 (enemyspawn's nitro at L).
+		var rival = At(Make("enemy", null, typeof(Rigidbody), typeof(enemy)), Start.x, 0, 3);
+		Body(rival);
+		rival.transform.localEulerAngles = new Vector3(0, 90, 0);
+		Make("enemybody", rival);
+		Make("enemyplacee", rival);
+		Hidden(Make("nitro", Make("nitrochild", rival)));
+		var e = Art(rival).GetComponent<enemy>();
+		e.reactions = new float[Levels]; e.maxspeeds = new float[Levels]; e.accelerations = new float[Levels]; e.names = new string[Levels];
+		var spawner = With<enemyspawn>(Make("enemyspawn", null, typeof(enemyspawn)));
+		spawner.isgarage = 0;
+		spawner.enemybiketype = new int[Levels]; spawner.color = new int[Levels]; spawner.rims = new int[Levels];
+		spawner.motor = new int[Levels]; spawner.chasis = new int[Levels]; spawner.nitro = new int[Levels]; spawner.turbo = new int[Levels];
+		for (int i = 0; i < Levels; i++)
+		{
+			int level = Math.Min(i, 499);
+			e.reactions[i] = 0.3f - level * 0.0003f;
+			e.maxspeeds[i] = 60f + level * 0.5f;
+			e.accelerations[i] = 10f + level * 0.05f;
+			e.names[i] = "Rival " + (i + 1);
+			spawner.enemybiketype[i] = level / 42;
+			spawner.color[i] = level % 17;
+			spawner.rims[i] = spawner.motor[i] = spawner.chasis[i] = 1 + level / 100;
+			spawner.nitro[i] = level / 100;
+			spawner.turbo[i] = level > 200 ? 1 : 0;
+		}
 
-		var spawn = new GameObject("bikespawn", typeof(bikespawn)).GetComponent<bikespawn>();
+		var spawn = Art(Make("bikespawn", null, typeof(bikespawn))).GetComponent<bikespawn>();
 		spawn.explosion = explosion;
 		spawn.coinprefab = coin;
-		spawn.playerrigid = rider;
-		spawn.bodymaterial = new Material((Shader)null);
-		spawn.chassismaterial = new Material((Shader)null);
-		spawn.vanne1material = new Material((Shader)null);
-		spawn.vanne2material = new Material((Shader)null);
-		spawn.seatmaterial = new Material((Shader)null);
+		spawn.playerrigid = ragdoll;
+		spawn.loadingicon = loading;
+
+		// Time attack (level 999): the lap timer with its ghost and the gates along the strip.
+		var attack = With<timeattack>(Make("mapwood", null, typeof(timeattack)));
+		attack.ghostt = Engine.Prefab(() => Make("ghostbike", null));
+		attack.record = 100;
+		float[] gates = { 2, 20, 40, 60, 80, 100, 115, 130, 145 };
+		for (int i = 0; i < gates.Length; i++)
+			With<checkpoints>(At(Make("gate" + i, null, typeof(BoxCollider), typeof(checkpoints)), Start.x + gates[i])).isgoal = i == 0 || i == 3 || i == 5 || i == 8 ? 1 : 0;
+
+		// Traffic and the road.
+		At(Make("car", null, typeof(car)), Start.x + 60, 0, 8);
+		foreach (float x in new[] { 40f, 120f })
+			Row("wheels", At(Make(x == 40f ? "car2" : "car2b", null, typeof(car2)), Start.x + x, 0, -3), 5);
+		// The police car stands beyond its 100 m chase range behind the start.
+		var police = At(Make("police", null, typeof(Rigidbody), typeof(tyhmapoliisi)), Start.x - 150, 1);
+		police.transform.localEulerAngles = new Vector3(0, 90, 0);
+		Body(police, 100);
+		var section = At(Make("roadsection", null), Start.x);
+		Make("sign", Make("road", section));
+		Hidden(Make("roadblock", section));
+		At(Make("tarkastuspiste", section, typeof(tarkastuspiste)), 100);
+		foreach (float x in new[] { 100f, 200f })
+		{
+			var ac = At(Make("animcar" + x, null, typeof(Animator), typeof(animcar)), Start.x + x, 0, 10);
+			ac.GetComponent<animcar>().animationstartposition = 0.25f;
+			for (int i = 0; i < 5; i++) Make("part" + i, ac);
+		}
+
+		// Props the bike sets off (contacts), and the ground of the 2D levels.
+		var farm = At(Make("pigfarm", null, typeof(BoxCollider), typeof(sikalaan)), Start.x + 80);
+		With<sikalaan>(farm).pigsss = Engine.Prefab(() => { var p = Make("pig", null, typeof(Rigidbody), typeof(kissarigidbody)); p.tag = "pig"; Body(p, 8); return p; });
+		At(Make("pigplace", null), Start.x + 80, 0, 5);
+		var tunnel = At(Make("tunnel", null, typeof(BoxCollider), typeof(tunneliin)), Start.x + 250);
+		With<tunneliin>(tunnel).autot = Engine.Prefab(() => { var c = Make("autot", null); c.tag = "traffic"; return c; });
+		At(Make("carplace", null), Start.x + 300, 0, -3);
+		foreach (string ground in new[] { "Bottom", "Bottom2" }) Make(ground + "ground", Make(ground, null), typeof(BoxCollider2D)).tag = "maa";
+		var tail = Make("taillight", null, typeof(Rigidbody2D), typeof(BoxCollider2D), typeof(taillight));
+		tail.GetComponent<Rigidbody2D>().isKinematic = true;
+		tail.GetComponent<BoxCollider2D>().isTrigger = true;
+
+		// Camera, HUD and effects.
+		Make("pushpoint", null, typeof(tyontopiste));
+		Make("tilt", null, typeof(gyro));
+		Make("fps", null, typeof(FPSDisplay));
+		With<GizmoObject>(Make("gizmo", null, typeof(GizmoObject))).GSize = 2;
+		Art(Make("blink", null, typeof(Image), typeof(imagechange)));
+		With<MeshRenderer>(Make("flare", null, typeof(MeshRenderer), typeof(flarekoodi))).enabled = false;
+		Make("turbine", null, typeof(testirotatee));
+		Make("fan", null, typeof(pyorii));
+		Row("wheelrack", null, 3).AddComponent<pyoriirengas>();
+		With<renderpyoritys>(Make("showbike", null, typeof(renderpyoritys))).pyorii = 1;
+		With<RawImage>(Make("renderimage", null, typeof(RawImage))).texture = new Texture2D(4, 4);
+		Make("mirrorimage", null, typeof(RawImage), typeof(RTtest));
+
+		// Random scenery (drawn after the rival's figures).
+		Row("autot", null, 3, true).AddComponent<randomautot>();
+		Row("jutut", null, 6, true).AddComponent<randomjutut>();
+		Row("town", null, 1, true).AddComponent<townmaster>();
+		for (int k = 0; k < 8; k++) Row("showbikes" + k, null, 2, true).AddComponent<showmopot>();
+
+		// Objects that only some levels use and no script turns on; a job's test activates them.
+		var levelOnly = Make("levelonly", null);
+		// A 20 s countdown and the daily event's 30 s would crash every race.
+		Hidden(Make("timer", levelOnly, typeof(timechallengetimer)));
+		Hidden(Row("dailyevent", levelOnly, 4)).AddComponent<dailyevent>();
+		// A pedestrian is thrown by the bike's speed the moment it comes alive.
+		var walker = Hidden(Make("walker", levelOnly, typeof(kavelijarigidbody)));
+		var armature = Make("armature", walker);
+		Make("mesh", armature);
+		var hips = Make("hips", armature, typeof(Rigidbody));
+		Body(hips, 20);
+		Body(Make("shin", Body(Make("leg", hips, typeof(Rigidbody))).gameObject, typeof(Rigidbody)));
+		Body(Make("head", Body(Make("spine", hips, typeof(Rigidbody))).gameObject, typeof(Rigidbody)));
+		Body(Make("arm", hips, typeof(Rigidbody)));
+		// stopall freezes time; kameraseuraa quits the game on Escape, the race's pause key.
+		Hidden(Make("stopall", levelOnly, typeof(stopall)));
+		Hidden(Make("chasecamera", levelOnly, typeof(kameraseuraa)));
+	}
+
+	// Turns on an object that stands inactive in the scene, as the level that uses it would.
+	public static GameObject Activate(string name)
+	{
+		GameObject go = GameObject.Find("levelonly").transform.Find(name).gameObject;
+		go.SetActive(true);
+		return go;
 	}
 
 	// Runs frames until the condition holds, reporting the finish contact for each bike that
-	// reaches the finish line, as the physics would.
+	// reaches the finish line where it stands now, as the physics would.
 	public static bool RunUntil(Func<bool> done, float seconds)
 	{
 		bool playerIn = false, enemyIn = false;
-		Collider finish = GameObject.Find("maali").GetComponent<Collider>();
+		GameObject finish = GameObject.Find("maali");
 		for (int i = 0; i < seconds * 60 && !done(); i++)
 		{
 			Engine.Frame();
 			GameObject bike = GameObject.Find("mopo"), rival = GameObject.Find("enemy");
-			if (!playerIn && bike != null && bike.transform.position.x >= Finish) { playerIn = true; bike.SendMessage("OnTriggerEnter", finish); }
-			if (!enemyIn && rival.transform.position.x >= Finish) { enemyIn = true; rival.SendMessage("OnTriggerEnter", finish); }
+			float x = finish.transform.position.x;
+			if (!playerIn && bike != null && bike.transform.position.x >= x) { playerIn = true; bike.SendMessage("OnTriggerEnter", finish.GetComponent<Collider>()); }
+			if (!enemyIn && rival.transform.position.x >= x) { enemyIn = true; rival.SendMessage("OnTriggerEnter", finish.GetComponent<Collider>()); }
 		}
 		return done();
 	}

@@ -1,76 +1,90 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using UnityEngine.SceneManagement;
 using Xunit;
 
-// R1 the drag race from the lights to the result, R2 gears, and BikeSwitch.
-public class RaceTests : GameTest
+// What the race tests share: a saved game opening the race, the launch at the lights, the pause key.
+static class Race
 {
-	static void SaveBike(int speed, int acc, int manual = 0)
+	public static float X0 { get { return RaceScene.Start.x; } }
+	public static BikeControl Bike { get { return GameObject.Find("mopo").GetComponent<BikeControl>(); } }
+	public static string Text(string name) { return GameObject.Find(name).GetComponent<Text>().text; }
+
+	// Saves what the garage saves before a race (bike, level, the bike's figures) and opens the race.
+	public static void Open(int maa = 1, int speed = 150, int acc = 100, int mopo = 0)
 	{
-		PlayerPrefs.SetInt("mopo", 0);
-		PlayerPrefs.SetInt("maa", 1);
+		PlayerPrefs.SetInt("mopo", mopo);
+		PlayerPrefs.SetInt("maa", maa);
 		PlayerPrefs.SetInt("arvospeed", speed);
 		PlayerPrefs.SetInt("arvoacc", acc);
-		PlayerPrefs.SetInt("ismanual", manual);
+		Engine.LoadScene(1);
 	}
 
-	static string Lights { get { return GameObject.Find("current wheelie").GetComponent<Text>().text; } }
-	static string Result { get { return GameObject.Find("menuinfoa").GetComponent<Text>().text; } }
-	static BikeControl Bike { get { return GameObject.Find("mopo").GetComponent<BikeControl>(); } }
-
-	// Holds clutch and gas through the lights and lets the clutch go after the reaction time.
-	static List<string> Launch(float reaction)
+	// Holds clutch and gas through the lights and lets the clutch go after the reaction time; returns the texts seen.
+	public static List<string> Launch(float reaction = 0.2f)
 	{
 		var seen = new List<string>();
 		Engine.Press(KeyCode.Space);
 		Engine.Press(KeyCode.UpArrow);
-		RaceScene.RunUntil(() => { if (seen.Count == 0 || seen[seen.Count - 1] != Lights) seen.Add(Lights); return Lights == "Release Clutch!"; }, 15);
+		RaceScene.RunUntil(() => { string t = Text("current wheelie"); if (seen.Count == 0 || seen[seen.Count - 1] != t) seen.Add(t); return t == "Release Clutch!"; }, 15);
+		Assert.Equal("Release Clutch!", Text("current wheelie"));
 		Engine.Run(reaction);
 		Engine.Release(KeyCode.Space);
 		return seen;
 	}
 
-	static void Race(float reaction = 0.25f)
+	public static void Escape()
 	{
-		Launch(reaction);
+		Engine.Press(KeyCode.Escape);
+		Engine.Frame();
+		Engine.Release(KeyCode.Escape);
+	}
+}
+
+// R1 the drag race from the lights to the result, R2 gears and expert mode, and BikeSwitch.
+public class RaceTests : GameTest
+{
+	static string Result { get { return TextOf("menuinfoa"); } }
+
+	static void Finish()
+	{
+		Race.Launch(0.25f);
 		Assert.True(RaceScene.RunUntil(() => Result.StartsWith("You"), 60), "no result: " + Result);
 	}
 
 	[Fact]
 	public void DragRaceFromTheLightsToAWin()
 	{
-		SaveBike(150, 100);
 		PlayerPrefs.SetInt("coins", 1000);
 		PlayerPrefs.SetInt("paintmopo0", 1);
 		PlayerPrefs.SetInt("0exhaust", 2);
 		PlayerPrefs.SetInt("0turbo", 2);
-		var paint = new Material((Shader)null);
-		Engine.BuildScene(() => { RaceScene.Build(); GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint1 = paint; }, 1);
+		Race.Open();
 		Engine.Frame();
 		GameObject mopo = GameObject.Find("mopo");
-		Assert.Same(paint, mopo.transform.Find("body").GetComponent<Renderer>().material);
+		Assert.Same(Find<bikespawn>("bikespawn").specialpaint1, mopo.transform.Find("body").GetComponent<Renderer>().material);
 		Assert.True(GameObject.Find("putkenpaikka1").activeSelf);
-		Assert.True(GameObject.Find("turbo1").activeSelf);
-		Assert.Same(mopo.transform, GameObject.Find("Main Camera").GetComponent<BikeCamera>().target);
+		Assert.True(GameObject.Find("turbonpaikka1").activeSelf);
+		Assert.Same(mopo.transform, Find<BikeCamera>("Main Camera").target);
+		Assert.Equal("Rival 1", TextOf("name1"));
 
-		List<string> lights = Launch(0.25f);
+		List<string> lights = Race.Launch(0.25f);
 		Assert.Equal(new[] { "", "Hold Clutch & Gas", "Hold Clutch & Tap Gas", "Release Clutch!" }, lights);
-		Assert.Equal(0f, mopo.transform.position.x, 3);
+		Assert.Equal(Race.X0, mopo.transform.position.x, 3);
 		Engine.Run(1f);
-		Assert.True(mopo.transform.position.x > 1f);
+		Assert.True(mopo.transform.position.x > Race.X0 + 1f);
 		Assert.True(GameObject.Find("Main Camera").transform.position.x < mopo.transform.position.x);
-		float reaction = PlayerPrefs.GetFloat("reaction");
-		Assert.InRange(reaction, 0.2f, 0.32f);
+		Assert.InRange(PlayerPrefs.GetFloat("reaction"), 0.2f, 0.32f);
 
 		Assert.True(RaceScene.RunUntil(() => Result.StartsWith("You"), 60));
 		Assert.StartsWith("You Won!\n3040 coins", Result);
 		Assert.Equal(4040, PlayerPrefs.GetInt("coins"));
 		Assert.Equal(2, PlayerPrefs.GetInt("maa"));
 		Assert.Equal(1, PlayerPrefs.GetInt("maaunlockedd2"));
-		Assert.Equal("Next\nlevel", GameObject.Find("menurestarttext").GetComponent<Text>().text);
+		Assert.Equal("Next\nlevel", TextOf("menurestarttext"));
 		Assert.True(PlayerPrefs.GetInt("maxspeed") > 100);
-		RaceScene.RunUntil(() => GameObject.Find("enemy").GetComponent<enemy>().liikkuu == 0, 30);
+		RaceScene.RunUntil(() => Find<enemy>("enemy").liikkuu == 0, 30);
 		Assert.Equal(1, PlayerPrefs.GetInt("voitot2s"));
 		NoErrors();
 	}
@@ -78,10 +92,9 @@ public class RaceTests : GameTest
 	[Fact]
 	public void SlowBikeLosesAndTheDifficultyEases()
 	{
-		SaveBike(40, 20);
 		PlayerPrefs.SetInt("difficult", 1);
-		Engine.BuildScene(() => RaceScene.Build(), 1);
-		Race();
+		Race.Open(speed: 40, acc: 20);
+		Finish();
 		Assert.StartsWith("You lost!", Result);
 		Assert.Contains("Rival 1", Result);
 		Assert.Equal(0, PlayerPrefs.GetInt("difficult"));
@@ -95,46 +108,63 @@ public class RaceTests : GameTest
 		var times = new List<float>();
 		foreach (int figure in new[] { 80, 160 })
 		{
-			Engine.Reset();
-			Engine.LogToConsole = false;
-			SaveBike(figure, figure);
-			Engine.BuildScene(() => RaceScene.Build(enemyMaxSpeed: 20), 1);
-			Race();
-			times.Add(GameObject.Find("gamelogic").GetComponent<gamelogic>().mylaptime);
+			Race.Open(speed: figure, acc: figure);
+			Finish();
+			times.Add(Find<gamelogic>("gamelogic").mylaptime);
 		}
 		Assert.True(times[1] < times[0] - 0.5f, times[0] + " vs " + times[1]);
-	}
-
-	[Fact]
-	public void ManualGearsShiftOnlyByTheButtons()
-	{
-		SaveBike(150, 100, 1);
-		Engine.BuildScene(() => { RaceScene.Build(); new GameObject("gearup", typeof(gearchange)).GetComponent<gearchange>().isup = 1; new GameObject("geardown", typeof(gearchange)); }, 1);
-		Launch(0.1f);
-		Engine.Run(3f);
-		Assert.Equal(1, Bike.currentGear);
-		Assert.InRange(Bike.speed, 20f, 31f);
-		GameObject.Find("gearup").GetComponent<gearchange>().changegear();
-		GameObject.Find("gearup").GetComponent<gearchange>().changegear();
-		Assert.Equal(3, Bike.currentGear);
-		Engine.Run(3f);
-		Assert.True(Bike.speed > 50f);
-		GameObject.Find("geardown").GetComponent<gearchange>().changegear();
-		Assert.Equal(2, Bike.currentGear);
 		NoErrors();
 	}
 
 	[Fact]
-	public void AutomaticGearsShiftAtTheRevLimit()
+	public void ExpertModeKeepsTheGearButtonsThatShiftTheManualBike()
 	{
-		SaveBike(150, 100);
-		Engine.BuildScene(() => RaceScene.Build(), 1);
-		Launch(0.1f);
-		Assert.Equal(1, Bike.currentGear);
+		PlayerPrefs.SetInt("expertmode", 1);
+		PlayerPrefs.SetInt("ismanual", 1);
+		Race.Open(mopo: 5);
+		Engine.Frame();
+		Assert.True(Find<Toggle>("Toggle").isOn);
+		Race.Launch(0.1f);
+		Engine.Run(3f);
+		Assert.Equal(1, Race.Bike.currentGear);
+		Assert.InRange(Race.Bike.speed, 20f, 31f);
+		Find<gearchange>("gearup").changegear();
+		Find<gearchange>("gearup").changegear();
+		Assert.Equal(3, Race.Bike.currentGear);
+		Engine.Run(3f);
+		Assert.True(Race.Bike.speed > 50f);
+		Find<gearchange>("geardown").changegear();
+		Assert.Equal(2, Race.Bike.currentGear);
+
+		// Expert mode off is saved and the garage opens.
+		Find<Toggle>("Toggle").isOn = false;
+		Find<expertmodee>("Toggle").click();
+		Assert.Equal(0, PlayerPrefs.GetInt("expertmode"));
+		Engine.Frame();
+		Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
+		NoErrors();
+	}
+
+	[Fact]
+	public void AutomaticGearsShiftAtTheRevLimitWithoutGearButtons()
+	{
+		Race.Open();
+		Engine.Frame();
+		Assert.Null(GameObject.Find("gearbutton"));
+		Assert.False(Find<Toggle>("Toggle").isOn);
+		Race.Launch(0.1f);
+		Assert.Equal(1, Race.Bike.currentGear);
 		Engine.Run(1f);
-		Assert.True(Bike.currentGear > 1);
+		Assert.True(Race.Bike.currentGear > 1);
 		Engine.Run(6f);
-		Assert.Equal(5, Bike.currentGear);
+		Assert.Equal(5, Race.Bike.currentGear);
+
+		// Expert mode on the first bike has no gear buttons either.
+		PlayerPrefs.SetInt("expertmode", 1);
+		Engine.LoadScene(1);
+		Engine.Frame();
+		Assert.True(Find<Toggle>("Toggle").isOn);
+		Assert.Null(GameObject.Find("gearbutton"));
 		NoErrors();
 	}
 
