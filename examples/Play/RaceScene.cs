@@ -27,7 +27,7 @@ public static class RaceScene
 	static GameObject Row(string name, GameObject parent, int n, bool hidden = false)
 	{
 		var row = Make(name, parent);
-		for (int i = 0; i < n; i++) { var c = Make(name + i, row); if (hidden) c.SetActive(false); }
+		for (int i = 0; i < n; i++) { var c = Make(name + " " + i, row); if (hidden) c.SetActive(false); }
 		return row;
 	}
 	// Blank art in every empty Sprite, AudioClip and Material field of the object's components.
@@ -108,7 +108,7 @@ public static class RaceScene
 
 		// HUD
 		Make("Canvas", null, typeof(RectTransform));
-		foreach (string label in new[] { "name1", "name2", "current wheelie", "timeattacktext", "lap record", "coins" }) Label(label);
+		foreach (string label in new[] { "name1", "name2", "current wheelie", "timeattacktext", "lap record", "coins", "timetogold" }) Label(label);
 		Make("Tachometer", null, typeof(Image));
 		Make("warninglight", null, typeof(Image));
 		Make("startlight", null, typeof(SpriteRenderer));
@@ -159,7 +159,7 @@ public static class RaceScene
 		Row("grasses", null, 2);
 		var strip = Row("trackobjects", null, 3);
 		Hidden(strip.transform.GetChild(1).gameObject); Hidden(strip.transform.GetChild(2).gameObject);
-		Row("trackobjects2", null, 3, true);
+		var levelRoad = Make("trackobjects2", null);
 		var cam = Make("Main Camera", null, typeof(Camera), typeof(BikeCamera));
 		Hidden(Make("effects", cam));
 		var mirror = At(Make("rearview", cam, typeof(Camera), typeof(RearLookAt)), 0, 0, -3);
@@ -224,18 +224,20 @@ public static class RaceScene
 		for (int i = 0; i < gates.Length; i++)
 			With<checkpoints>(At(Make("gate" + i, null, typeof(BoxCollider), typeof(checkpoints)), Start.x + gates[i])).isgoal = i == 0 || i == 3 || i == 5 || i == 8 ? 1 : 0;
 
-		// Traffic and the road.
-		At(Make("car", null, typeof(car)), Start.x + 60, 0, 8);
+		// Traffic and the road of levels 11-300, the police of 51-300 (trackobjects2's children).
+		var traffic = Make("traffic", levelRoad);
+		At(Make("car", traffic, typeof(car)), Start.x + 60, 0, 8);
 		foreach (float x in new[] { 40f, 120f })
-			Row("wheels", At(Make(x == 40f ? "car2" : "car2b", null, typeof(car2)), Start.x + x, 0, -3), 5);
-		// The police car stands beyond its 100 m chase range behind the start.
-		var police = At(Make("police", null, typeof(Rigidbody), typeof(tyhmapoliisi)), Start.x - 150, 1);
-		police.transform.localEulerAngles = new Vector3(0, 90, 0);
-		Body(police, 100);
-		var section = At(Make("roadsection", null), Start.x);
-		Make("sign", Make("road", section));
+			Row("wheels", At(Make(x == 40f ? "car2" : "car2b", traffic, typeof(car2)), Start.x + x, 0, -3), 5);
+		var section = At(Make("roadsection", Make("road", levelRoad)), Start.x);
+		Make("sign", Make("roadsurface", section));
 		Hidden(Make("roadblock", section));
 		At(Make("tarkastuspiste", section, typeof(tarkastuspiste)), 100);
+		// The police car stands beyond its 100 m chase range behind the start.
+		var police = At(Make("police", Make("policecars", levelRoad), typeof(Rigidbody), typeof(tyhmapoliisi)), Start.x - 150, 1);
+		police.transform.localEulerAngles = new Vector3(0, 90, 0);
+		Body(police, 100);
+		foreach (Transform t in levelRoad.transform) t.gameObject.SetActive(false);
 		foreach (float x in new[] { 100f, 200f })
 		{
 			var ac = At(Make("animcar" + x, null, typeof(Animator), typeof(animcar)), Start.x + x, 0, 10);
@@ -303,18 +305,18 @@ public static class RaceScene
 	}
 
 	// Runs frames until the condition holds, reporting the finish contact for each bike that
-	// reaches the finish line where it stands now, as the physics would.
+	// crosses the finish line where it stands now, as the physics would.
 	public static bool RunUntil(Func<bool> done, float seconds)
 	{
-		bool playerIn = false, enemyIn = false;
 		GameObject finish = GameObject.Find("maali");
 		for (int i = 0; i < seconds * 60 && !done(); i++)
 		{
-			Engine.Frame();
 			GameObject bike = GameObject.Find("mopo"), rival = GameObject.Find("enemy");
+			float bikeX = bike != null ? bike.transform.position.x : float.MaxValue, rivalX = rival.transform.position.x;
+			Engine.Frame();
 			float x = finish.transform.position.x;
-			if (!playerIn && bike != null && bike.transform.position.x >= x) { playerIn = true; bike.SendMessage("OnTriggerEnter", finish.GetComponent<Collider>()); }
-			if (!enemyIn && rival.transform.position.x >= x) { enemyIn = true; rival.SendMessage("OnTriggerEnter", finish.GetComponent<Collider>()); }
+			if (bikeX < x && bike != null && bike.transform.position.x >= x) bike.SendMessage("OnTriggerEnter", finish.GetComponent<Collider>());
+			if (rivalX < x && rival.transform.position.x >= x) rival.SendMessage("OnTriggerEnter", finish.GetComponent<Collider>());
 		}
 		return done();
 	}

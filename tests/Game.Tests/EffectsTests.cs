@@ -97,7 +97,7 @@ public class EffectsTests : GameTest
 		Engine.Frames(30);
 		Assert.Equal(25f, GameObject.Find("turbine").transform.eulerAngles.y, 2);
 		Assert.Equal(31f, GameObject.Find("fan").transform.eulerAngles.z, 2);
-		Assert.NotEqual(Quaternion.identity, GameObject.Find("wheelrack2").transform.localRotation);
+		Assert.NotEqual(Quaternion.identity, GameObject.Find("wheelrack 2").transform.localRotation);
 		Assert.Equal(15.5f, GameObject.Find("showbike").transform.eulerAngles.y, 2);
 		Assert.Equal(rival, GameObject.Find("vastusmopo").transform.rotation);
 		NoErrors();

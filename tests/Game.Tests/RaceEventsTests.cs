@@ -28,10 +28,10 @@ public class RaceEventsTests : GameTest
 	}
 
 	[Theory]
-	[InlineData("police", 0, 1)]
+	[InlineData("police", 0, 51)]
 	[InlineData("timer", 1, 3)]
 	[InlineData("dailyevent", 2, 2)]
-	[InlineData("police", 3, 4)]
+	[InlineData("police", 3, 52)]
 	public void CrashThrowsTheRiderAndShowsTheResult(string source, int isgoal, int maa)
 	{
 		Random.InitState(7);
@@ -42,15 +42,18 @@ public class RaceEventsTests : GameTest
 		Find<BikeAnimation>("Player").isgoal = isgoal;
 		if (source == "police")
 		{
-			// The police car stands ahead in the bike's lane, just beyond its chase range.
-			GameObject.Find("police").transform.position = new Vector3(Race.X0 + 100, 1, 0);
+			// The police car stands ahead in the bike's lane facing it, just beyond its chase range.
+			Transform police = GameObject.Find("police").transform;
+			police.position = new Vector3(Race.X0 + 100, 1, 0);
+			police.localEulerAngles = new Vector3(0, -90, 0);
 			Race.Launch();
 		}
 		else
 			RaceScene.Activate(source);
 		GameObject rider = GameObject.Find("Player");
 		bool rivalBlown = false;
-		System.Func<bool> watch = () => rivalBlown |= GameObject.Find("enemy").transform.Find("explosion(Clone)") != null;
+		System.Func<bool> blown = () => rivalBlown |= GameObject.Find("enemy").transform.Find("explosion(Clone)") != null;
+		System.Func<bool> watch = () => blown() && false;
 		Assert.True(RaceScene.RunUntil(() => { watch(); return GameObject.Find("Player69") != null; }, 40), "no crash");
 		float crashedAt = Race.Bike.transform.position.x;
 		Assert.True(source == "police" ? crashedAt > Race.X0 + 20f : crashedAt == Race.X0);
@@ -79,10 +82,10 @@ public class RaceEventsTests : GameTest
 		Assert.Equal(0, Race.Bike.ready);
 		Assert.False(GameObject.Find("gamemenu").transform.GetChild(0).gameObject.activeSelf);
 
-		string[] results = { "Crashed!\n\nTry again?", "Good!\n+60 Coins\nRound exp: 0", "Nice Lap!\n+20000 Coins\nRound exp: 0", "Congratulations!\n+100 Coins\nRound exp: 0" };
-		int[] coins = { 1000, 1060, 21000, 1100 };
-		Assert.Equal(results[isgoal], TextOf("menuinfoa"));
-		Assert.Equal(coins[isgoal], PlayerPrefs.GetInt("coins"));
+		int[] pay = { 0, 20 * maa, 20000, 25 * maa };
+		string[] results = { "Crashed!\n\nTry again?", "Good!", "Nice Lap!", "Congratulations!" };
+		Assert.Equal(isgoal == 0 ? results[0] : results[isgoal] + "\n+" + pay[isgoal] + " Coins\nRound exp: 0", TextOf("menuinfoa"));
+		Assert.Equal(1000 + pay[isgoal], PlayerPrefs.GetInt("coins"));
 		if (isgoal > 0)
 			Assert.Equal(isgoal == 2 ? "Restart" : "Next\nlevel", TextOf("menurestarttext"));
 
@@ -95,12 +98,13 @@ public class RaceEventsTests : GameTest
 		Assert.True(Race.Bike.speed < 2f, "still moving at " + Race.Bike.speed);
 		Assert.Null(GameObject.Find("dailyevent"));
 
-		// The bike's explosion goes off where it lies; the level-2 rival blows up past x 355.
+		// The bike's explosion goes off where it lies; the level-2 rival (and one in ten from level 10
+		// on) blows up past x 355.
 		Find<bikespawn>("bikespawn").createexplosion();
 		Assert.Equal(Race.Bike.transform.position, GameObject.Find("explosion(Clone)").transform.position);
-		RaceScene.RunUntil(watch, 12);
+		RaceScene.RunUntil(blown, 12);
 		Assert.True(GameObject.Find("enemy").transform.position.x > 355f);
-		Assert.Equal(maa == 2, rivalBlown);
+		Assert.Equal(maa == 2 || Find<enemy>("enemy").randomact == 3, rivalBlown);
 		NoErrors();
 	}
 

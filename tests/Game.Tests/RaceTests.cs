@@ -64,8 +64,8 @@ public class RaceTests : GameTest
 		Engine.Frame();
 		GameObject mopo = GameObject.Find("mopo");
 		Assert.Same(Find<bikespawn>("bikespawn").specialpaint1, mopo.transform.Find("body").GetComponent<Renderer>().material);
-		Assert.True(GameObject.Find("putkenpaikka1").activeSelf);
-		Assert.True(GameObject.Find("turbonpaikka1").activeSelf);
+		Assert.True(GameObject.Find("putkenpaikka 1").activeSelf);
+		Assert.True(GameObject.Find("turbonpaikka 1").activeSelf);
 		Assert.Same(mopo.transform, Find<BikeCamera>("Main Camera").target);
 		Assert.Equal("Rival 1", TextOf("name1"));
 

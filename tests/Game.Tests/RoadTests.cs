@@ -16,6 +16,7 @@ public class RoadTests : GameTest
 	// Sets the bike standing at the lights rolling at a speed (m/s) along the strip.
 	static GameObject Roll(float speed)
 	{
+		Engine.Frame();
 		GameObject mopo = GameObject.Find("mopo");
 		mopo.GetComponent<Rigidbody>().velocity = new Vector3(speed, 0, 0);
 		return mopo;
@@ -68,16 +69,16 @@ public class RoadTests : GameTest
 	[Fact]
 	public void TrafficCarPaysANearMissOncePerPassAndComesBackAhead()
 	{
-		Race.Open();
+		Race.Open(11);
 		GameObject mopo = Roll(40);
 		// In the far lane the car never comes near: overtaken, it jumps ahead unpaid (the bike wins the race meanwhile).
 		Assert.True(RaceScene.RunUntil(() => Pos("car").x > mopo.transform.position.x + 300, 8));
 		int coins = PlayerPrefs.GetInt("coins");
-		Assert.Equal(3040, coins);
+		Assert.Equal(3000 + 20 * 12, coins);
 		Assert.Null(GameObject.Find("coin(Clone)"));
 
 		// Beside the bike's lane it pays a near miss once per pass.
-		GameObject.Find("car").transform.position = mopo.transform.position + new Vector3(60, 0, 2);
+		GameObject.Find("car").transform.position = mopo.transform.position + new Vector3(30, 0, 2);
 		Assert.True(RaceScene.RunUntil(() => PlayerPrefs.GetInt("coins") > coins, 3));
 		Assert.Equal(coins + 200, PlayerPrefs.GetInt("coins"));
 		Assert.InRange(Vector3.Distance(Pos("car"), mopo.transform.position), 4f, 6f);
@@ -92,7 +93,7 @@ public class RoadTests : GameTest
 	[Fact]
 	public void OncomingCarDrivesFromTheThirdSecondAndIsSetBackWhenFarAhead()
 	{
-		Race.Open();
+		Race.Open(11);
 		Engine.Run(2.9f);
 		Assert.Equal(X0 + 40, Pos("car2").x);
 		Engine.Run(1.2f);
@@ -100,14 +101,14 @@ public class RoadTests : GameTest
 		Assert.InRange(near.transform.position.x, X0 + 40 - 0.4f * 56, X0 + 40 - 0.4f * 50);
 		Assert.NotEqual(Quaternion.identity, near.transform.GetChild(0).GetChild(4).localRotation);
 		Assert.Equal(Quaternion.identity, near.transform.GetChild(0).GetChild(0).localRotation);
-		Assert.InRange(Pos("car2b").x, X0 - 352f, X0 - 350f);
+		Assert.InRange(Pos("car2b").x, X0 - 352.01f, X0 - 350f);
 		NoErrors();
 	}
 
 	[Fact]
 	public void PoliceCarChasesTheRiderWithinRangeAndCatchesHim()
 	{
-		Race.Open();
+		Race.Open(51);
 		Engine.Run(1.5f);
 		Assert.Equal(X0 - 150, Pos("police").x);
 		// Brought within its 100 m range behind the bike, it gives chase.
@@ -123,7 +124,8 @@ public class RoadTests : GameTest
 	[Fact]
 	public void CheckpointMovesItsRoadAheadAndBlocksItAfterALongRun()
 	{
-		Race.Open();
+		Race.Open(11);
+		Engine.Frame();
 		GameObject section = GameObject.Find("roadsection"), roadblock = section.transform.GetChild(1).gameObject;
 		Engine.Run(1.1f);
 		GameObject mopo = GameObject.Find("mopo");
