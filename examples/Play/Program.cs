@@ -1,5 +1,5 @@
 // The start: Unity is not here, so this program plays the engine's part. It registers the garage
-// (scene 0) and race (scene 1) builders and the bike prefabs, loads the garage as a new player, picks
+// (scene 0) and race (scene 1) builders (the scenes hold their prefabs), loads the garage as a new player, picks
 // a bike, presses the race button, then holds clutch and gas through the lights, lets the clutch go on
 // "Release Clutch!" and reports the finish contacts until gamelogic writes the result.
 using System;

@@ -9,8 +9,9 @@ using UnityEngine.UI;
 // 101-400) or "spawnplace4" (above 400). The scene's tables cover levels 1-500 and time attack's 999.
 public static class RaceScene
 {
+	// At x 300 the rival's scripted acts (a crash past x 355, a wheelie at 308-312) fall inside the 120 m.
 	public static readonly Vector3 Start = new Vector3(300, 0, 0);
-	const int Levels = 1000;
+	const int Levels = 1000; // the tables' length: levels 1-500 and 999
 	static readonly string[] Bikes = { "mopo1manki", "mopo2isorengasmopo", "mopo3kevari1", "mopo5cross", "mopo4streetbike600cc", "mopo6fighter", "mopo7r1", "mopo8harley", "mopo9busa", "mopo10turbinebike", "mopo11dragbike", "mopo12dragbike2" };
 	static readonly string[] Rivals = { "vastusmankirender", "vastusmoporender", "vastuskevarirender", "vastus600render", "vastusfighterrender", "vastusr1render", "vastusbusarender", "vastusdragrender", "vastusskootterirender", "vastusturbinerender", "vastusskootteri2render", "vastusfighter2render" };
 
@@ -101,12 +102,25 @@ public static class RaceScene
 	{
 		foreach (string path in Bikes) BikePrefab(path);
 		foreach (string path in Rivals) RivalPrefab(path);
-		GameObject explosion = Engine.Prefab(() => Make("explosion", null, typeof(explosion)));
-		GameObject coin = Engine.Prefab(() => Make("coin", null, typeof(RectTransform), typeof(Text), typeof(coinprefab)));
-		GameObject ragdoll = Engine.Prefab(() => Make("ragdoll", null, typeof(Rigidbody)));
-		GameObject loading = Engine.Prefab(() => Make("loading", null, typeof(RectTransform)));
+		Hud();
+		RaceMenu();
+		var levelRoad = Track();
+		Rival();
+		var spawn = Art(Make("bikespawn", null, typeof(bikespawn))).GetComponent<bikespawn>();
+		spawn.explosion = Engine.Prefab(() => Make("explosion", null, typeof(explosion)));
+		spawn.coinprefab = Engine.Prefab(() => Make("coin", null, typeof(RectTransform), typeof(Text), typeof(coinprefab)));
+		spawn.playerrigid = Engine.Prefab(() => Make("ragdoll", null, typeof(Rigidbody)));
+		spawn.loadingicon = Engine.Prefab(() => Make("loading", null, typeof(RectTransform)));
+		TimeAttack();
+		Road(levelRoad);
+		Props();
+		Effects();
+		Scenery();
+		LevelOnly();
+	}
 
-		// HUD
+	static void Hud()
+	{
 		Make("Canvas", null, typeof(RectTransform));
 		foreach (string label in new[] { "name1", "name2", "current wheelie", "timeattacktext", "lap record", "coins", "timetogold" }) Label(label);
 		Make("Tachometer", null, typeof(Image));
@@ -119,8 +133,12 @@ public static class RaceScene
 		Make("gasbutton", null, typeof(Button));
 		At(Make("refillwindow", null), 9999, -20);
 		With<showoptions2>(Make("close", Make("tip", null), typeof(Button), typeof(showoptions2))).shownumber = 12;
+	}
 
-		// The race menu, parked off-screen until a pause, crash or finish shows it.
+	// The race menu, parked off-screen until a pause, crash or finish shows it, and the shop its
+	// coin offer opens.
+	static void RaceMenu()
+	{
 		var menu = At(Make("gamemenu", null, typeof(RectTransform)), 9990);
 		With<showoptions2>(Make("resumebutton", Make("menubuttons", menu), typeof(Button), typeof(showoptions2))).shownumber = 11;
 		Label("menuinfoa", menu);
@@ -147,13 +165,16 @@ public static class RaceScene
 		Art(Make("graphics", menu, typeof(Button), typeof(shadowsettings)));
 		Label("graphicstext", menu);
 		Make("coinoffers", menu, typeof(coinoffer));
-		// The shop the coin offer opens.
 		var shop = At(Make("shopmenu", null, typeof(CompleteProject.Purchaser)), 9990);
 		Make("premiumpaintimage", shop);
 		for (int i = 1; i <= 4; i++) Make("buybutton" + i, shop, typeof(Button));
 		Make("restartmenu", null);
+	}
 
-		// The track and its scenery per level (gamelogic shows and hides their children).
+	// The strip, its camera and sounds; gamelogic shows and hides the children of planes, grasses,
+	// trackobjects and trackobjects2 per level.
+	static GameObject Track()
+	{
 		Make("Directional Light", null, typeof(Light));
 		Row("planes", null, 2);
 		Row("grasses", null, 2);
@@ -182,8 +203,13 @@ public static class RaceScene
 		finish.GetComponent<Collider>().isTrigger = true;
 
 		Art(Make("gamelogic", null, typeof(AudioSource), typeof(gamelogic)));
+		return levelRoad;
+	}
 
-		// The rival and its tables: level L (1-500, 999) at index L-1 (enemyspawn's nitro at L).
+	// The rival and its tables: level L (1-500, 999) at index L-1 (enemyspawn's nitro at L); the
+	// level-1 rival is the one the free bike beats.
+	static void Rival()
+	{
 		var rival = At(Make("enemy", null, typeof(Rigidbody), typeof(enemy)), Start.x, 0, 3);
 		Body(rival);
 		rival.transform.localEulerAngles = new Vector3(0, 90, 0);
@@ -209,22 +235,23 @@ public static class RaceScene
 			spawner.nitro[i] = level / 100;
 			spawner.turbo[i] = level > 200 ? 1 : 0;
 		}
+	}
 
-		var spawn = Art(Make("bikespawn", null, typeof(bikespawn))).GetComponent<bikespawn>();
-		spawn.explosion = explosion;
-		spawn.coinprefab = coin;
-		spawn.playerrigid = ragdoll;
-		spawn.loadingicon = loading;
-
-		// Time attack (level 999): the lap timer with its ghost and the gates along the strip.
+	// Time attack (level 999): the lap timer with its ghost and the gates along the strip.
+	static void TimeAttack()
+	{
 		var attack = With<timeattack>(Make("mapwood", null, typeof(timeattack)));
 		attack.ghostt = Engine.Prefab(() => Make("ghostbike", null));
 		attack.record = 100;
 		float[] gates = { 2, 20, 40, 60, 80, 100, 115, 130, 145 };
 		for (int i = 0; i < gates.Length; i++)
 			With<checkpoints>(At(Make("gate" + i, null, typeof(BoxCollider), typeof(checkpoints)), Start.x + gates[i])).isgoal = i == 0 || i == 3 || i == 5 || i == 8 ? 1 : 0;
+	}
 
-		// Traffic and the road of levels 11-300, the police of 51-300 (trackobjects2's children).
+	// Traffic and the road of levels 11-300, the police of 51-300 (trackobjects2's children), and
+	// the roadside cars.
+	static void Road(GameObject levelRoad)
+	{
 		var traffic = Make("traffic", levelRoad);
 		At(Make("car", traffic, typeof(car)), Start.x + 60, 0, 8);
 		foreach (float x in new[] { 40f, 120f })
@@ -244,8 +271,11 @@ public static class RaceScene
 			ac.GetComponent<animcar>().animationstartposition = 0.25f;
 			for (int i = 0; i < 5; i++) Make("part" + i, ac);
 		}
+	}
 
-		// Props the bike sets off (contacts), and the ground of the 2D levels.
+	// Props the bike sets off (contacts), and the ground of the 2D levels.
+	static void Props()
+	{
 		var farm = At(Make("pigfarm", null, typeof(BoxCollider), typeof(sikalaan)), Start.x + 80);
 		With<sikalaan>(farm).pigsss = Engine.Prefab(() => { var p = Make("pig", null, typeof(Rigidbody), typeof(kissarigidbody)); p.tag = "pig"; Body(p, 8); return p; });
 		At(Make("pigplace", null), Start.x + 80, 0, 5);
@@ -256,8 +286,10 @@ public static class RaceScene
 		var tail = Make("taillight", null, typeof(Rigidbody2D), typeof(BoxCollider2D), typeof(taillight));
 		tail.GetComponent<Rigidbody2D>().isKinematic = true;
 		tail.GetComponent<BoxCollider2D>().isTrigger = true;
+	}
 
-		// Camera, HUD and effects.
+	static void Effects()
+	{
 		Make("pushpoint", null, typeof(tyontopiste));
 		Make("tilt", null, typeof(gyro));
 		Make("fps", null, typeof(FPSDisplay));
@@ -270,14 +302,20 @@ public static class RaceScene
 		With<renderpyoritys>(Make("showbike", null, typeof(renderpyoritys))).pyorii = 1;
 		With<RawImage>(Make("renderimage", null, typeof(RawImage))).texture = new Texture2D(4, 4);
 		Make("mirrorimage", null, typeof(RawImage), typeof(RTtest));
+	}
 
-		// Random scenery (drawn after the rival's figures).
+	// Random scenery (drawn after the rival's figures).
+	static void Scenery()
+	{
 		Row("autot", null, 3, true).AddComponent<randomautot>();
 		Row("jutut", null, 6, true).AddComponent<randomjutut>();
 		Row("town", null, 1, true).AddComponent<townmaster>();
 		for (int k = 0; k < 8; k++) Row("showbikes" + k, null, 2, true).AddComponent<showmopot>();
+	}
 
-		// Objects that only some levels use and no script turns on; a job's test activates them.
+	// Objects that only some levels use and no script turns on; a job's test activates them.
+	static void LevelOnly()
+	{
 		var levelOnly = Make("levelonly", null);
 		// A 20 s countdown and the daily event's 30 s would crash every race.
 		Hidden(Make("timer", levelOnly, typeof(timechallengetimer)));
