@@ -10,14 +10,12 @@ public class GarageTests : GameTest
 	rendercamera rc;
 	sound1 snd;
 
-	static void Holder(GameObject bike, string name, int n) { GarageScene.Holder(bike, name, n); }
-	sound1 Sound() { return snd = GarageScene.Sound(); }
 	static bool Played(AudioClip clip) { return Find<AudioSource>("sound1").played.Contains(clip); }
 
-	// The garage as the start builds it, with a job's own objects added.
-	void Garage(Action extra = null)
+	// Opens the garage on the saved game.
+	void Garage()
 	{
-		Engine.BuildScene(() => GarageScene.Build(extra));
+		Engine.LoadScene(0);
 		rc = Find<rendercamera>("renderplace");
 		snd = Find<sound1>("sound1");
 	}
@@ -29,9 +27,9 @@ public class GarageTests : GameTest
 	public void G1_GarageOpensOnTheSavedBike()
 	{
 		// A new player: the name menu opens on a made-up name, cups 2-5 are shut, bike 1 stands with stock parts and first colours.
-		Garage(() => { Make("graphicsbutton", typeof(shadowsettings)); Label("graphicstext"); Make("Directional Light", typeof(Light)); });
+		Garage();
 		Engine.Run(1.1f);
-		Assert.Equal("Bike 1", TextOf("globalname"));
+		Assert.Equal("Small Moped", TextOf("globalname"));
 		Assert.Equal(new Vector3(0, 1.9f, 40), GameObject.Find("mopo33").transform.position);
 		Assert.Equal(Vector3.zero, GameObject.Find("namemenu").transform.localPosition);
 		Assert.True(GameObject.Find("namemenu").transform.GetChild(3).gameObject.activeSelf);
@@ -60,8 +58,8 @@ public class GarageTests : GameTest
 		PlayerPrefs.SetInt("coins", 1234567);
 		Garage();
 		Engine.Run(1.1f);
-		Assert.Equal("Bike 3", TextOf("globalname"));
-		Assert.Equal(Far, GameObject.Find("namemenu").transform.localPosition);
+		Assert.Equal("Street Bike 125cc", TextOf("globalname"));
+		Assert.Equal(new Vector3(9990, 0, 0), GameObject.Find("namemenu").transform.localPosition);
 		Assert.Equal(name, TextOf("nametext"));
 		Assert.Equal("1 234 567", TextOf("coins"));
 		Assert.True(Find<Button>("cup2button").interactable);
@@ -81,14 +79,14 @@ public class GarageTests : GameTest
 		rc.nextmopo();
 		Engine.Frame();
 		Assert.Single(GameObject.FindGameObjectsWithTag("rendermopo"));
-		Assert.Equal("Bike 2", TextOf("globalname"));
+		Assert.Equal("Big Moped", TextOf("globalname"));
 		Assert.Equal("Unlock", TextOf("selectglobalmopotext"));
-		Assert.Equal("12 500", TextOf("selectglobalprize"));
+		Assert.Equal("25 000", TextOf("selectglobalprize"));
 		Assert.Equal(Vector3.zero, GameObject.Find("selectglobalmopo").transform.localPosition);
 		Assert.False(Find<Button>("gotoplay").interactable);
 		Assert.False(Find<Button>("openpartsmenu").interactable);
 		Assert.Equal(157f, Bar("scalespeed"));
-		Assert.Equal(50f, Bar("scaleacc"));
+		Assert.Equal(55f, Bar("scaleacc"));
 		Assert.Equal(Far, GameObject.Find("partsmenu").transform.localPosition);
 		Assert.Equal(new Vector3(9990, 150, 0), GameObject.Find("upgradeskehys").transform.localPosition);
 		Assert.False(GameObject.Find("Main Camera").transform.GetChild(0).gameObject.activeSelf);
@@ -97,7 +95,7 @@ public class GarageTests : GameTest
 		// Back to the first bike: the player's own, so it can be raced.
 		rc.previousmopo();
 		Engine.Frame();
-		Assert.Equal("Bike 1", TextOf("globalname"));
+		Assert.Equal("Small Moped", TextOf("globalname"));
 		Assert.True(Find<Button>("gotoplay").interactable);
 		Assert.Equal(9990f, GameObject.Find("selectglobalmopo").transform.position.x);
 		Assert.Equal(143f, Bar("scalespeed"));
@@ -105,12 +103,12 @@ public class GarageTests : GameTest
 		// Before the first bike comes the last, and after the last the first.
 		rc.previousmopo();
 		Engine.Frame();
-		Assert.Equal("Bike 12", TextOf("globalname"));
-		Assert.Equal("137 500", TextOf("selectglobalprize"));
+		Assert.Equal("Drag Bike V2", TextOf("globalname"));
+		Assert.Equal("30 000 000", TextOf("selectglobalprize"));
 		Assert.Equal(300f, Bar("scalespeed"));
 		rc.nextmopo();
 		Engine.Frame();
-		Assert.Equal("Bike 1", TextOf("globalname"));
+		Assert.Equal("Small Moped", TextOf("globalname"));
 		Assert.Single(GameObject.FindGameObjectsWithTag("rendermopo"));
 		NoErrors();
 	}
@@ -130,12 +128,12 @@ public class GarageTests : GameTest
 		Assert.Equal(0, PlayerPrefs.GetInt("unlocked1"));
 		Assert.False(Find<Button>("gotoplay").interactable);
 
-		GameObject.Find("shopmenu").transform.localPosition = Far;
-		PlayerPrefs.SetInt("coins", 20000);
+		Find<showoptions2>("shopbutton").hideoptions();
+		PlayerPrefs.SetInt("coins", 30000);
 		unlock.click();
-		Assert.Equal(Far, GameObject.Find("shopmenu").transform.localPosition);
-		Assert.Equal(7500, PlayerPrefs.GetInt("coins"));
-		Assert.Equal("7 500", TextOf("coins"));
+		Assert.Equal(new Vector3(9990, 0, 0), GameObject.Find("shopmenu").transform.localPosition);
+		Assert.Equal(5000, PlayerPrefs.GetInt("coins"));
+		Assert.Equal("5 000", TextOf("coins"));
 		Assert.Equal(1, PlayerPrefs.GetInt("unlocked1"));
 		Assert.Equal(1, PlayerPrefs.GetInt("mopo"));
 		Assert.Equal(1, PlayerPrefs.GetInt("paidmoped"));
@@ -151,7 +149,7 @@ public class GarageTests : GameTest
 		Engine.Frame();
 		rc.previousmopo();
 		Engine.Frame();
-		Assert.Equal("Bike 2", TextOf("globalname"));
+		Assert.Equal("Big Moped", TextOf("globalname"));
 		Assert.True(Find<Button>("gotoplay").interactable);
 		NoErrors();
 	}
@@ -213,15 +211,6 @@ public class GarageTests : GameTest
 		NoErrors();
 	}
 
-	static buyupgrade Upgrade(string name, int isrpm, int bikenumber)
-	{
-		var b = Make(name, typeof(buyupgrade));
-		var up = b.GetComponent<buyupgrade>();
-		up.isrpm = isrpm; up.bikenumber = bikenumber; up.prize = 3000;
-		Make(name + "price", b, typeof(Text)); Make(name + "icon", b); Make(name + "level", b, typeof(Text));
-		Make(name + "minus", b, typeof(minuslevel)).SetActive(false);
-		return up;
-	}
 	static string Price(buyupgrade up) { return up.transform.GetChild(0).GetComponent<Text>().text; }
 	static string Level(buyupgrade up) { return up.transform.GetChild(2).GetComponent<Text>().text; }
 
@@ -229,8 +218,9 @@ public class GarageTests : GameTest
 	public void G5_UpgradesClimbAndStepDown()
 	{
 		PlayerPrefs.SetInt("coins", 3000);
-		buyupgrade motor = null, turbo = null;
-		Engine.BuildScene(() => { motor = Upgrade("motor", 0, 0); turbo = Upgrade("turbo", 3, 7); Label("coins"); Make("shopmenu").transform.localPosition = Far; Sound(); });
+		Garage();
+		Find<showoptions2>("openupgradesmenu").showopti();
+		buyupgrade motor = Find<buyupgrade>("motorupgrade"), turbo = Find<buyupgrade>("turboupgrade");
 		Engine.Frame();
 		Assert.Equal("4 800", Price(motor));
 		Assert.Equal("1 / 10", Level(motor));
@@ -265,7 +255,8 @@ public class GarageTests : GameTest
 		Assert.Equal("5 700", Price(motor));
 		Assert.Equal(2, PlayerPrefs.GetInt("mopo0motor"));
 
-		// A dearer bike's turbo at level 9: opening the menu prices it by the bike's tier; the last level shows MAX.
+		// The frame set for a dearer bike, its turbo at level 9: check prices it by the bike's tier; the last level shows MAX.
+		turbo.bikenumber = 7;
 		PlayerPrefs.SetInt("mopo7turbo", 9);
 		PlayerPrefs.SetInt("mopo7turbopaid", 9);
 		PlayerPrefs.SetInt("coins", 30000);
@@ -278,7 +269,7 @@ public class GarageTests : GameTest
 		Assert.Equal("MAX", Price(turbo));
 		Assert.Equal("10 / 10", Level(turbo));
 		Assert.Equal(10, PlayerPrefs.GetInt("mopo7turbo"));
-		GameObject.Find("shopmenu").transform.localPosition = Far;
+		Find<showoptions2>("shopbutton").hideoptions();
 		turbo.click();
 		Assert.Equal(Vector3.zero, GameObject.Find("shopmenu").transform.localPosition);
 		Assert.Equal(6000, PlayerPrefs.GetInt("coins"));
