@@ -275,6 +275,8 @@ public static class GarageScene
 		var bikes = new GameObject[12];
 		for (int i = 0; i < 12; i++) bikes[i] = Bike(i);
 		var canvas = Make("Canvas", null, typeof(RectTransform));
+		// a camera canvas, 128 UI units to the metre: a shop pack Purchaser sends to x 9990 of the world stays out of the open shop
+		canvas.transform.localScale = Vector3.one / 128;
 		var cam = Make("Main Camera", null, typeof(Camera));
 		// the paint light in front of the camera: the paint menu and shadowsettings' graphics switch turn it on
 		Hidden(Make("paintlight", cam, typeof(Light)));

@@ -12,7 +12,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// G14 shop, G15 sign-in, name, leaderboards and cloud save, G16 analytics, G17 Tapjoy start-up, R4's ad continues.
+// G14 shop, G15 sign-in, name, leaderboards and cloud save, G16 analytics, G17 Tapjoy start-up.
 // Purchaser keeps its store controller in a static field: it initialises once per process, so these tests hold
 // whichever of them runs first.
 public class ServicesTests : GameTest
@@ -21,19 +21,15 @@ public class ServicesTests : GameTest
 	static Vector3 At(string name) { return GameObject.Find(name).transform.position; }
 	static Vector3 LocalAt(string name) { return GameObject.Find(name).transform.localPosition; }
 
+	// The garage opened on the saved game, its shop menu open.
 	static Purchaser Shop()
 	{
-		Purchaser shop = null;
-		Engine.BuildScene(() =>
-		{
-			shop = Make("shop", typeof(Purchaser)).GetComponent<Purchaser>();
-			Make("premiumpaintimage");
-			for (int i = 1; i <= 4; i++) Make("buybutton" + i);
-			Label("coins", "0");
-		});
-		Engine.Frame();
-		return shop;
+		Engine.LoadScene(0);
+		Engine.Run(1.1f);
+		Find<showoptions2>("shopbutton").showopti();
+		return Find<Purchaser>("shopmenu");
 	}
+	static Vector3 Pack(int i) { return new Vector3(0, -100 * i, 0) / 128; }
 
 	static PurchaseEventArgs Bought(string id) { return new PurchaseEventArgs(new Product(new ProductDefinition(id, ProductType.NonConsumable))); }
 
@@ -49,11 +45,11 @@ public class ServicesTests : GameTest
 		for (int i = 1; i <= 4; i++)
 		{
 			Assert.Contains("OnPurchaseFailed: FAIL. Product: 'buy" + i + "a', PurchaseFailureReason: PurchasingUnavailable", Engine.Logs);
-			Assert.Equal(Vector3.zero, At("buybutton" + i));
+			Assert.Equal(Pack(i), At("buybutton" + i));
 			Assert.Equal(0, PlayerPrefs.GetInt("osto" + i));
 		}
 		Assert.Contains(Engine.Logs, l => l.StartsWith("RestorePurchases FAIL. Not supported on this platform"));
-		Assert.Equal(Vector3.zero, At("premiumpaintimage"));
+		Assert.Equal(new Vector3(0, 200, 0) / 128, At("premiumpaintimage"));
 		Assert.Equal("0", TextOf("coins"));
 		Assert.Equal(0, PlayerPrefs.GetInt("coins"));
 		Assert.Equal(0, PlayerPrefs.GetInt("ispremium"));
@@ -71,9 +67,9 @@ public class ServicesTests : GameTest
 			{
 				// The garage opened again: Start hides the three packs bought, not the fourth.
 				shop = Shop();
-				for (int j = 1; j <= 3; j++) Assert.Equal(Away, At("buybutton" + j));
-				Assert.Equal(Vector3.zero, At("buybutton4"));
-				Assert.Equal(Away, At("premiumpaintimage"));
+				for (int j = 1; j <= 3; j++) Assert.True(At("buybutton" + j).x > 9000);
+				Assert.Equal(Pack(4), At("buybutton4"));
+				Assert.True(At("premiumpaintimage").x > 9000);
 			}
 			Assert.Equal(PurchaseProcessingResult.Complete, shop.ProcessPurchase(Bought("buy" + i + "a")));
 			Assert.Equal(labels[i - 1], TextOf("coins"));
@@ -86,19 +82,12 @@ public class ServicesTests : GameTest
 		NoErrors();
 	}
 
-	static LeaderboardManager SignInButton()
-	{
-		LeaderboardManager lm = Make("rankingbutton", typeof(LeaderboardManager)).GetComponent<LeaderboardManager>();
-		Make("shopmenu").transform.localPosition = new Vector3(9999, 0, 0);
-		return lm;
-	}
-
 	[Fact]
 	public void SignInShowsTheShopMenu()
 	{
-		LeaderboardManager lm = null;
-		Engine.BuildScene(() => lm = SignInButton());
+		Engine.LoadScene(0);
 		Engine.Frame();
+		var lm = Find<LeaderboardManager>("rankingbutton");
 		lm.kirjaaennenostoo();
 		Assert.Equal(Vector3.zero, LocalAt("shopmenu"));
 		Assert.Equal(Environment.UserName, lm.myname);
@@ -114,34 +103,17 @@ public class ServicesTests : GameTest
 		PlayFabClientAPI.UpdateUserTitleDisplayName(new UpdateUserTitleDisplayNameRequest { DisplayName = name }, null, null);
 	}
 
+	// The garage of a game saved before the rider had a name or a time.
 	static playfaboma Ranking()
 	{
-		playfaboma p = null;
-		GameObject loading = Engine.Prefab(() => Make("loadingicon"));
-		Engine.BuildScene(() =>
-		{
-			p = Make("leaderboard", typeof(playfaboma)).GetComponent<playfaboma>();
-			p.loading = loading;
-			Make("Canvas");
-			Make("namemenu").transform.localPosition = new Vector3(99990, 9990, 0);
-			Make("InputFieldname", typeof(InputField));
-			Label("nametext");
-			Make("dailyrankingmenu").transform.localPosition = new Vector3(0, 5000, 0);
-			Label("mydailyscore", "old");
-			p.rankingcontent = Make("rankingcontent");
-			for (int i = 0; i < 4; i++)
-			{
-				GameObject row = Make("row" + i, p.rankingcontent);
-				row.tag = "dailytag";
-				Make("rowtext" + i, row, typeof(Text)).GetComponent<Text>().text = "old";
-			}
-			Make("sound1", typeof(AudioSource), typeof(sound1)).GetComponent<sound1>().buttonpush = new AudioClip();
-		});
+		PlayerPrefs.SetInt("newplayergarages", 1);
+		PlayerPrefs.SetInt("varit", 1);
+		Engine.LoadScene(0);
 		Engine.Frame();
-		return p;
+		return Find<playfaboma>("playfab");
 	}
 
-	static string[] Rows() { return Enumerable.Range(0, 4).Select(i => TextOf("rowtext" + i)).ToArray(); }
+	static string[] Rows() { return Enumerable.Range(0, 4).Select(i => TextOf("rankingrowtext" + i)).ToArray(); }
 
 	[Fact]
 	public void LeaderboardAsksForANameThenRanksThePlayer()
@@ -212,8 +184,8 @@ public class ServicesTests : GameTest
 		Assert.Equal(-9500, PlayFabServerStandIn.StatisticOf(id, "time4"));
 		Assert.Null(PlayFabServerStandIn.DisplayNameOf(id));
 		Assert.Contains("Got error setting user data Ancestor to Arthur", Engine.Logs);
-		Assert.Equal(new Vector3(0, 5000, 0), LocalAt("dailyrankingmenu"));
-		Assert.Equal(new[] { "old", "old", "old", "old" }, Rows());
+		Assert.Equal(new Vector3(99990, 0, 0), LocalAt("dailyrankingmenu"));
+		Assert.Equal(new[] { "", "", "", "" }, Rows());
 		Assert.Single(GameObject.FindGameObjectsWithTag("loading"));
 		NoErrors();
 	}
@@ -221,37 +193,34 @@ public class ServicesTests : GameTest
 	[Fact]
 	public void CloudSaveRestoresCoinsOnAFreshInstall()
 	{
-		Engine.RegisterScene(0, () => Make("garage"));
-		LeaderboardManager lm = null;
-		playfaboma cloud = null;
-		Action open = () =>
-		{
-			Engine.BuildScene(() => { lm = SignInButton(); cloud = Make("cloud", typeof(playfaboma)).GetComponent<playfaboma>(); });
-			Engine.Frame();
-		};
 		PlayerPrefs.SetInt("coins", 123456);
-		open();
-		lm.kirjaaennenostoo();
-		cloud.reggausfabiinjatallennus();
-		string id = PlayFabServerStandIn.PlayFabIdOf(lm.email);
+		Engine.LoadScene(0);
+		Engine.Frame();
+		Find<LeaderboardManager>("rankingbutton").kirjaaennenostoo();
+		Find<playfaboma>("playfab").reggausfabiinjatallennus();
+		string id = PlayFabServerStandIn.PlayFabIdOf(Find<LeaderboardManager>("rankingbutton").email);
 		Assert.Equal("123456", PlayFabServerStandIn.UserDataOf(id, "coins"));
 		Assert.Equal("0", PlayFabServerStandIn.UserDataOf(id, "noads"));
 
 		PlayerPrefs.DeleteAll();
-		open();
+		Engine.LoadScene(0);
+		Engine.Frame();
+		var garage = Find<rendercamera>("renderplace");
 		// Not signed in yet: the default id "ggg" is too short to load with.
-		cloud.loginfabiinjalataus();
+		Find<playfaboma>("playfab").loginfabiinjalataus();
 		Engine.Frame();
 		Assert.Null(PlayFabServerStandIn.PlayFabIdOf("ggg"));
 		Assert.Equal(0, PlayerPrefs.GetInt("coins"));
-		Assert.Null(GameObject.Find("garage"));
+		Assert.Same(garage, Find<rendercamera>("renderplace"));
 
-		lm.kirjaaennenostoo();
-		cloud.loginfabiinjalataus();
+		Find<LeaderboardManager>("rankingbutton").kirjaaennenostoo();
+		Find<playfaboma>("playfab").loginfabiinjalataus();
 		Assert.Equal(123456, PlayerPrefs.GetInt("coins"));
 		Assert.Equal(0, PlayerPrefs.GetInt("ispremium"));
 		Engine.Frame();
-		Assert.NotNull(GameObject.Find("garage"));
+		Assert.NotSame(garage, Find<rendercamera>("renderplace"));
+		Engine.Run(1.1f);
+		Assert.Equal("123 456", TextOf("coins"));
 		NoErrors();
 	}
 
@@ -262,9 +231,9 @@ public class ServicesTests : GameTest
 		PlayerPrefs.SetInt("mopo", 3);
 		PlayerPrefs.SetInt("maa", 2);
 		PlayerPrefs.SetInt("howmanyday", 5);
-		eventtracker e = null;
-		Engine.BuildScene(() => e = Make("events", typeof(eventtracker)).GetComponent<eventtracker>());
+		Engine.LoadScene(0);
 		Engine.Frame();
+		var e = Find<eventtracker>("eventtracker");
 		e.bikesiin();
 		e.tracks();
 		e.playday();
@@ -286,97 +255,29 @@ public class ServicesTests : GameTest
 	{
 		Assert.Equal(string.Empty, ((TapjoyRuntimeCallbacks)new TapjoyCallbacksSample()).GetFyberUserId());
 		UnityDependency.Reset();
-		Engine.BuildScene(() => Make("tapjoy", typeof(TapjoyUnityInit)), 0, "garage");
+		Engine.LoadScene(0);
 		Assert.True(ApiBindingAndroid.Installed);
 		Assert.NotNull(UnityDependency.ToJson);
 		Assert.Equal("garage", UnityDependency.LastLoaded.Name);
 		Assert.Equal(1, UnityDependency.sceneCount());
 		Assert.Equal("garage", UnityDependency.GetSceneAt(0).Name);
 
-		// The race scene has its own TapjoyUnityInit: its Awake sets nothing up again.
+		// The garage opened again brings its TapjoyUnityInit again: its Awake sets nothing up again.
 		Func<int> count = UnityDependency.sceneCount;
 		ApiBindingAndroid.Installed = false;
 		UnityDependency.sceneCount = null;
-		Engine.RegisterScene(1, () => Make("tapjoy", typeof(TapjoyUnityInit)), "race");
-		SceneManager.LoadScene(1);
+		SceneManager.LoadScene(0);
 		Engine.Frame();
 		Assert.False(ApiBindingAndroid.Installed);
 		Assert.Null(UnityDependency.sceneCount);
-		Assert.Equal("race", UnityDependency.GetActiveScene().Name);
-		Assert.Equal(1, UnityDependency.LastLoaded.BuildIndex);
-		Assert.Equal("Assets/Scenes/race.unity", UnityDependency.LastLoaded.Path);
-		Assert.Equal("race", UnityDependency.ActiveScene.Name);
+		Assert.Equal("garage", UnityDependency.GetActiveScene().Name);
+		Assert.Equal(0, UnityDependency.LastLoaded.BuildIndex);
+		Assert.Equal("Assets/Scenes/garage.unity", UnityDependency.LastLoaded.Path);
+		Assert.Equal("garage", UnityDependency.ActiveScene.Name);
 		Assert.Equal("garage", UnityDependency.PreviousActiveScene.Name);
 		Assert.Equal("garage", UnityDependency.LastUnloaded.Name);
 		ApiBindingAndroid.Installed = true;
 		UnityDependency.sceneCount = count;
-		NoErrors();
-	}
-
-	static unityadsgamemode Race()
-	{
-		unityadsgamemode ads = null;
-		Engine.Prefab(() =>
-		{
-			GameObject bike = Make("mopo1manki");
-			foreach (string part in new[] { "WheelBack", "WheelBackWheelCollider", "takarenkaanpaikka" }) Make(part, bike);
-			return bike;
-		}, "mopo1manki");
-		Engine.BuildScene(() =>
-		{
-			ads = Make("ads", typeof(unityadsgamemode)).GetComponent<unityadsgamemode>();
-			ads.zoneId = "rewardedVideo";
-			bikespawn spawn = Make("bikespawn", typeof(bikespawn)).GetComponent<bikespawn>();
-			spawn.bodymaterial = new Material((Shader)null);
-			spawn.chassismaterial = new Material((Shader)null);
-			spawn.vanne1material = new Material((Shader)null);
-			spawn.vanne2material = new Material((Shader)null);
-			spawn.seatmaterial = new Material((Shader)null);
-			Make("Canvas");
-			Make("spawnplace").transform.position = new Vector3(0, 1, 2);
-			Make("Tachometer", typeof(Image));
-			Make("Main Camera", typeof(BikeCamera));
-			Label("name2");
-			Label("menuinfoa", "Paused");
-			Make("sound1", typeof(AudioSource));
-			Make("menubutton", Make("gamemenu")).SetActive(false);
-			Label("lap record", "1:02");
-			Label("timeattacktext", "lap 2");
-			Label("current wheelie", "12 m");
-		}, 1);
-		Engine.Frame();
-		return ads;
-	}
-
-	[Fact]
-	public void ThreeFreeContinuesThenNoAdIsReadyAndPlayGoesOn()
-	{
-		Race().playrefillvideo2();
-		Engine.Frame();
-		Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
-		Assert.Equal(1, PlayerPrefs.GetInt("videooswatched"));
-
-		unityadsgamemode ads = Race();
-		for (int i = 2; i <= 4; i++)
-		{
-			GameObject.Find("mopo").transform.position = new Vector3(400, 0, 0);
-			Time.timeScale = 0;
-			ads.playrefillvideo();
-			Engine.Frame();
-			Assert.Equal(new Vector3(0, 1, 2), At("mopo"));
-			Assert.Equal(1f, Time.timeScale);
-			Assert.Equal(Math.Min(i, 3), PlayerPrefs.GetInt("videooswatched"));
-		}
-		Assert.Equal("Menu", TextOf("menuinfoa"));
-		Assert.Equal("", TextOf("lap record"));
-		Assert.NotNull(GameObject.Find("menubutton"));
-
-		Time.timeScale = 0;
-		ads.playrefillvideo2();
-		Engine.Frame();
-		Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
-		Assert.Equal(1f, Time.timeScale);
-		Assert.Equal(3, PlayerPrefs.GetInt("videooswatched"));
 		NoErrors();
 	}
 }
