@@ -11,7 +11,7 @@ using TapjoyUnity.Internal;
 public static class GarageScene
 {
 	public static readonly Vector3 Far = new Vector3(9990, 150, 0);
-	public const int Levels = 500;
+	const int Levels = 500;
 
 	// Bike i: name as sellmenu and enemyspawn call it, price (at least what sellmenu pays), speed, acceleration.
 	static readonly string[] Names = { "Small Moped", "Big Moped", "Street Bike 125cc", "Cross", "Street Bike 600cc", "Fighter 750cc", "Super Bike 1000cc", "Harley", "Street Bike 1300cc", "Turbine Bike", "Drag Bike", "Drag Bike V2" };
@@ -34,7 +34,7 @@ public static class GarageScene
 	static GameObject At(GameObject go, float x, float y, float z = 0) { go.transform.localPosition = new Vector3(x, y, z); return go; }
 	static GameObject Hidden(GameObject go) { go.SetActive(false); return go; }
 	static T With<T>(GameObject go) where T : Component { return go.GetComponent<T>(); }
-	// A holder of n parts named after it; only part shown stands active.
+	// A holder of n parts named after it; only part shown stands active (every part when shown is -1, none past the end).
 	static GameObject Row(string name, GameObject parent, int n, int shown = -1, params Type[] components)
 	{
 		var row = Make(name, parent);
