@@ -11,12 +11,10 @@ using TapjoyUnity.Internal;
 public static class GarageScene
 {
 	public static readonly Vector3 Far = new Vector3(9990, 150, 0);
-	const int Levels = 500;
 
 	// Bike i: name as sellmenu and enemyspawn call it, price (at least what sellmenu pays), speed, acceleration.
 	static readonly string[] Names = { "Small Moped", "Big Moped", "Street Bike 125cc", "Cross", "Street Bike 600cc", "Fighter 750cc", "Super Bike 1000cc", "Harley", "Street Bike 1300cc", "Turbine Bike", "Drag Bike", "Drag Bike V2" };
 	static readonly int[] Prices = { 0, 25000, 60000, 75000, 120000, 180000, 300000, 350000, 600000, 3000000, 6000000, 30000000 };
-	static readonly string[] Rivals = { "vastusmankirender", "vastusmoporender", "vastuskevarirender", "vastus600render", "vastusfighterrender", "vastusr1render", "vastusbusarender", "vastusdragrender", "vastusskootterirender", "vastusturbinerender", "vastusskootteri2render", "vastusfighter2render" };
 	static readonly string[] Records = { "wheelie record", "max wheeliespeed", "speed record", "reaction record", "time record", "time record2", "time record3", "time record4", "total wheelie", "total wins", "gameplayed", "manualtext" };
 
 	static GameObject Make(string name, GameObject parent, params Type[] components)
@@ -81,38 +79,12 @@ public static class GarageScene
 		});
 	}
 
-	// A rival's render bike under its Resources path, with the places enemyspawn dresses.
-	static void Rival(string path)
-	{
-		Engine.Prefab(() =>
-		{
-			var o = Make(path, null, typeof(renderpyoritys));
-			Make("vastusbody", o, typeof(MeshRenderer)).tag = "vastusbody";
-			Row("WheelBack1a", o, 6, 1);
-			foreach (string p in new[] { "WheelFront1a", "chassisparenta", "putkenpaikka1a", "nitronpaikkaa" }) Row(p, o, 5, 0);
-			Row("turbonpaikkaa", o, 2, 0);
-			Make("takarenkaanpaikka2", o);
-			return o;
-		}, path);
-	}
-
-	// The rival of each level 1-500 (the race scene's enemyspawn has the same tables): names and how enemyspawn shows its bike.
+	// The rivals of levels 1-500 as the race meets them: names, how enemyspawn dresses each one, their render bikes.
 	static GameObject Opponents()
 	{
 		var e = With<enemy>(Make("enemy", null, typeof(enemy)));
 		e.onkorata = 0;
-		e.names = new string[Levels];
-		var s = With<enemyspawn>(Make("enemyspawn", null, typeof(enemyspawn)));
-		for (int i = 0; i < Levels; i++)
-		{
-			e.names[i] = "Rival " + (i + 1);
-			s.enemybiketype[i] = i / 42;
-			s.color[i] = i % 17;
-			s.rims[i] = s.motor[i] = s.chasis[i] = 1 + i / 100;
-			s.nitro[i] = i / 100;
-			s.turbo[i] = i > 200 ? 1 : 0;
-		}
-		foreach (string path in Rivals) Rival(path);
+		RaceScene.RivalTables(e, With<enemyspawn>(Make("enemyspawn", null, typeof(enemyspawn))));
 		return e.gameObject;
 	}
 

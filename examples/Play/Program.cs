@@ -15,7 +15,7 @@ public static class Program
 		Engine.Reset();
 		Engine.LogToConsole = false;
 		Engine.RegisterScene(0, GarageScene.Build, "garage");
-		Engine.RegisterScene(1, () => RaceScene.Build(), "race");
+		Engine.RegisterScene(1, RaceScene.Build, "race");
 
 		Engine.LoadScene(0);
 		Engine.Run(1.5f);
@@ -30,9 +30,7 @@ public static class Program
 		Console.WriteLine("Unlock " + TextOf("globalname") + " for " + TextOf("selectglobalprize") + ": " + (shop ? "too few coins, the shop opens" : "unlocked"));
 		garage.previousmopo();
 		Engine.Frame();
-		var options = GameObject.Find("optionsmenu").GetComponent<showoptions2>();
-		options.shownumber = 1;
-		options.showopti();
+		GameObject.Find("gotoplay").GetComponent<showoptions2>().showopti();
 		GameObject.Find("challenge1").GetComponent<startchallenge>().click();
 		Console.WriteLine("Opponent: " + TextOf("opponentnametext").Replace("\n", ", "));
 		GameObject.Find("racebutton").GetComponent<startcompeti>().pressnow();

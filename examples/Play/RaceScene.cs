@@ -101,7 +101,6 @@ public static class RaceScene
 	public static void Build()
 	{
 		foreach (string path in Bikes) BikePrefab(path);
-		foreach (string path in Rivals) RivalPrefab(path);
 		Hud();
 		RaceMenu();
 		var levelRoad = Track();
@@ -206,8 +205,7 @@ public static class RaceScene
 		return levelRoad;
 	}
 
-	// The rival and its tables: level L (1-500, 999) at index L-1 (enemyspawn's nitro at L); the
-	// level-1 rival is the one the free bike beats.
+	// The rival and its tables.
 	static void Rival()
 	{
 		var rival = At(Make("enemy", null, typeof(Rigidbody), typeof(enemy)), Start.x, 0, 3);
@@ -216,10 +214,17 @@ public static class RaceScene
 		Make("enemybody", rival);
 		Make("enemyplacee", rival);
 		Hidden(Make("nitro", Make("nitrochild", rival)));
-		var e = Art(rival).GetComponent<enemy>();
-		e.reactions = new float[Levels]; e.maxspeeds = new float[Levels]; e.accelerations = new float[Levels]; e.names = new string[Levels];
 		var spawner = With<enemyspawn>(Make("enemyspawn", null, typeof(enemyspawn)));
 		spawner.isgarage = 0;
+		RivalTables(Art(rival).GetComponent<enemy>(), spawner);
+	}
+
+	// The rival of each level as the scene's data holds it (the garage lists the same rivals): level L
+	// (1-500, 999) at index L-1 of enemy's tables (enemyspawn's nitro at L); the level-1 rival is the
+	// one the free bike beats.
+	public static void RivalTables(enemy e, enemyspawn spawner)
+	{
+		e.reactions = new float[Levels]; e.maxspeeds = new float[Levels]; e.accelerations = new float[Levels]; e.names = new string[Levels];
 		spawner.enemybiketype = new int[Levels]; spawner.color = new int[Levels]; spawner.rims = new int[Levels];
 		spawner.motor = new int[Levels]; spawner.chasis = new int[Levels]; spawner.nitro = new int[Levels]; spawner.turbo = new int[Levels];
 		for (int i = 0; i < Levels; i++)
@@ -235,6 +240,7 @@ public static class RaceScene
 			spawner.nitro[i] = level / 100;
 			spawner.turbo[i] = level > 200 ? 1 : 0;
 		}
+		foreach (string path in Rivals) RivalPrefab(path);
 	}
 
 	// Time attack (level 999): the lap timer with its ghost and the gates along the strip.

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -15,17 +14,9 @@ public abstract class GameTest
 		Engine.LogToConsole = false;
 		PlayFab.PlayFabServerStandIn.Reset();
 		Engine.RegisterScene(0, GarageScene.Build, "garage");
-		Engine.RegisterScene(1, () => RaceScene.Build(), "race");
+		Engine.RegisterScene(1, RaceScene.Build, "race");
 	}
 
-	protected static GameObject Make(string name, params Type[] components) { return new GameObject(name, components); }
-	protected static GameObject Make(string name, GameObject parent, params Type[] components)
-	{
-		var go = new GameObject(name, components);
-		go.transform.SetParent(parent.transform, false);
-		return go;
-	}
-	protected static GameObject Label(string name, string text = "") { var go = Make(name, typeof(Text)); go.GetComponent<Text>().text = text; return go; }
 	protected static string TextOf(string name) { return GameObject.Find(name).GetComponent<Text>().text; }
 	protected static T Find<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
 	protected static void NoErrors() { Assert.True(Engine.Errors.Count == 0, string.Join("\n", Engine.Errors)); }

@@ -103,6 +103,20 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
+	public void RivalStandsOnTheMarkOfItsTrackRange()
+	{
+		foreach (var c in new[] { System.Tuple.Create(300, 0.5f), System.Tuple.Create(301, 0.99f), System.Tuple.Create(400, 0.99f), System.Tuple.Create(401, 0.5f) })
+		{
+			Race.Open(c.Item1);
+			Engine.Frame();
+			Transform place = GameObject.Find("enemyplacee").transform, bike = GameObject.Find("vastusmopo").transform;
+			Assert.Same(place, bike.parent);
+			Assert.Equal(c.Item2, bike.position.x - place.position.x, 4);
+		}
+		NoErrors();
+	}
+
+	[Fact]
 	public void FasterBikeFinishesSooner()
 	{
 		var times = new List<float>();
