@@ -3,7 +3,8 @@
  * revs rise with gas and fall without. After gamelogic's lights call alko1 and set racing, the
  * body is pushed along its forward axis by a force from the saved acceleration figure "arvoacc" and
  * the gear, up to a top speed from "arvospeed" (km/h); gears shift up at the rev limit unless
- * "ismanual" is 1, when only ShiftUp and ShiftDown shift. Start calls gamelogic.starttii.
+ * "ismanual" is 1, when only ShiftUp and ShiftDown shift. Start calls gamelogic.starttii and plays
+ * the engine's Low and High sounds, whose pitch and volume follow the revs.
  */
 using UnityEngine;
 
@@ -34,6 +35,8 @@ public class BikeControl : MonoBehaviour {
 	float topspeed, power;
 	int ismanual;
 	Rigidbody body;
+	gamelogic logic;
+	AudioSource low, high;
 
 	void Start () {
 		body = GetComponent<Rigidbody>();
@@ -41,14 +44,28 @@ public class BikeControl : MonoBehaviour {
 		power = PlayerPrefs.GetInt("arvoacc");
 		ismanual = PlayerPrefs.GetInt("ismanual");
 		ready = 1;
-		GameObject.Find("gamelogic").GetComponent<gamelogic>().starttii();
+		low = GameObject.Find("Low").GetComponent<AudioSource>();
+		high = GameObject.Find("High").GetComponent<AudioSource>();
+		low.Play();
+		high.Play();
+		logic = GameObject.Find("gamelogic").GetComponent<gamelogic>();
+		logic.starttii();
 	}
 
 	void Update () {
-		if (activeControl && ready == 1)
+		// After the finish gamelogic holds the clutch (accelBack -1): the keys no longer drive.
+		if (activeControl && ready == 1 && logic.itsemaalissa == 0)
 		{
 			accel = Input.GetKey(KeyCode.UpArrow) ? 1 : 0;
 			accelBack = Input.GetKey(KeyCode.Space) ? -1 : 0;
+		}
+		// The engine: Low is loudest at idle, High near the rev limit (BikeAnimation mutes both at a crash or finish).
+		if (ready == 1)
+		{
+			float rev = (motorRPM - idleRPM) / (maxRPM - idleRPM);
+			low.pitch = high.pitch = 1 + rev;
+			low.volume = 1 - rev;
+			high.volume = rev;
 		}
 	}
 

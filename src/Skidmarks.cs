@@ -1,8 +1,9 @@
 /*
  * Keeps the points of the back wheel's skid marks while the bike spins its wheel (gas with the
- * clutch held). testtt finds the new bike's back wheel after a respawn.
+ * clutch held). testtt finds the bike's back wheel in the first race and again after a respawn.
  */
 using UnityEngine;
+using System.Collections;
 using System.Collections.Generic;
 
 public class Skidmarks : MonoBehaviour {
@@ -11,6 +12,12 @@ public class Skidmarks : MonoBehaviour {
 	public List<Vector3> marks = new List<Vector3>();
 	Transform wheel;
 	BikeControl bike;
+
+	// The first race's bike is spawned by bikespawn.Start: its wheel is found a frame later.
+	IEnumerator Start(){
+		yield return null;
+		testtt();
+	}
 
 	public void testtt(){
 		wheel = GameObject.Find("WheelBack").transform;

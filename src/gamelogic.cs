@@ -488,7 +488,7 @@ public class gamelogic : MonoBehaviour {
             PlayerPrefs.SetInt("totalplays", 1 + totalplays);
             GameObject.Find("gamemenu").GetComponent<RectTransform>().localPosition = new Vector2(0, 0);
             GameObject.Find("menuinfoa").GetComponent<Text>().text = "You lost!\n"  
-                + "\n\nYour Reaction: 0" +myreaction.ToString("#.###") + "\n Time:" + mylaptime.ToString("#.###")
+                + "\n\nYour Reaction: " + (myreaction < 1 ? "0" : "") + myreaction.ToString("#.###") + "\n Time:" + mylaptime.ToString("#.###")
                 + "\n\n "+ GameObject.Find("name1").GetComponent<Text>().text + " Reaction: 0" + enemyreaction.ToString("#.###") + "\n Time:" + enemylaptime.ToString("#.###")
                      +"\n\n Try to tune or Upgrade your bike";
         }

@@ -333,6 +333,7 @@ public class rendercamera : MonoBehaviour {
 		}
 		GameObject.Find ("savepaintbutton").GetComponent<sliderpaintchange> ().moponumero = mopo;
 		GameObject.Find ("savepaintbutton").GetComponent<sliderpaintchange> ().loadmopedcolors ();
+		GameObject.Find ("savepaintbutton").GetComponent<savepaint> ().loadmopo ();
 	}
 
 	public void disable(){

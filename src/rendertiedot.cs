@@ -91,13 +91,18 @@ public void calculatepowers2(){
 			}
 
 			totaldurability = Mathf.RoundToInt (durability - ((boughtmotor - 1) * 5) - ((boughtturbo - 1) * 5) - ((boughtnitro - 1) * 5));
+			countupgrades ();
 
 
 
 			//// new tunes
 
 			totalspeed = Mathf.RoundToInt (totalspeed*(1+(camshaftamount*0.3f))*wheelamount*(1+(airamount/10)));
-			totalacc = Mathf.RoundToInt (totalacc * (1 / wheelamount));
+			if (wheelamount > 1) {
+				totalacc = Mathf.RoundToInt (totalacc * (1 / (wheelamount * 1.4f)));
+			} else {
+				totalacc = Mathf.RoundToInt (totalacc * (1 / wheelamount));
+			}
 
 			if(camshaftamount>1){
 				totalwheelie = Mathf.RoundToInt (totalwheelie * (camshaftamount*1.2f));
@@ -201,6 +206,21 @@ public void resettunes(){
 		PlayerPrefs.SetInt ("arvodura", totaldurability);
 	}
 
+	// The shown bike's bought upgrade levels count as its parts do: each level above the first adds
+	// what one level of the matching part adds (motor as the exhaust, turbo as the turbo part,
+	// suspension as the suspension part); each rpm level adds 5 to the speed.
+	void countupgrades(){
+		int motor = Mathf.Max (PlayerPrefs.GetInt ("mopo" + mopo + "motor"), 1) - 1;
+		int turbo = Mathf.Max (PlayerPrefs.GetInt ("mopo" + mopo + "turbo"), 1) - 1;
+		int suspension = Mathf.Max (PlayerPrefs.GetInt ("mopo" + mopo + "suspension"), 1) - 1;
+		int rpm = Mathf.Max (PlayerPrefs.GetInt ("mopo" + mopo + "rpm"), 1) - 1;
+		totalspeed += motor * 5 + turbo * 5 + rpm * 5;
+		totalacc += motor;
+		totalwheelie += motor * 10 + turbo * 20 - suspension * 10;
+		totalgrip += suspension * 10 - motor * 10 - turbo * 20;
+		totaldurability -= motor * 5 + turbo * 5;
+	}
+
 	public void calculatepowers(){
 
 			boughtrim = PlayerPrefs.GetInt (mopo+"rim");
@@ -264,6 +284,7 @@ public void resettunes(){
 			}
 
 			totaldurability=Mathf.RoundToInt(durability - ((boughtmotor-1) * 5) - ((boughtturbo-1) * 5) - ((boughtnitro-1) * 5));
+			countupgrades ();
 
 
 

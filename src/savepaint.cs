@@ -25,6 +25,15 @@ public class savepaint: MonoBehaviour
     savedbody = PlayerPrefs.GetInt("" + mopo + "bodycolor");
     savedrim = PlayerPrefs.GetInt("" + mopo + "rimcolor");
     savedchassis = PlayerPrefs.GetInt("" + mopo + "chassiscolor");
+    // The paid colours go back on the shown bike through the button's own selectpaint.
+    int[] saved = { savedbody, savedrim, savedchassis };
+    selectpaint paint = GetComponent<selectpaint>();
+    for (paint.isrim = 0; paint.isrim < 3; paint.isrim++)
+    {
+      paint.colornumber = saved[paint.isrim];
+      if (paint.colornumber > 0)
+        paint.select();
+    }
     hinta=0;
     hinta2=0;
     hinta3=0;

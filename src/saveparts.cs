@@ -653,13 +653,14 @@ public class saveparts : MonoBehaviour
         prize5 = 0;
         prize6 = 0;
 
-        exhaust = 0;
+        mopo = GameObject.Find("renderplace").GetComponent<rendercamera>().mopo;
+        exhaust = PlayerPrefs.GetInt(mopo + "exhaust");
         prize = 0;
-        rim = 0;
-        suspension = 0;
-        turbo = 0;
-        nitro = 0;
-        brake = 0;
+        rim = PlayerPrefs.GetInt(mopo + "rim");
+        suspension = PlayerPrefs.GetInt(mopo + "suspension");
+        turbo = PlayerPrefs.GetInt(mopo + "turbo");
+        nitro = PlayerPrefs.GetInt(mopo + "nitro");
+        brake = PlayerPrefs.GetInt(mopo + "brake");
     }
     public void clear()
     {

@@ -91,6 +91,11 @@ public class showoptions2 : MonoBehaviour {
             GameObject.Find("sound1").GetComponent<sound1>().soitabuttonpush();
 
             GameObject.Find("upgradeskehys").GetComponent<Transform>().localPosition = GameObject.Find("menuparent").GetComponent<Transform>().localPosition;
+            foreach (Transform upgrade in GameObject.Find("upgradeskehys").transform)
+            {
+                upgrade.GetComponent<buyupgrade>().bikenumber = GameObject.Find("renderplace").GetComponent<rendercamera>().mopo;
+                upgrade.GetComponent<buyupgrade>().check();
+            }
             GameObject.Find("paintmenu").GetComponent<Transform>().localPosition = new Vector3(99990.0f, 150, 0);
             GameObject.Find("partsmenu").GetComponent<Transform>().localPosition = new Vector3(9990, 150, 0);
             GameObject.Find("sellmenu").GetComponent<Transform>().localPosition = new Vector3(9990, 150, 0);

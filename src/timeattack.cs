@@ -47,6 +47,9 @@ public class timeattack : MonoBehaviour {
 	void Start () {
 		gameObject.SendMessage("findparts");
 		InvokeRepeating("updateposition", 1f, 0.1f);
+        // The saved best lap (whole seconds) is the record to beat.
+        if (PlayerPrefs.HasKey("timeattack"))
+            record = PlayerPrefs.GetInt("timeattack");
         // Reads samples in index order until the first missing key; with maa 6, sample 3 comes
         // from "6positionx3" and its sibling keys.
         if (PlayerPrefs.HasKey(maa+"positionx0")) { 

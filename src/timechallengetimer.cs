@@ -1,6 +1,6 @@
 /*
  * Counts down once a second in the timeattacktext label and crashes the player through kaatuunytt
- * on reaching zero.
+ * on reaching zero; it stops once the player has finished.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -25,7 +25,7 @@ public GameObject timetext;
 	}
     public void clock()
     {
-        if (timer > 0)
+        if (timer > 0 && GameObject.Find("gamelogic").GetComponent<gamelogic>().itsemaalissa == 0)
         {
             timer = timer - 1;
             timetext.GetComponent<Text>().text = timer + " S.";
