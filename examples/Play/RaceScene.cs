@@ -192,8 +192,12 @@ public static class RaceScene
 		Make("sound4", null, typeof(AudioSource), typeof(turbosound));
 		Make("boostneedle", Make("boostmittari", null));
 		Art(Make("sound5", null, typeof(AudioSource), typeof(sound5)));
-		Make("Low", null, typeof(AudioSource));
-		Make("High", null, typeof(AudioSource));
+		foreach (string engine in new[] { "Low", "High" })
+		{
+			var sound = With<AudioSource>(Make(engine, null, typeof(AudioSource)));
+			sound.clip = new AudioClip();
+			sound.loop = true;
+		}
 		At(Make("spawnplace", null), Start.x);
 		At(Make("spawnplace2", null), Start.x, 0, 3);
 		At(Make("spawnplace3", null), Start.x + 400);

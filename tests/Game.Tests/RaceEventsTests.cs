@@ -391,10 +391,11 @@ public class RaceEventsTests : GameTest
 		Assert.True(attack.record < time1);
 		Assert.Equal(lap3, attack.ennatyspaikat);
 
-		// The next start loads the saved replay.
+		// The next start loads the saved replay, and the saved best is the record to beat.
 		Engine.LoadScene(1);
 		Engine.Frame();
 		Assert.Equal(lap3, Find<timeattack>("mapwood").ennatyspaikat);
+		Assert.Equal(PlayerPrefs.GetInt("timeattack"), Find<timeattack>("mapwood").record);
 		NoErrors();
 	}
 }

@@ -68,12 +68,23 @@ public class RaceTests : GameTest
 		Assert.True(GameObject.Find("turbonpaikka 1").activeSelf);
 		Assert.Same(mopo.transform, Find<BikeCamera>("Main Camera").target);
 		Assert.Equal("Rival 1", TextOf("name1"));
+		// The engine idles on the Low sound.
+		Engine.Frame();
+		AudioSource low = Find<AudioSource>("Low"), high = Find<AudioSource>("High");
+		Assert.True(low.isPlaying && high.isPlaying);
+		Assert.Equal(1f, low.volume);
+		Assert.Equal(0f, high.volume);
 
 		List<string> lights = Race.Launch(0.25f);
 		Assert.Equal(new[] { "", "Hold Clutch & Gas", "Hold Clutch & Tap Gas", "Release Clutch!" }, lights);
 		Assert.Equal(Race.X0, mopo.transform.position.x, 3);
+		// Gas with the clutch held spun the back wheel: skid marks where it stands.
+		Assert.Contains(GameObject.Find("WheelBack").transform.position, Find<Skidmarks>("Skidmarks").marks);
 		Engine.Run(1f);
 		Assert.True(mopo.transform.position.x > Race.X0 + 1f);
+		Assert.InRange(high.volume, 0.1f, 0.95f);
+		Assert.Equal(1f, low.volume + high.volume, 3);
+		Assert.Equal(1f + high.volume, high.pitch, 3);
 		Assert.True(GameObject.Find("Main Camera").transform.position.x < mopo.transform.position.x);
 		Assert.InRange(PlayerPrefs.GetFloat("reaction"), 0.2f, 0.32f);
 
@@ -84,6 +95,13 @@ public class RaceTests : GameTest
 		Assert.Equal(1, PlayerPrefs.GetInt("maaunlockedd2"));
 		Assert.Equal("Next\nlevel", TextOf("menurestarttext"));
 		Assert.True(PlayerPrefs.GetInt("maxspeed") > 100);
+		// Past the line the gas is still held, but the bike is no longer pushed nor its speed recorded.
+		Rigidbody body = Race.Bike.GetComponent<Rigidbody>();
+		float atLine = body.velocity.magnitude;
+		int record = PlayerPrefs.GetInt("maxspeed");
+		RaceScene.RunUntil(() => false, 2);
+		Assert.True(body.velocity.magnitude <= atLine, atLine + " -> " + body.velocity.magnitude);
+		Assert.Equal(record, PlayerPrefs.GetInt("maxspeed"));
 		RaceScene.RunUntil(() => Find<enemy>("enemy").liikkuu == 0, 30);
 		Assert.Equal(1, PlayerPrefs.GetInt("voitot2s"));
 		NoErrors();
@@ -94,8 +112,9 @@ public class RaceTests : GameTest
 	{
 		PlayerPrefs.SetInt("difficult", 1);
 		Race.Open(speed: 40, acc: 20);
-		Finish();
-		Assert.StartsWith("You lost!", Result);
+		Race.Launch(1.1f);
+		Assert.True(RaceScene.RunUntil(() => Result.StartsWith("You"), 60), "no result: " + Result);
+		Assert.StartsWith("You lost!\n\n\nYour Reaction: 1.1", Result);
 		Assert.Contains("Rival 1", Result);
 		Assert.Equal(0, PlayerPrefs.GetInt("difficult"));
 		Assert.Equal(1, PlayerPrefs.GetInt("maa"));

@@ -49,6 +49,17 @@ public class RoadTests : GameTest
 		Engine.Run(4.1f);
 		Assert.Equal(Vector3.zero, Pos("gamemenu"));
 
+		// A won challenge stays won: the countdown stops at the player's finish.
+		Race.Open();
+		timer = RaceScene.Activate("timer").GetComponent<timechallengetimer>();
+		Race.Launch();
+		Assert.True(RaceScene.RunUntil(() => TextOf("menuinfoa").StartsWith("You Won!"), 20));
+		int left = timer.timer;
+		Engine.Run(left + 2f);
+		Assert.Equal(left, timer.timer);
+		Assert.StartsWith("You Won!", TextOf("menuinfoa"));
+		Assert.Null(GameObject.Find("Player69"));
+
 		// The daily event shows one of its four challenges and crashes the rider when its 30 s run out.
 		Random.InitState(7);
 		Race.Open();
