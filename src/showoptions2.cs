@@ -91,10 +91,10 @@ public class showoptions2 : MonoBehaviour {
             GameObject.Find("sound1").GetComponent<sound1>().soitabuttonpush();
 
             GameObject.Find("upgradeskehys").GetComponent<Transform>().localPosition = GameObject.Find("menuparent").GetComponent<Transform>().localPosition;
-            foreach (Transform upgrade in GameObject.Find("upgradeskehys").transform)
+            foreach (buyupgrade upgrade in GameObject.Find("upgradeskehys").GetComponentsInChildren<buyupgrade>())
             {
-                upgrade.GetComponent<buyupgrade>().bikenumber = GameObject.Find("renderplace").GetComponent<rendercamera>().mopo;
-                upgrade.GetComponent<buyupgrade>().check();
+                upgrade.bikenumber = GameObject.Find("renderplace").GetComponent<rendercamera>().mopo;
+                upgrade.check();
             }
             GameObject.Find("paintmenu").GetComponent<Transform>().localPosition = new Vector3(99990.0f, 150, 0);
             GameObject.Find("partsmenu").GetComponent<Transform>().localPosition = new Vector3(9990, 150, 0);

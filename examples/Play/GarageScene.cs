@@ -148,7 +148,8 @@ public static class GarageScene
 				var p = With<selectpaint>(Make("colour" + part + "-" + c, menu, typeof(Button), typeof(selectpaint)));
 				p.isrim = part; p.colornumber = c;
 			}
-		var save = Make("savepaintbutton", menu, typeof(Button), typeof(sliderpaintchange), typeof(savepaint));
+		// the save button's own selectpaint puts a bike's paid colours back on (savepaint.loadmopo)
+		var save = Make("savepaintbutton", menu, typeof(Button), typeof(sliderpaintchange), typeof(savepaint), typeof(selectpaint));
 		Art(With<sliderpaintchange>(save));
 		Make("savepainticon", save); Label("paintprice", save);
 		Art(With<paintcolors>(Make("paintcolors", null, typeof(paintcolors))));

@@ -143,6 +143,14 @@ namespace UnityEngine
 				if (!c.destroyed && c is T t) list.Add(t);
 			return list.ToArray();
 		}
+		// This object's components of type T and those of its active descendants.
+		public T[] GetComponentsInChildren<T>()
+		{
+			var list = new List<T>(GetComponents<T>());
+			foreach (Transform child in transform.children)
+				if (child.gameObject.activeSelf) list.AddRange(child.gameObject.GetComponentsInChildren<T>());
+			return list.ToArray();
+		}
 
 		public void SendMessage(string methodName) { Engine.Send(this, methodName, null, false, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, object value) { Engine.Send(this, methodName, value, true, SendMessageOptions.RequireReceiver); }

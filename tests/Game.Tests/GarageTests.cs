@@ -219,9 +219,9 @@ public class GarageTests : GameTest
 	{
 		PlayerPrefs.SetInt("coins", 3000);
 		Garage();
+		Engine.Frame();
 		Find<showoptions2>("openupgradesmenu").showopti();
 		buyupgrade motor = Find<buyupgrade>("motorupgrade"), turbo = Find<buyupgrade>("turboupgrade");
-		Engine.Frame();
 		Assert.Equal("4 800", Price(motor));
 		Assert.Equal("1 / 10", Level(motor));
 
