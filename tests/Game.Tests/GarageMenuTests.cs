@@ -97,6 +97,15 @@ public class GarageMenuTests : GameTest
 		Assert.NotSame(rc, Find<rendercamera>("renderplace"));
 		Engine.Frame();
 		Assert.Equal(6, Find<rendercamera>("renderplace").mopo);
+
+		// The garage shows the bike in its paid colours again, owing nothing for them.
+		Engine.Run(1.1f);
+		Assert.Equal(new[] { "reff", "defaultmusta", "rimcolor2" }, Mats("Body"));
+		Assert.Equal(new[] { "rimcolor9", "rimcolor9" }, Mats("crossirunko"));
+		Assert.Equal(new[] { "rimcolor11" }, Mats("Rim"));
+		var paint = Find<savepaint>("savepaintbutton");
+		Assert.Equal(new[] { 2, 11, 9 }, new[] { paint.savedbody, paint.savedrim, paint.savedchassis });
+		Assert.Equal("0", price());
 		NoErrors();
 	}
 

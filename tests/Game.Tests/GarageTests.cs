@@ -208,6 +208,17 @@ public class GarageTests : GameTest
 		Assert.True(Part("putkenpaikka1", 0).gameObject.activeSelf);
 		Assert.False(Part("putkenpaikka1", 2).gameObject.activeSelf);
 		Assert.Equal(15000, PlayerPrefs.GetInt("coins"));
+
+		// A tune keeps the saved parts: a rim bought after it leaves the exhaust paid for, and the
+		// exhaust picked before it, unpaid, is not saved.
+		exhausts.GetChild(3).GetComponent<selectparts>().select();
+		Find<Slider>("camshaftslider").value = 1.2f;
+		Find<tuneslider>("camshaftslider").valuechangee();
+		Row(0).GetChild(3).GetComponent<selectparts>().select();
+		save.savepartsnow();
+		Assert.Equal(10000, PlayerPrefs.GetInt("coins"));
+		Assert.Equal(new[] { 2, 3 }, new[] { PlayerPrefs.GetInt("0exhaust"), PlayerPrefs.GetInt("0rim") });
+		Assert.False(PlayerPrefs.HasKey("0exhaustpaid3"));
 		NoErrors();
 	}
 
@@ -255,12 +266,22 @@ public class GarageTests : GameTest
 		Assert.Equal("5 700", Price(motor));
 		Assert.Equal(2, PlayerPrefs.GetInt("mopo0motor"));
 
-		// The frame set for a dearer bike, its turbo at level 9: check prices it by the bike's tier; the last level shows MAX.
-		turbo.bikenumber = 7;
+		// Bought levels count in the bike's figures (motor as an exhaust level, rpm 5 km/h a level) and go to the race.
+		PlayerPrefs.SetInt("mopo0rpm", 3);
+		Find<showoptions2>("gotoplay").showopti();
+		Assert.Equal(164f, Bar("scalespeed"));
+		Assert.Equal(51f, Bar("scaleacc"));
+		Assert.Equal(164, PlayerPrefs.GetInt("arvospeed"));
+
+		// The frame opened on a dearer bike, its turbo at level 9: priced by the bike's tier; the last level shows MAX.
+		PlayerPrefs.SetInt("unlocked7", 1);
 		PlayerPrefs.SetInt("mopo7turbo", 9);
 		PlayerPrefs.SetInt("mopo7turbopaid", 9);
 		PlayerPrefs.SetInt("coins", 30000);
-		turbo.check();
+		for (int i = 0; i < 7; i++) { rc.nextmopo(); Engine.Frame(); }
+		Find<showoptions2>("openupgradesmenu").showopti();
+		Assert.Equal(7, turbo.bikenumber);
+		Assert.Equal("1 / 10", Level(motor));
 		Assert.Equal("24 000", Price(turbo));
 		Assert.Equal("9 / 10", Level(turbo));
 		Assert.True(turbo.transform.GetChild(3).gameObject.activeSelf);
@@ -292,6 +313,9 @@ public class GarageTests : GameTest
 		Find<Slider>("wheelslider").value = 2f;
 		Find<tuneslider>("wheelslider").valuechangee();
 		Assert.Equal(352f, Bar("scalespeed"));
+		Assert.Equal(18f, Bar("scaleacc"));
+		// Pressing the exhaust already fitted counts the wheel tune by the same rule.
+		Row(1).GetChild(1).GetComponent<selectparts>().select();
 		Assert.Equal(18f, Bar("scaleacc"));
 
 		// Each bike keeps its own tune.
