@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
@@ -141,7 +142,7 @@ public static class RaceScene
 		var menu = At(Make("gamemenu", null, typeof(RectTransform)), 9990);
 		With<showoptions2>(Make("resumebutton", Make("menubuttons", menu), typeof(Button), typeof(showoptions2))).shownumber = 11;
 		Label("menuinfoa", menu);
-		Label("menurestarttext", Make("restart", menu, typeof(Button), typeof(restart)));
+		Label("menurestarttext", Make("restart", menu, typeof(Button), typeof(restart)), "Restart");
 		Make("garagebutton", menu, typeof(Button), typeof(gamemenu));
 		With<unityadsgamemode>(Make("unityads", menu, typeof(unityadsgamemode))).zoneId = "rewardedVideo";
 		foreach (int n in new[] { 3, 7 })
@@ -247,15 +248,21 @@ public static class RaceScene
 		foreach (string path in Rivals) RivalPrefab(path);
 	}
 
-	// Time attack (level 999): the lap timer with its ghost and the gates along the strip.
+	// Time attack (level 999): the lap timer with its ghost and the gates along the strip, on the
+	// track that gamelogic shows above level 300 (trackobjects' third child).
+	static readonly float[] Gates = { 2, 20, 40, 60, 80, 100, 115, 130, 145 };
 	static void TimeAttack()
 	{
-		var attack = With<timeattack>(Make("mapwood", null, typeof(timeattack)));
+		var track = GameObject.Find("trackobjects").transform.GetChild(2).gameObject;
+		var attack = With<timeattack>(Make("mapwood", track, typeof(timeattack)));
 		attack.ghostt = Engine.Prefab(() => Make("ghostbike", null));
 		attack.record = 100;
-		float[] gates = { 2, 20, 40, 60, 80, 100, 115, 130, 145 };
-		for (int i = 0; i < gates.Length; i++)
-			With<checkpoints>(At(Make("gate" + i, null, typeof(BoxCollider), typeof(checkpoints)), Start.x + gates[i])).isgoal = i == 0 || i == 3 || i == 5 || i == 8 ? 1 : 0;
+		for (int i = 0; i < Gates.Length; i++)
+		{
+			var gate = At(Make("gate" + i, track, typeof(BoxCollider), typeof(checkpoints)), Start.x + Gates[i]);
+			gate.GetComponent<Collider>().isTrigger = true;
+			With<checkpoints>(gate).isgoal = i == 0 || i == 3 || i == 5 || i == 8 ? 1 : 0;
+		}
 	}
 
 	// Traffic and the road of levels 11-300, the police of 51-300 (trackobjects2's children), and
@@ -263,15 +270,17 @@ public static class RaceScene
 	static void Road(GameObject levelRoad)
 	{
 		var traffic = Make("traffic", levelRoad);
-		At(Make("car", traffic, typeof(car)), Start.x + 60, 0, 8);
+		// The traffic car drives ahead of the start beside the bike's lane, within its 5 m near pass.
+		At(Make("car", traffic, typeof(car)), Start.x + 60, 0, 4);
 		foreach (float x in new[] { 40f, 120f })
 			Row("wheels", At(Make(x == 40f ? "car2" : "car2b", traffic, typeof(car2)), Start.x + x, 0, -3), 5);
 		var section = At(Make("roadsection", Make("road", levelRoad)), Start.x);
 		Make("sign", Make("roadsurface", section));
 		Hidden(Make("roadblock", section));
 		At(Make("tarkastuspiste", section, typeof(tarkastuspiste)), 100);
-		// The police car stands beyond its 100 m chase range behind the start.
-		var police = At(Make("police", Make("policecars", levelRoad), typeof(Rigidbody), typeof(tyhmapoliisi)), Start.x - 150, 1);
+		// The police car waits beside the road 150 m ahead, out of its 100 m chase range through the
+		// lights; a slow bike passing it is caught, a fast one gets by.
+		var police = At(Make("police", Make("policecars", levelRoad), typeof(Rigidbody), typeof(tyhmapoliisi)), Start.x + 150, 1, -10);
 		police.transform.localEulerAngles = new Vector3(0, 90, 0);
 		Body(police, 100);
 		foreach (Transform t in levelRoad.transform) t.gameObject.SetActive(false);
@@ -352,19 +361,24 @@ public static class RaceScene
 		return go;
 	}
 
-	// Runs frames until the condition holds, reporting the finish contact for each bike that
-	// crosses the finish line where it stands now, as the physics would.
+	// Runs frames until the condition holds, reporting the contact for each bike that crosses a
+	// trigger where it stands now (the finish, and time attack's gates where their track is shown),
+	// as the physics would.
 	public static bool RunUntil(Func<bool> done, float seconds)
 	{
-		GameObject finish = GameObject.Find("maali");
 		for (int i = 0; i < seconds * 60 && !done(); i++)
 		{
+			var triggers = new List<GameObject> { GameObject.Find("maali") };
+			for (int g = 0; g < Gates.Length; g++) if (GameObject.Find("gate" + g) != null) triggers.Add(GameObject.Find("gate" + g));
 			GameObject bike = GameObject.Find("mopo"), rival = GameObject.Find("enemy");
 			float bikeX = bike != null ? bike.transform.position.x : float.MaxValue, rivalX = rival.transform.position.x;
 			Engine.Frame();
-			float x = finish.transform.position.x;
-			if (bikeX < x && bike != null && bike.transform.position.x >= x) bike.SendMessage("OnTriggerEnter", finish.GetComponent<Collider>());
-			if (rivalX < x && rival.transform.position.x >= x) rival.SendMessage("OnTriggerEnter", finish.GetComponent<Collider>());
+			foreach (GameObject trigger in triggers)
+			{
+				float x = trigger.transform.position.x;
+				if (bikeX < x && bike != null && bike.transform.position.x >= x) bike.SendMessage("OnTriggerEnter", trigger.GetComponent<Collider>());
+				if (rivalX < x && rival.transform.position.x >= x) rival.SendMessage("OnTriggerEnter", trigger.GetComponent<Collider>());
+			}
 		}
 		return done();
 	}

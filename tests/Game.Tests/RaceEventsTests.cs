@@ -14,10 +14,10 @@ public class RaceEventsTests : GameTest
 	static float Volume(string name) { return Find<AudioSource>(name).volume; }
 
 	// A saved bike with the turbo part (its whine is on sound4) opens the race.
-	static void Open(int maa = 1)
+	static void Open(int maa = 1, int speed = 150, int acc = 100)
 	{
 		PlayerPrefs.SetInt("0turbo", 2);
-		Race.Open(maa);
+		Race.Open(maa, speed, acc);
 	}
 
 	static void Crash()
@@ -28,26 +28,21 @@ public class RaceEventsTests : GameTest
 	}
 
 	[Theory]
-	[InlineData("police", 0, 51)]
+	[InlineData("police", 0, 101)]
 	[InlineData("timer", 1, 3)]
 	[InlineData("dailyevent", 2, 2)]
-	[InlineData("police", 3, 52)]
+	[InlineData("police", 3, 102)]
 	public void CrashThrowsTheRiderAndShowsTheResult(string source, int isgoal, int maa)
 	{
 		Random.InitState(7);
 		PlayerPrefs.SetInt("coins", 1000);
-		Open(maa);
+		// On a quarter-mile police level the police car catches a slow bike.
+		Open(maa, source == "police" ? 60 : 150, source == "police" ? 30 : 100);
 		Engine.Frame();
 		// What the crash or finish means is the rider's setting.
 		Find<BikeAnimation>("Player").isgoal = isgoal;
 		if (source == "police")
-		{
-			// The police car stands ahead in the bike's lane facing it, just beyond its chase range.
-			Transform police = GameObject.Find("police").transform;
-			police.position = new Vector3(Race.X0 + 100, 1, 0);
-			police.localEulerAngles = new Vector3(0, -90, 0);
 			Race.Launch();
-		}
 		else
 			RaceScene.Activate(source);
 		GameObject rider = GameObject.Find("Player");
@@ -343,57 +338,50 @@ public class RaceEventsTests : GameTest
 	[Fact]
 	public void TimeAttackKeepsABestLapThroughTwoCheckpointsAndTheGhostReplaysIt()
 	{
+		// A plain race on levels 1-300 runs no time attack.
 		Random.InitState(3);
-		Open(999);
-		timeattack attack = Find<timeattack>("mapwood");
+		Open(4);
 		Race.Launch();
-		int next = 0;
-		System.Func<Collider> gate = () => GameObject.Find("gate" + next).GetComponent<Collider>();
-		// Rides up to gate last, passing the gates before it; passing last is left to the caller.
-		System.Action<int> rideTo = last =>
-		{
-			for (; ; next++)
-			{
-				float x = gate().transform.position.x;
-				Assert.True(RaceScene.RunUntil(() => Race.Bike.transform.position.x >= x, 10));
-				if (next == last) return;
-				Race.Bike.SendMessage("OnTriggerEnter", gate());
-			}
-		};
-		System.Action pass = () => { Race.Bike.SendMessage("OnTriggerEnter", gate()); next++; };
+		Assert.True(RaceScene.RunUntil(() => TextOf("menuinfoa").StartsWith("You"), 20));
+		Assert.Equal("", TextOf("lap record"));
+		Assert.False(PlayerPrefs.HasKey("timeattack"));
+		Assert.Null(GameObject.Find("ghost"));
 
-		// Lap 1 passes two checkpoints and beats the record: kept, saved, announced.
-		rideTo(3);
-		var lap1 = new List<Vector3>(attack.paikat);
-		float time1 = attack.time;
+		// Time attack: the gates stand on the strip, and the bike passes them as it rides.
+		Open(999);
+		Race.Launch();
+		timeattack attack = Find<timeattack>("mapwood");
+		System.Func<int, bool> past = g => RaceScene.RunUntil(() => Race.Bike.transform.position.x > GameObject.Find("gate" + g).transform.position.x, 10);
+
+		// Lap 1 (gates 0-3) passes two checkpoints and beats the record: kept, saved, announced.
+		Assert.True(past(3));
+		var lap1 = new List<Vector3>(attack.ennatyspaikat);
+		float time1 = attack.record;
 		Assert.True(lap1.Count > 10);
-		pass();
+		Assert.InRange(lap1[0].x, Race.X0 + 2, Race.X0 + 5);
 		Assert.Equal("Lap time: " + time1.ToString("#"), TextOf("lap record"));
 		Assert.Equal(int.Parse(time1.ToString("#")), PlayerPrefs.GetInt("timeattack"));
-		Assert.Equal(lap1, attack.ennatyspaikat);
 		Assert.Equal(lap1[5].x, PlayerPrefs.GetFloat("6positionx5"));
 
-		// Lap 2, faster but through one checkpoint only, is not kept; the ghost rides lap 1.
+		// Lap 2 (gates 3-5), faster but through one checkpoint only, is not kept; the ghost rides lap 1.
 		Engine.Frame();
 		Vector3 ghostStart = GameObject.Find("ghost").transform.position;
 		Assert.Equal(lap1[0], ghostStart);
-		rideTo(5);
-		Vector3 ghost = GameObject.Find("ghost").transform.position;
-		Assert.InRange(ghost.x, ghostStart.x + 5f, lap1[lap1.Count - 1].x);
-		pass();
+		Assert.True(past(4));
+		Assert.InRange(GameObject.Find("ghost").transform.position.x, ghostStart.x + 2f, lap1[lap1.Count - 1].x);
+		Assert.True(past(5));
 		Assert.True(attack.record == time1);
 		Assert.Equal(lap1, attack.ennatyspaikat);
 
-		// Lap 3 through two checkpoints beats lap 1: its replay alone is kept and saved.
-		rideTo(8);
-		var lap3 = new List<Vector3>(attack.paikat);
-		pass();
+		// Lap 3 (gates 5-8) through two checkpoints beats lap 1: its replay alone is kept and saved.
+		Assert.True(past(8));
+		var lap3 = new List<Vector3>(attack.ennatyspaikat);
 		Assert.True(attack.record < time1);
-		Assert.Equal(lap3, attack.ennatyspaikat);
+		Assert.True(lap3[0].x > Race.X0 + 100);
 
 		// The next start loads the saved replay, and the saved best is the record to beat.
 		Engine.LoadScene(1);
-		Engine.Frame();
+		Engine.Frames(2);
 		Assert.Equal(lap3, Find<timeattack>("mapwood").ennatyspaikat);
 		Assert.Equal(PlayerPrefs.GetInt("timeattack"), Find<timeattack>("mapwood").record);
 		NoErrors();

@@ -116,6 +116,8 @@ public class RaceTests : GameTest
 		Assert.True(RaceScene.RunUntil(() => Result.StartsWith("You"), 60), "no result: " + Result);
 		Assert.StartsWith("You lost!\n\n\nYour Reaction: 1.1", Result);
 		Assert.Contains("Rival 1", Result);
+		// The first race lost, the menu's button restarts it.
+		Assert.Equal("Restart", TextOf("menurestarttext"));
 		Assert.Equal(0, PlayerPrefs.GetInt("difficult"));
 		Assert.Equal(1, PlayerPrefs.GetInt("maa"));
 		NoErrors();

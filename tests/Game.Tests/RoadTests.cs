@@ -78,25 +78,25 @@ public class RoadTests : GameTest
 	}
 
 	[Fact]
-	public void TrafficCarPaysANearMissOncePerPassAndComesBackAhead()
+	public void TrafficCarPaysANearPassOncePerPassAndComesBackAhead()
 	{
-		Race.Open(11);
-		GameObject mopo = Roll(40);
-		// In the far lane the car never comes near: overtaken, it jumps ahead unpaid (the bike wins the race meanwhile).
-		Assert.True(RaceScene.RunUntil(() => Pos("car").x > mopo.transform.position.x + 300, 8));
+		// The car drives ahead beside the bike's lane; a fast bike wins its eighth mile and, rolling
+		// on, overtakes it within 5 m.
+		Race.Open(11, 300, 200);
+		Race.Launch();
+		Assert.True(RaceScene.RunUntil(() => TextOf("menuinfoa").StartsWith("You Won!"), 20));
 		int coins = PlayerPrefs.GetInt("coins");
 		Assert.Equal(3000 + 20 * 12, coins);
-		Assert.Null(GameObject.Find("coin(Clone)"));
-
-		// Beside the bike's lane it pays a near miss once per pass.
-		GameObject.Find("car").transform.position = mopo.transform.position + new Vector3(30, 0, 2);
-		Assert.True(RaceScene.RunUntil(() => PlayerPrefs.GetInt("coins") > coins, 3));
+		GameObject mopo = GameObject.Find("mopo");
+		Assert.True(Pos("car").x > mopo.transform.position.x);
+		Assert.True(RaceScene.RunUntil(() => PlayerPrefs.GetInt("coins") > coins, 20));
 		Assert.Equal(coins + 200, PlayerPrefs.GetInt("coins"));
 		Assert.InRange(Vector3.Distance(Pos("car"), mopo.transform.position), 4f, 6f);
 		Assert.Equal("+200 Near wheelie Coins", Find<Text>("coin(Clone)").text);
+		// Left behind, it comes back ahead: that pass paid once, the next pays again.
 		Assert.True(RaceScene.RunUntil(() => Pos("car").x > mopo.transform.position.x + 300, 3));
 		Assert.Equal(coins + 200, PlayerPrefs.GetInt("coins"));
-		Assert.True(RaceScene.RunUntil(() => PlayerPrefs.GetInt("coins") > coins + 200, 30));
+		Assert.True(RaceScene.RunUntil(() => PlayerPrefs.GetInt("coins") > coins + 200, 20));
 		Assert.Equal(coins + 400, PlayerPrefs.GetInt("coins"));
 		NoErrors();
 	}
@@ -117,18 +117,27 @@ public class RoadTests : GameTest
 	}
 
 	[Fact]
-	public void PoliceCarChasesTheRiderWithinRangeAndCatchesHim()
+	public void PoliceCarWaitsThroughTheLightsCatchesASlowBikeAndLetsAFastOneGo()
 	{
-		Race.Open(51);
-		Engine.Run(1.5f);
-		Assert.Equal(X0 - 150, Pos("police").x);
-		// Brought within its 100 m range behind the bike, it gives chase.
-		GameObject.Find("police").transform.position = new Vector3(X0 - 50, 1, 0);
-		Engine.Run(1.5f);
-		Assert.True(Pos("police").x > X0 - 50f);
-		Assert.True(RaceScene.RunUntil(() => Crashed, 10));
-		Assert.InRange(Pos("police").x, X0 - 3f, X0);
+		// On a quarter-mile police level the car waits beside the road, out of range at the lights.
+		Race.Open(101, 60, 30);
+		Engine.Frame();
+		Vector3 waiting = Pos("police");
+		Race.Launch();
+		Assert.Equal(waiting, Pos("police"));
+		// A slow bike coming within range is run down as it passes.
+		Assert.True(RaceScene.RunUntil(() => Crashed, 20));
+		Assert.InRange(Race.Bike.transform.position.x, X0 + 100, waiting.x);
 		Assert.NotNull(GameObject.Find("Player69"));
+		Assert.True(RaceScene.RunUntil(() => Pos("gamemenu") == Vector3.zero, 5));
+
+		// A fast bike launched well gets by and wins.
+		Race.Open(101);
+		Race.Launch();
+		Assert.True(RaceScene.RunUntil(() => TextOf("menuinfoa").StartsWith("You"), 20));
+		Assert.StartsWith("You Won!", TextOf("menuinfoa"));
+		RaceScene.RunUntil(() => Crashed, 10);
+		Assert.Null(GameObject.Find("Player69"));
 		NoErrors();
 	}
 
