@@ -53,11 +53,12 @@ public class BikeControl : MonoBehaviour {
 	}
 
 	void Update () {
-		// After the finish gamelogic holds the clutch (accelBack -1): the keys no longer drive.
-		if (activeControl && ready == 1 && logic.itsemaalissa == 0)
+		if (activeControl && ready == 1)
 		{
 			accel = Input.GetKey(KeyCode.UpArrow) ? 1 : 0;
-			accelBack = Input.GetKey(KeyCode.Space) ? -1 : 0;
+			// After the finish gamelogic holds the clutch (accelBack -1), so the bike is not pushed.
+			if (logic.itsemaalissa == 0)
+				accelBack = Input.GetKey(KeyCode.Space) ? -1 : 0;
 		}
 		// The engine: Low is loudest at idle, High near the rev limit (BikeAnimation mutes both at a crash or finish).
 		if (ready == 1)

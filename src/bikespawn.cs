@@ -610,6 +610,14 @@ void Start()
 
         maa=PlayerPrefs.GetInt("maa");
 
+        // The garage's daily event button opened this race: its challenge is shown once.
+        if(PlayerPrefs.GetInt("dailyevent")==1)
+        {
+            PlayerPrefs.SetInt("dailyevent",0);
+            ollaankodailys=1;
+            dailyevent.SetActive(true);
+        }
+
         GameObject.Find("name2").GetComponent<UnityEngine.UI.Text> ().text= PlayerPrefs.GetString("myname");
 
 

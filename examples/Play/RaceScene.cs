@@ -111,6 +111,10 @@ public static class RaceScene
 		spawn.coinprefab = Engine.Prefab(() => Make("coin", null, typeof(RectTransform), typeof(Text), typeof(coinprefab)));
 		spawn.playerrigid = Engine.Prefab(() => Make("ragdoll", null, typeof(Rigidbody)));
 		spawn.loadingicon = Engine.Prefab(() => Make("loading", null, typeof(RectTransform)));
+		// The daily event's four challenges, which bikespawn shows when the garage's daily event
+		// button opened the race.
+		spawn.dailyevent = Hidden(Row("dailyevent", null, 4));
+		spawn.dailyevent.AddComponent<dailyevent>();
 		TimeAttack();
 		Road(levelRoad);
 		Props();
@@ -336,9 +340,8 @@ public static class RaceScene
 	static void LevelOnly()
 	{
 		var levelOnly = Make("levelonly", null);
-		// A 20 s countdown and the daily event's 30 s would crash every race.
+		// A 20 s countdown would crash every race.
 		Hidden(Make("timer", levelOnly, typeof(timechallengetimer)));
-		Hidden(Row("dailyevent", levelOnly, 4)).AddComponent<dailyevent>();
 		// A pedestrian is thrown by the bike's speed the moment it comes alive.
 		var walker = Hidden(Make("walker", levelOnly, typeof(kavelijarigidbody)));
 		var armature = Make("armature", walker);

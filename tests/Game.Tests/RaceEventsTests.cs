@@ -30,7 +30,7 @@ public class RaceEventsTests : GameTest
 	[Theory]
 	[InlineData("police", 0, 101)]
 	[InlineData("timer", 1, 3)]
-	[InlineData("dailyevent", 2, 2)]
+	[InlineData("timer", 2, 2)]
 	[InlineData("police", 3, 102)]
 	public void CrashThrowsTheRiderAndShowsTheResult(string source, int isgoal, int maa)
 	{
@@ -91,7 +91,6 @@ public class RaceEventsTests : GameTest
 		Assert.Equal(Vector3.zero, MenuAt);
 		Assert.True(GameObject.Find("WheelBack").transform.position.y < wheelY - 10f);
 		Assert.True(Race.Bike.speed < 2f, "still moving at " + Race.Bike.speed);
-		Assert.Null(GameObject.Find("dailyevent"));
 
 		// The bike's explosion goes off where it lies; the level-2 rival (and one in ten from level 10
 		// on) blows up past x 355.

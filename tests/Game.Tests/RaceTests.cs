@@ -102,6 +102,13 @@ public class RaceTests : GameTest
 		RaceScene.RunUntil(() => false, 2);
 		Assert.True(body.velocity.magnitude <= atLine, atLine + " -> " + body.velocity.magnitude);
 		Assert.Equal(record, PlayerPrefs.GetInt("maxspeed"));
+		// Letting go of the gas, the revs and the turbo whine fall, and still nothing pushes.
+		Engine.Release(KeyCode.UpArrow);
+		RaceScene.RunUntil(() => false, 2);
+		Assert.Equal(Race.Bike.idleRPM, Race.Bike.motorRPM);
+		Assert.Equal(0f, high.volume);
+		Assert.Equal(0.2f, Find<AudioSource>("sound4").volume);
+		Assert.True(body.velocity.magnitude <= atLine);
 		RaceScene.RunUntil(() => Find<enemy>("enemy").liikkuu == 0, 30);
 		Assert.Equal(1, PlayerPrefs.GetInt("voitot2s"));
 		NoErrors();

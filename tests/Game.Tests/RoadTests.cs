@@ -59,14 +59,24 @@ public class RoadTests : GameTest
 		Assert.Equal(left, timer.timer);
 		Assert.StartsWith("You Won!", TextOf("menuinfoa"));
 		Assert.Null(GameObject.Find("Player69"));
+		NoErrors();
+	}
 
-		// The daily event shows one of its four challenges and crashes the rider when its 30 s run out.
+	[Fact]
+	public void DailyEventFromTheGarageCountsDownFellsTheRiderAndRunsOnce()
+	{
+		// The level window's daily event button opens the race on one of the event's four challenges.
 		Random.InitState(7);
-		Race.Open();
-		var daily = RaceScene.Activate("dailyevent").GetComponent<dailyevent>();
+		Engine.LoadScene(0);
+		Engine.Run(1.5f);
+		Find<showoptions2>("dailyeventbutton").showopti();
+		Engine.Frames(2);
+		var daily = Find<dailyevent>("dailyevent");
+		Assert.Equal(0, PlayerPrefs.GetInt("dailyevent"));
 		Engine.Run(1f);
 		Assert.Equal(1, Shown(daily.gameObject));
 		Assert.True(daily.transform.GetChild(daily.random).gameObject.activeSelf);
+		// Its 30 s count down, then the rider falls.
 		Assert.Equal("29 S. time left", TextOf("timeattacktext"));
 		Engine.Run(27.5f);
 		Assert.Equal("1.5 S. time left", TextOf("timeattacktext"));
@@ -74,6 +84,21 @@ public class RoadTests : GameTest
 		Engine.Run(1f);
 		Assert.True(Crashed);
 		Assert.Null(GameObject.Find("dailyevent"));
+
+		// The next race, from the garage's level window, has no daily event.
+		Find<gamemenu>("garagebutton").togaragee();
+		Engine.Run(1.5f);
+		// The event's level 0 has no rival in enemy's tables (index maa-1): only the rival's messages threw.
+		Assert.All(Engine.Errors, e => Assert.Contains("at enemy.", e));
+		Engine.Errors.Clear();
+		Find<showoptions2>("gotoplay").showopti();
+		Find<startchallenge>("challenge1").click();
+		Find<startcompeti>("racebutton").pressnow();
+		Engine.Run(2f);
+		Assert.Equal(1, PlayerPrefs.GetInt("maa"));
+		Assert.Equal(0, Find<bikespawn>("bikespawn").ollaankodailys);
+		Assert.Null(GameObject.Find("dailyevent"));
+		Assert.Equal("", TextOf("timeattacktext"));
 		NoErrors();
 	}
 
