@@ -372,12 +372,13 @@ public static class RaceScene
 		for (int i = 0; i < seconds * 60 && !done(); i++)
 		{
 			var triggers = new List<GameObject> { GameObject.Find("maali") };
-			for (int g = 0; g < Gates.Length; g++) if (GameObject.Find("gate" + g) != null) triggers.Add(GameObject.Find("gate" + g));
+			for (int g = 0; g < Gates.Length; g++) triggers.Add(GameObject.Find("gate" + g));
 			GameObject bike = GameObject.Find("mopo"), rival = GameObject.Find("enemy");
 			float bikeX = bike != null ? bike.transform.position.x : float.MaxValue, rivalX = rival.transform.position.x;
 			Engine.Frame();
 			foreach (GameObject trigger in triggers)
 			{
+				if (trigger == null) continue;
 				float x = trigger.transform.position.x;
 				if (bikeX < x && bike != null && bike.transform.position.x >= x) bike.SendMessage("OnTriggerEnter", trigger.GetComponent<Collider>());
 				if (rivalX < x && rival.transform.position.x >= x) rival.SendMessage("OnTriggerEnter", trigger.GetComponent<Collider>());
