@@ -30,7 +30,7 @@ public class achi: MonoBehaviour {
 					transform.GetChild (0).GetComponent<Button> ().interactable = true;
 					transform.GetChild (0).GetComponent<Image> ().sprite = cash;
 				} else {
-					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetFloat ("myrecord").ToString ("#") + "/1000";
+					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetFloat ("myrecord").ToString ("0") + "/1000";
 				}
 			}
 
@@ -40,27 +40,27 @@ public class achi: MonoBehaviour {
 					transform.GetChild (0).GetComponent<Button> ().interactable = true;
 					transform.GetChild (0).GetComponent<Image> ().sprite = cash;
 				} else {
-					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetFloat ("myrecord").ToString ("#") + "/5000";
+					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetFloat ("myrecord").ToString ("0") + "/5000";
 				}
 			}
 
 			if (achinumber == 3) {
-				if (PlayerPrefs.GetFloat ("myrecord") > 10000) {
+				if (PlayerPrefs.GetFloat ("myrecord") > 9999) {
 					transform.GetChild (2).GetComponent<Text> ().text = "10000/10000";
 					transform.GetChild (0).GetComponent<Button> ().interactable = true;
 					transform.GetChild (0).GetComponent<Image> ().sprite = cash;
 				} else {
-					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetFloat ("myrecord").ToString ("#") + "/10000";
+					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetFloat ("myrecord").ToString ("0") + "/10000";
 				}
 			}
 
 			if (achinumber == 4) {
-				if (PlayerPrefs.GetFloat ("myrecord") > 50000) {
+				if (PlayerPrefs.GetFloat ("myrecord") > 49999) {
 					transform.GetChild (2).GetComponent<Text> ().text = "50000/50000";
 					transform.GetChild (0).GetComponent<Button> ().interactable = true;
 					transform.GetChild (0).GetComponent<Image> ().sprite = cash;
 				} else {
-					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetFloat ("myrecord").ToString ("#") + "/50000";
+					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetFloat ("myrecord").ToString ("0") + "/50000";
 				}
 			}
 
@@ -70,7 +70,7 @@ public class achi: MonoBehaviour {
 					transform.GetChild (0).GetComponent<Button> ().interactable = true;
 					transform.GetChild (0).GetComponent<Image> ().sprite = cash;
 				} else {
-					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetFloat ("myrecord2").ToString ("#") + "/100";
+					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetFloat ("myrecord2").ToString ("0") + "/100";
 				}
 			}
 
@@ -80,7 +80,7 @@ public class achi: MonoBehaviour {
 					transform.GetChild (0).GetComponent<Button> ().interactable = true;
 					transform.GetChild (0).GetComponent<Image> ().sprite = cash;
 				} else {
-					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetFloat ("myrecord2").ToString ("#") + "/200";
+					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetFloat ("myrecord2").ToString ("0") + "/200";
 				}}
 
 			if (achinumber == 7) {
@@ -89,7 +89,7 @@ public class achi: MonoBehaviour {
 					transform.GetChild (0).GetComponent<Button> ().interactable = true;
 					transform.GetChild (0).GetComponent<Image> ().sprite = cash;
 				} else {
-					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetFloat ("myrecord2").ToString ("#") + "/500";
+					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetFloat ("myrecord2").ToString ("0") + "/500";
 				}
 				}
 
@@ -99,7 +99,7 @@ public class achi: MonoBehaviour {
 					transform.GetChild (0).GetComponent<Button> ().interactable = true;
 					transform.GetChild (0).GetComponent<Image> ().sprite = cash;
 				} else {
-					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetFloat ("myrecord2").ToString ("#") + "/1000";
+					transform.GetChild (2).GetComponent<Text> ().text = PlayerPrefs.GetFloat ("myrecord2").ToString ("0") + "/1000";
 				}
 				}
 			if (achinumber == 9) {
@@ -540,7 +540,7 @@ public class achi: MonoBehaviour {
 		transform.GetChild (0).GetComponent<Button> ().interactable = false;
 
 		coins = PlayerPrefs.GetInt ("coins");
-		coins = coins + 50000;
+		coins = coins + prize;
 		PlayerPrefs.SetInt ("coins", coins);
 		GameObject.Find ("sound1").GetComponent<sound1> ().soitaosto ();
 

@@ -354,7 +354,7 @@ public class buyupgrade : MonoBehaviour {
 			} else if (coins > 999 && coins < 9999) {
 				GameObject.Find ("coins").GetComponent<UnityEngine.UI.Text> ().text = coins.ToString ().Insert(1, " ");
 			} else {
-				GameObject.Find ("coins").GetComponent<UnityEngine.UI.Text> ().text = coins.ToString ("#");
+				GameObject.Find ("coins").GetComponent<UnityEngine.UI.Text> ().text = coins.ToString ();
 			}
 			// Buying level 10 leaves nothing more to buy, so MAX is shown instead of a price.
 			if (level<10){

@@ -68,7 +68,7 @@ public class playfaboma : MonoBehaviour {
 		go.transform.localPosition = new Vector3(0,100,0);
 		go.transform.tag = "loading";
 		
-		email = PlayerPrefs.GetString("myname");
+		email = SystemInfo.deviceUniqueIdentifier;
 		
 		PlayFabSettings.TitleId = ("YOUR_TITLE_ID");
 		var request = new LoginWithCustomIDRequest { CustomId = email, CreateAccount = true};
@@ -84,7 +84,7 @@ public class playfaboma : MonoBehaviour {
 		go.transform.localPosition = new Vector3(0,100,0);
 		go.transform.tag = "loading";
 		
-		email = PlayerPrefs.GetString("myname");
+		email = SystemInfo.deviceUniqueIdentifier;
 		
 		PlayFabSettings.TitleId = ("YOUR_TITLE_ID");
 		var request = new LoginWithCustomIDRequest { CustomId = email, CreateAccount = true};
@@ -99,7 +99,7 @@ public class playfaboma : MonoBehaviour {
 		go.transform.localPosition = new Vector3(0,100,0);
 		go.transform.tag = "loading";
 		
-		email = PlayerPrefs.GetString("myname");
+		email = SystemInfo.deviceUniqueIdentifier;
 		
 		PlayFabSettings.TitleId = ("YOUR_TITLE_ID");
 		var request = new LoginWithCustomIDRequest { CustomId = email, CreateAccount = true};
@@ -114,7 +114,7 @@ public class playfaboma : MonoBehaviour {
 		go.transform.localPosition = new Vector3(0,100,0);
 		go.transform.tag = "loading";
 		
-		email = PlayerPrefs.GetString("myname");
+		email = SystemInfo.deviceUniqueIdentifier;
 		
 		PlayFabSettings.TitleId = ("YOUR_TITLE_ID");
 		var request = new LoginWithCustomIDRequest { CustomId = email, CreateAccount = true};
@@ -138,6 +138,11 @@ public class playfaboma : MonoBehaviour {
 		Debug.LogWarning("Something went wrong with your first API call.  :(");
 		Debug.LogError("Here's some debug information:");
 		Debug.LogError(error.GenerateErrorReport());
+		respawns = GameObject.FindGameObjectsWithTag("loading");
+		foreach(GameObject go in respawns)
+		{
+			Destroy(go.gameObject); 
+		}
 	}
 	
 	void OnLoginSuccess3(LoginResult result)
@@ -422,7 +427,7 @@ public class playfaboma : MonoBehaviour {
 				
 				if(item.StatValue.ToString().Replace("-",    string.Empty).Length>4)
 				{
-					rankingcontent.transform.GetChild(howmanys).GetChild(0).GetComponent<Text>().text =(howmanys+1)+". "+item.DisplayName+" "+item.StatValue.ToString().Replace("-",    string.Empty).Insert(2, ",")+" S.";
+					rankingcontent.transform.GetChild(howmanys).GetChild(0).GetComponent<Text>().text =(howmanys+1)+". "+item.DisplayName+" "+item.StatValue.ToString().Replace("-",    string.Empty).Insert(item.StatValue.ToString().Replace("-",    string.Empty).Length-3, ",")+" S.";
 				}
 				else
 				{
@@ -474,7 +479,7 @@ public class playfaboma : MonoBehaviour {
 				
 				if(item.StatValue.ToString().Replace("-",    string.Empty).Length>4)
 				{
-					rankingcontent.transform.GetChild(howmanys).GetChild(0).GetComponent<Text>().text =(howmanys+1)+". "+item.DisplayName+" "+item.StatValue.ToString().Replace("-",    string.Empty).Insert(2, ",")+" S.";
+					rankingcontent.transform.GetChild(howmanys).GetChild(0).GetComponent<Text>().text =(howmanys+1)+". "+item.DisplayName+" "+item.StatValue.ToString().Replace("-",    string.Empty).Insert(item.StatValue.ToString().Replace("-",    string.Empty).Length-3, ",")+" S.";
 				}
 				else
 				{
@@ -524,6 +529,8 @@ public class playfaboma : MonoBehaviour {
 			{
 				Debug.Log(howmanys+". "+item.DisplayName+" "+item.StatValue+"M.");  
 				
+				rankingcontent.transform.GetChild(howmanys).GetChild(0).GetComponent<Text>().text =(howmanys+1)+". "+item.DisplayName+" "+item.StatValue.ToString().Replace("-",    string.Empty)+" S.";
+				
 				howmanys=howmanys+1;
 			}
 		}, FailureCallback);
@@ -564,7 +571,7 @@ public class playfaboma : MonoBehaviour {
 				
 				if(item.StatValue.ToString().Replace("-",    string.Empty).Length>4)
 				{
-					rankingcontent.transform.GetChild(howmanys).GetChild(0). GetComponent<Text>().text =(howmanys+1)+". "+item.DisplayName+" "+item.StatValue.ToString().Replace("-",    string.Empty).Insert(2, ",") +" S.";
+					rankingcontent.transform.GetChild(howmanys).GetChild(0). GetComponent<Text>().text =(howmanys+1)+". "+item.DisplayName+" "+item.StatValue.ToString().Replace("-",    string.Empty).Insert(item.StatValue.ToString().Replace("-",    string.Empty).Length-3, ",") +" S.";
 				}
 				else
 				{

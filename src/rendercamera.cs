@@ -60,16 +60,19 @@ public class rendercamera : MonoBehaviour {
 	public IEnumerator findparts(){
 		yield return new WaitForSeconds (1f);
 		coins = PlayerPrefs.GetInt ("coins");
-		if (coins > 999999 && coins < 9999999) {
+		if (coins > 9999999 && coins <= 99999999) {
+			coinobject.GetComponent<Text> ().text = coins.ToString ("#").Insert (5, " ").Insert (2, " ");
+		}
+		else if (coins > 999999 && coins <= 9999999) {
 			coinobject.GetComponent<Text> ().text = coins.ToString ("#").Insert (4, " ").Insert (1, " ");
 		}
-		else if (coins > 99999 && coins < 999999) {
+		else if (coins > 99999 && coins <= 999999) {
 			coinobject.GetComponent<Text> ().text = coins.ToString ("#").Insert (3, " ");
 		}
-		else if (coins > 9999 && coins < 99999) {
+		else if (coins > 9999 && coins <= 99999) {
 			coinobject.GetComponent<Text> ().text = coins.ToString ("#").Insert (2, " ");
 		}
-		else if (coins > 999 && coins < 9999) {
+		else if (coins > 999 && coins <= 9999) {
 			coinobject.GetComponent<Text> ().text = coins.ToString().Insert(1, " ");
 		} else {
 			coinobject.GetComponent<Text> ().text = coins.ToString ();

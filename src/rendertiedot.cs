@@ -39,15 +39,15 @@ public void checkstatus(){
 		GameObject.Find ("selectglobalmopo").GetComponent<selectglobalmopo> ().prize = prize;
 		GameObject.Find ("selectglobalmopo").GetComponent<selectglobalmopo> ().mopo = mopo;
 
-		if (prize > 9999999 && prize < 99999999) {
+		if (prize > 9999999 && prize <= 99999999) {
 			GameObject.Find ("selectglobalprize").GetComponent<Text> ().text = prize.ToString ("#").Insert (5, " ").Insert (2, " ");
-		} else if (prize > 999999 && prize < 9999999) {
+		} else if (prize > 999999 && prize <= 9999999) {
 			GameObject.Find ("selectglobalprize").GetComponent<Text> ().text = prize.ToString ("#").Insert (4, " ").Insert (1, " ");
-		} else if (prize > 99999 && prize < 999999) {
+		} else if (prize > 99999 && prize <= 999999) {
 			GameObject.Find ("selectglobalprize").GetComponent<Text> ().text = prize.ToString ("#").Insert (3, " ");
-		} else if (prize > 9999 && prize < 99999) {
+		} else if (prize > 9999 && prize <= 99999) {
 			GameObject.Find ("selectglobalprize").GetComponent<Text> ().text = prize.ToString ("#").Insert (2, " ");
-		} else if (prize > 999 && prize < 9999) {
+		} else if (prize > 999 && prize <= 9999) {
 			GameObject.Find ("selectglobalprize").GetComponent<Text> ().text = prize.ToString().Insert (1, " ");
 		} else {
 			GameObject.Find ("selectglobalprize").GetComponent<Text> ().text = prize.ToString();
@@ -113,7 +113,6 @@ public void calculatepowers2(){
 			}
 
 			totalgrip = Mathf.RoundToInt (totalgrip * (1 / camshaftamount) * (1 / airamount));
-			totalgrip = Mathf.RoundToInt (totalgrip * (1 / airamount));
 
 
 			GameObject.Find ("scalespeed").GetComponent<Slider> ().value = totalspeed;
@@ -306,7 +305,6 @@ public void resettunes(){
 			}
 
 			totalgrip=Mathf.RoundToInt(totalgrip*(1/camshaftamount)*(1/airamount));
-			totalgrip=Mathf.RoundToInt(totalgrip*(1/airamount));
 
 
 			GameObject.Find ("scalespeed").GetComponent<Slider> ().value = totalspeed;

@@ -188,7 +188,7 @@ public class saveparts : MonoBehaviour
 
         nitro = PlayerPrefs.GetInt(mopo + "nitro");
         
-            if (nitro == 1)
+            if (nitro == 1 || nitro == 0)
             {
                 GameObject.Find("nitronpaikka").transform.GetChild(0).gameObject.SetActive(true);
                 GameObject.Find("nitronpaikka").transform.GetChild(1).gameObject.SetActive(false);
@@ -234,7 +234,7 @@ public class saveparts : MonoBehaviour
 
         turbo = PlayerPrefs.GetInt(mopo + "turbo");
        
-            if (turbo == 1)
+            if (turbo == 1 || turbo == 0)
             {
                 GameObject.Find("turbonpaikka").transform.GetChild(0).gameObject.SetActive(true);
                 GameObject.Find("turbonpaikka").transform.GetChild(1).gameObject.SetActive(false);
@@ -265,7 +265,7 @@ public class saveparts : MonoBehaviour
 
         suspension = PlayerPrefs.GetInt(mopo + "suspension");
         
-            if (suspension == 1)
+            if (suspension == 1 || suspension == 0)
             {
                 GameObject.Find("iskarinpaikka").transform.GetChild(0).gameObject.SetActive(true);
                 GameObject.Find("iskarinpaikka").transform.GetChild(1).gameObject.SetActive(false);
@@ -635,6 +635,17 @@ public class saveparts : MonoBehaviour
 			GameObject.Find("chassisparent").transform.GetChild(4).gameObject.SetActive(true);
 		}
 
+		nitro = PlayerPrefs.GetInt(mopo + "nitro");
+		turbo = PlayerPrefs.GetInt(mopo + "turbo");
+		suspension = PlayerPrefs.GetInt(mopo + "suspension");
+		for (int i = 0; i < 5; i++)
+		{
+			GameObject.Find("nitronpaikka").transform.GetChild(i).gameObject.SetActive(i == Mathf.Max(nitro, 1) - 1);
+			GameObject.Find("iskarinpaikka").transform.GetChild(i).gameObject.SetActive(i == Mathf.Max(suspension, 1) - 1);
+		}
+		GameObject.Find("turbonpaikka").transform.GetChild(0).gameObject.SetActive(turbo < 2);
+		GameObject.Find("turbonpaikka").transform.GetChild(1).gameObject.SetActive(turbo > 1);
+
 		prize3 = 0;
 		prize = 0;
 		prize2 = 0;
@@ -680,17 +691,25 @@ public class saveparts : MonoBehaviour
         GameObject.Find("putkenpaikka1").transform.GetChild(0).gameObject.SetActive(true);
         GameObject.Find("putkenpaikka1").transform.GetChild(1).gameObject.SetActive(false);
         GameObject.Find("putkenpaikka1").transform.GetChild(2).gameObject.SetActive(false);
+        GameObject.Find("putkenpaikka1").transform.GetChild(3).gameObject.SetActive(false);
+        GameObject.Find("putkenpaikka1").transform.GetChild(4).gameObject.SetActive(false);
 
         GameObject.Find("WheelBack1").transform.GetChild(1).gameObject.SetActive(true);
         GameObject.Find("WheelBack1").transform.GetChild(2).gameObject.SetActive(false);
         GameObject.Find("WheelBack1").transform.GetChild(3).gameObject.SetActive(false);
+        GameObject.Find("WheelBack1").transform.GetChild(4).gameObject.SetActive(false);
+        GameObject.Find("WheelBack1").transform.GetChild(5).gameObject.SetActive(false);
         GameObject.Find("WheelFront1").transform.GetChild(0).gameObject.SetActive(true);
         GameObject.Find("WheelFront1").transform.GetChild(1).gameObject.SetActive(false);
         GameObject.Find("WheelFront1").transform.GetChild(2).gameObject.SetActive(false);
+        GameObject.Find("WheelFront1").transform.GetChild(3).gameObject.SetActive(false);
+        GameObject.Find("WheelFront1").transform.GetChild(4).gameObject.SetActive(false);
 
         GameObject.Find("chassisparent").transform.GetChild(0).gameObject.SetActive(true);
         GameObject.Find("chassisparent").transform.GetChild(1).gameObject.SetActive(false);
         GameObject.Find("chassisparent").transform.GetChild(2).gameObject.SetActive(false);
+        GameObject.Find("chassisparent").transform.GetChild(3).gameObject.SetActive(false);
+        GameObject.Find("chassisparent").transform.GetChild(4).gameObject.SetActive(false);
        
         GameObject.Find("WheelBack1").transform.position = new Vector3(GameObject.Find("takarenkaanpaikka").transform.position.x, GameObject.Find("WheelBack1").transform.position.y, GameObject.Find("WheelBack1").transform.position.z);
     }
@@ -752,7 +771,7 @@ public class saveparts : MonoBehaviour
 			}
 			else
 			{
-				GameObject.Find("coins").GetComponent<Text>().text = coins.ToString("#");
+				GameObject.Find("coins").GetComponent<Text>().text = coins.ToString();
 			}
 			transform.GetChild(1).GetComponent<Text>().text = string.Empty;
             prize = 0;

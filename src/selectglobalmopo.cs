@@ -57,6 +57,7 @@ public class selectglobalmopo : MonoBehaviour {
 				GameObject.Find("openpaintmenu").GetComponent<Button>().interactable = true;
 				GameObject.Find("opensellmenu").GetComponent<Button>().interactable = true;
 				GameObject.Find("openupgradesmenu").GetComponent<Button>().interactable = true;
+				GameObject.Find("dailyeventbutton").GetComponent<Button>().interactable = true;
 			
 
 				//locked img off

@@ -83,7 +83,7 @@ public class selectlavalevel : MonoBehaviour {
 	
 	public void pluslevel(){
 		
-		if(selectedlevel<maxlevel){
+		if(selectedlevel<maxlevel && selectedlevel<149){
 			selectedlevel+=1;
 		}
 		if(selectedlevel<maxlevel && selectedlevel<149){

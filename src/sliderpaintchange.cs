@@ -582,8 +582,17 @@ public class sliderpaintchange : MonoBehaviour {
         storedseat2 = seatmaterial.color.b;
         storedseat3 = seatmaterial.color.g;
         specialpaint = PlayerPrefs.GetInt("paintmopo" + moponumero);
+        isticker0();
         sticker =  PlayerPrefs.GetInt("stickermopo" + moponumero);
-        if (specialpaint == 1)
+        if (specialpaint == 0)
+        {
+            respawns = GameObject.FindGameObjectsWithTag("body1");
+            foreach (GameObject elements in respawns)
+            {
+                elements.gameObject.GetComponent<Renderer>().material = specialpaint0;
+            }
+        }
+        else if (specialpaint == 1)
         {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)

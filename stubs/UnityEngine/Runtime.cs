@@ -110,6 +110,8 @@ namespace UnityEngine
 	public static class SystemInfo
 	{
 		public static bool supportsImageEffects { get { return true; } }
+		// This machine's id: the hex of the SHA-1 of its name, the same on every run.
+		public static string deviceUniqueIdentifier { get { return Convert.ToHexStringLower(System.Security.Cryptography.SHA1.HashData(System.Text.Encoding.UTF8.GetBytes(Environment.MachineName))); } }
 	}
 
 	public static class Resources

@@ -238,6 +238,19 @@ public class GarageMenuTests : GameTest
 		Assert.NotSame(garage, Find<rendercamera>("renderplace"));
 		Engine.Frame();
 		Assert.Equal("Select", TextOf("tracklabel2"));
+
+		// Every level done: the screen opens on the last lava level picked, 149, and goes no higher.
+		PlayerPrefs.SetInt("maxlavalevel", 160);
+		PlayerPrefs.SetInt("maa", 249);
+		Engine.LoadScene(0);
+		Engine.Frame();
+		l = Find<selectlavalevel>("lavalevel");
+		Assert.Equal("Level 149 /149", TextOf("tracklavaleveltext"));
+		l.pluslevel();
+		Assert.Equal("Level 149 /149", TextOf("tracklavaleveltext"));
+		Assert.False(GameObject.Find("lavalevel").transform.GetChild(1).gameObject.activeSelf);
+		l.click();
+		Assert.Equal(249, PlayerPrefs.GetInt("maa"));
 		NoErrors();
 	}
 

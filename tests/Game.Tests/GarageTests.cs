@@ -222,6 +222,40 @@ public class GarageTests : GameTest
 		NoErrors();
 	}
 
+	// A game saved before parts were stored (no suspension, turbo or nitro saved), exhausts up to 4 paid for.
+	[Fact]
+	public void G4_PartsTriedOnGoBackToTheSavedOnes()
+	{
+		PlayerPrefs.SetInt("varit", 1);
+		PlayerPrefs.SetInt("0exhaustpaid3", 1);
+		Garage();
+		Engine.Run(0.2f);
+		var save = Find<saveparts>("savepartsbutton");
+		string[] holders = { "iskarinpaikka", "turbonpaikka", "nitronpaikka" };
+		Action tryOn = () => { for (int r = 3; r < 6; r++) { Assert.True(Row(r).GetChild(2).GetComponent<Button>().interactable); Row(r).GetChild(2).GetComponent<selectparts>().select(); } };
+		Func<bool> stock = () => Array.TrueForAll(holders, h => Part(h, 0).gameObject.activeSelf && !Part(h, 1).gameObject.activeSelf);
+
+		// Closing the parts menu, or loading the parts, puts the stock ones back.
+		Find<showoptions2>("openpartsmenu").showopti();
+		tryOn();
+		Assert.False(stock());
+		Find<showoptions2>("openpartsmenu").hideoptions();
+		Engine.Run(0.2f);
+		Assert.True(stock());
+		tryOn();
+		save.loadparts();
+		Assert.True(stock());
+
+		// Backing out of exhaust 4 leaves the stock pipe alone.
+		Assert.True(Row(1).GetChild(4).GetComponent<Button>().interactable);
+		Row(1).GetChild(4).GetComponent<selectparts>().select();
+		Assert.True(Part("putkenpaikka1", 3).gameObject.activeSelf);
+		save.clear();
+		Assert.True(Part("putkenpaikka1", 0).gameObject.activeSelf);
+		Assert.False(Part("putkenpaikka1", 3).gameObject.activeSelf);
+		NoErrors();
+	}
+
 	static string Price(buyupgrade up) { return up.transform.GetChild(0).GetComponent<Text>().text; }
 	static string Level(buyupgrade up) { return up.transform.GetChild(2).GetComponent<Text>().text; }
 

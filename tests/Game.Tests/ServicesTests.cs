@@ -95,11 +95,11 @@ public class ServicesTests : GameTest
 		NoErrors();
 	}
 
-	// Another player's device posted a time and a display name.
-	static void Rival(string name, int time4)
+	// Another player's device (its id is the name) posted a time and a display name.
+	static void Rival(string name, int time, string board = "time4")
 	{
 		PlayFabClientAPI.LoginWithCustomID(new LoginWithCustomIDRequest { CustomId = name, CreateAccount = true }, null, null);
-		PlayFabClientAPI.UpdatePlayerStatistics(new UpdatePlayerStatisticsRequest { Statistics = new List<StatisticUpdate> { new StatisticUpdate { StatisticName = "time4", Value = time4 } } }, null, null);
+		PlayFabClientAPI.UpdatePlayerStatistics(new UpdatePlayerStatisticsRequest { Statistics = new List<StatisticUpdate> { new StatisticUpdate { StatisticName = board, Value = time } } }, null, null);
 		PlayFabClientAPI.UpdateUserTitleDisplayName(new UpdateUserTitleDisplayNameRequest { DisplayName = name }, null, null);
 	}
 
@@ -147,6 +147,13 @@ public class ServicesTests : GameTest
 		Assert.Equal(new Vector3(99990, 9990, 0), LocalAt("namemenu"));
 		Assert.Equal(new[] { "1. Rider 8,000 S.", "2. Fast 8,250 S.", "3. Slow 12,345 S.", "" }, Rows());
 		Assert.Equal(3, PlayFabServerStandIn.AccountCount);
+
+		// The time-attack board ranks whole seconds.
+		Rival("Fast", -80, "timeattack");
+		PlayerPrefs.SetInt("timeattack", 84);
+		lb.gotoleadernow3();
+		Assert.Equal("My time: 84 S.", TextOf("mydailyscore"));
+		Assert.Equal(new[] { "1. Fast 80 S.", "2. Rider 84 S.", "", "" }, Rows());
 		NoErrors();
 	}
 
@@ -168,21 +175,27 @@ public class ServicesTests : GameTest
 		lb.gotoleadernow();
 		Assert.Equal("", TextOf("mydailyscore"));
 		Assert.Equal(new[] { "1. Fast 8,250 S.", "2. Slow 12,345 S.", "", "" }, Rows());
-		Assert.Null(PlayFabServerStandIn.StatisticOf(PlayFabServerStandIn.PlayFabIdOf("Rider"), "time4"));
+		Assert.Null(PlayFabServerStandIn.StatisticOf(PlayFabServerStandIn.PlayFabIdOf(SystemInfo.deviceUniqueIdentifier), "time4"));
 		NoErrors();
 	}
 
-	[Fact]
-	public void NameTheServerRefusesLeavesTheRankingClosed()
+	// A name too short, or one another player has: the time goes to this device's own account.
+	[Theory]
+	[InlineData("Al")]
+	[InlineData("Fast")]
+	public void NameTheServerRefusesLeavesTheRankingClosed(string name)
 	{
-		PlayerPrefs.SetString("myname", "Al");
+		Rival("Fast", -8250);
+		PlayerPrefs.SetString("myname", name);
 		PlayerPrefs.SetFloat("besttime4", 9.5f);
 		playfaboma lb = Ranking();
 		lb.gotoleadernow();
 		Engine.Frame();
-		string id = PlayFabServerStandIn.PlayFabIdOf("Al");
+		string id = PlayFabServerStandIn.PlayFabIdOf(SystemInfo.deviceUniqueIdentifier);
 		Assert.Equal(-9500, PlayFabServerStandIn.StatisticOf(id, "time4"));
 		Assert.Null(PlayFabServerStandIn.DisplayNameOf(id));
+		Assert.Equal(-8250, PlayFabServerStandIn.StatisticOf(PlayFabServerStandIn.PlayFabIdOf("Fast"), "time4"));
+		Assert.Equal("Fast", PlayFabServerStandIn.DisplayNameOf(PlayFabServerStandIn.PlayFabIdOf("Fast")));
 		Assert.Contains("Got error setting user data Ancestor to Arthur", Engine.Logs);
 		Assert.Equal(new Vector3(99990, 0, 0), LocalAt("dailyrankingmenu"));
 		Assert.Equal(new[] { "", "", "", "" }, Rows());
