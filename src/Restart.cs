@@ -30,6 +30,7 @@ PlayerPrefs.DeleteAll();
 public void fill5()
 {
 howmany = maxnumber;
+PlayerPrefs.SetInt("howmany",howmany);
 GameObject.Find("gasbutton").GetComponent<Transform>().localPosition = gasposition;
 GameObject.Find("refillwindow").GetComponent<Transform>().localPosition = new Vector3(9999,-20,0);
 }

@@ -4,7 +4,7 @@
  * katumieskaatuu. That method runs once, guarded by time: it frees the wheels, silences the engine
  * audio and fills the result menu according to isgoal. kaatui then starts a FixedUpdate countdown
  * that moves the menu on screen. Update pauses on Escape and reparents the rider onto the bike
- * body.
+ * body until the crash or finish sequence has run.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -218,7 +218,8 @@ public class BikeAnimation : MonoBehaviour
         // Nothing in this class changes timer, so this block runs every frame.
         if (timer == 0f)
         {
-            // Put drivers on the correct bodies
+            // Put drivers on the correct bodies until a crash or finish detaches them
+            if (time == 0)
             player.parent = BikeScript.bikeSetting.MainBody.transform;
             // If this is a crash animation move the bike up just a bit when entering the event
             if (BikeScript.crash)

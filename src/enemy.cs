@@ -103,8 +103,10 @@ public class enemy : MonoBehaviour {
 		acceleration=accelerations[maa-1];
 		GameObject.Find("name1").GetComponent<Text>().text=names[maa-1];
 			transform.position=GameObject.Find("spawnplace2").transform.position;
+			keulintahaaste=0;
 			if(maa>300 && maa<401)
 		{
+			keulintahaaste=1;
 			transform.GetChild(0).localEulerAngles=new Vector3(0,180,0);
 		}
 		GameObject.Find("nitrochild").transform.GetChild(0).gameObject.SetActive(false);

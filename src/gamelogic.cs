@@ -721,6 +721,7 @@ public class gamelogic : MonoBehaviour {
         {
             voitot2s = PlayerPrefs.GetInt("voitot2s");
             voitot1s = PlayerPrefs.GetInt("voitot1s");
+            voitot0s = PlayerPrefs.GetInt("voitot0s");
             difficult = PlayerPrefs.GetInt("difficult");
             if (difficult == 2)
             {

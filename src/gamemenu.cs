@@ -45,6 +45,7 @@ public class gamemenu : MonoBehaviour
 	public void changecontrols()
 	{
 		GameObject.Find("bikespawn").GetComponent<bikespawn>().makeloading();
+		Time.timeScale = 1.0f;
 	    // With buttons at 1 the saved value becomes 0, and with any other value it becomes 1.
 	    if (buttons==1)
 		{
@@ -60,6 +61,7 @@ public class gamemenu : MonoBehaviour
 
 	public void changegears()
 	{
+		Time.timeScale = 1.0f;
 	    if(gears==1)
 		{
         gears=0;

@@ -126,6 +126,9 @@ public class timeattack : MonoBehaviour {
         if (checkpoint > 1)
         {
             record = time;
+            ennatyspaikat.Clear();
+            ennatysasennot.Clear();
+            PlayerPrefs.DeleteKey(maa + "positionx" + paikat.Count);
             for (int i = 0; i < paikat.Count; i++)
             {
 
@@ -134,7 +137,7 @@ public class timeattack : MonoBehaviour {
 
                 PlayerPrefs.SetFloat(maa + "positionx" + i, paikat[i].x);
                 PlayerPrefs.SetFloat(maa + "positiony" + i, paikat[i].y);
-                PlayerPrefs.SetFloat(maa + "positionz" + i, paikat[i].z + 2);
+                PlayerPrefs.SetFloat(maa + "positionz" + i, paikat[i].z);
 
                 PlayerPrefs.SetFloat(maa + "rotationw" + i, asennot[i].w);
                 PlayerPrefs.SetFloat(maa + "rotationx" + i, asennot[i].x);

@@ -1,6 +1,6 @@
 /*
- * Each frame pins this object to (0, 1, 0) in world space and sets its euler y from the rotation's
- * y value; findparts looks up the helmet after one second.
+ * Each frame pins this object to (0, 1, 0) in world space and keeps only its heading (euler y);
+ * findparts looks up the helmet after one second.
  */
 using UnityEngine;
 using System.Collections;
@@ -27,6 +27,6 @@ public class tyontopiste : MonoBehaviour {
     void Update () {
 
         transform.position = new Vector3(0, 1, 0);
-        transform.localEulerAngles = new Vector3(0, transform.rotation.y, 0);
+        transform.localEulerAngles = new Vector3(0, transform.eulerAngles.y, 0);
     }
 }

@@ -99,6 +99,13 @@ public class RaceEventsTests : GameTest
 		RaceScene.RunUntil(blown, 12);
 		Assert.True(GameObject.Find("enemy").transform.position.x > 355f);
 		Assert.Equal(maa == 2 || Find<enemy>("enemy").randomact == 3, rivalBlown);
+
+		// The rider stays off the bike, and a later crash call plays no sound again.
+		Assert.Null(rider.transform.parent);
+		System.Func<int> sounds = () => Race.Bike.GetComponent<AudioSource>().played.Count + Find<AudioSource>("sound1").played.Count;
+		int heard = sounds();
+		rider.GetComponent<BikeAnimation>().kaatuunytt();
+		Assert.Equal(heard, sounds());
 		NoErrors();
 	}
 
@@ -221,19 +228,26 @@ public class RaceEventsTests : GameTest
 	public void RaceMenuTogglesReloadTheRaceAndRefillsCount()
 	{
 		Open();
+		// Each toggle is pressed in the paused race's menu; the new race runs.
 		foreach (int flag in new[] { 1, 0 })
 		{
+			Engine.Frame();
+			Race.Escape();
 			var menu = Find<gamemenu>("garagebutton");
 			menu.buttons = flag;
 			menu.changecontrols();
 			Engine.Frame();
 			Assert.Equal(1 - flag, PlayerPrefs.GetInt("buttons"));
+			Assert.Equal(1f, Time.timeScale);
 			Assert.NotSame(menu, Find<gamemenu>("garagebutton"));
+			Engine.Frame();
+			Race.Escape();
 			menu = Find<gamemenu>("garagebutton");
 			menu.gears = flag;
 			menu.changegears();
 			Engine.Frame();
 			Assert.Equal(1 - flag, PlayerPrefs.GetInt("gears"));
+			Assert.Equal(1f, Time.timeScale);
 			Assert.NotSame(menu, Find<gamemenu>("garagebutton"));
 		}
 
