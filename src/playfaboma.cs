@@ -169,7 +169,7 @@ public class playfaboma : MonoBehaviour {
 	
 	public void savetaleaderboard()
 	{
-		if(PlayerPrefs.GetFloat("besttime4")>1)
+		if(PlayerPrefs.GetFloat("besttime4")>1 && PlayerPrefs.GetFloat("besttime4")<666)
 		{   var request = new UpdatePlayerStatisticsRequest {
 				Statistics = new List<StatisticUpdate> {
 					new StatisticUpdate {
@@ -220,7 +220,7 @@ public class playfaboma : MonoBehaviour {
 	}
 	public void savetaleaderboard2b()
 	{
-		if(PlayerPrefs.GetFloat("besttime8")>1)
+		if(PlayerPrefs.GetFloat("besttime8")>1 && PlayerPrefs.GetFloat("besttime8")<666)
 		{   var request = new UpdatePlayerStatisticsRequest {
 				Statistics = new List<StatisticUpdate> {
 					new StatisticUpdate {
@@ -245,7 +245,7 @@ public class playfaboma : MonoBehaviour {
 	}
 	public void savetaleaderboard2c()
 	{
-		if(PlayerPrefs.GetFloat("besttime4manual")>1)
+		if(PlayerPrefs.GetFloat("besttime4manual")>1 && PlayerPrefs.GetFloat("besttime4manual")<666)
 		{   var request = new UpdatePlayerStatisticsRequest {
 				Statistics = new List<StatisticUpdate> {
 					new StatisticUpdate {
@@ -395,7 +395,7 @@ public class playfaboma : MonoBehaviour {
 		PlayFabClientAPI.GetLeaderboard(request, result => {
 			Debug.Log("Leaderboard version: " + result.Version);
 			
-			if(PlayerPrefs.GetFloat("besttime4manual")>1)
+			if(PlayerPrefs.GetFloat("besttime4manual")>1 && PlayerPrefs.GetFloat("besttime4manual")<666)
 			{
 				GameObject.Find("mydailyscore").GetComponent<Text>().text = "My time: "+PlayerPrefs.GetFloat("besttime4manual")+" S.";
 			}
@@ -447,7 +447,7 @@ public class playfaboma : MonoBehaviour {
 		PlayFabClientAPI.GetLeaderboard(request, result => {
 			Debug.Log("Leaderboard version: " + result.Version);
 			
-			if(PlayerPrefs.GetFloat("besttime8")>1)
+			if(PlayerPrefs.GetFloat("besttime8")>1 && PlayerPrefs.GetFloat("besttime8")<666)
 			{
 				GameObject.Find("mydailyscore").GetComponent<Text>().text = "My time: "+PlayerPrefs.GetFloat("besttime8")+" S.";
 			}
@@ -543,7 +543,7 @@ public class playfaboma : MonoBehaviour {
 		PlayFabClientAPI.GetLeaderboard(request, result => {
 			Debug.Log("Leaderboard version: " + result.Version);
 			
-			if(PlayerPrefs.GetFloat("besttime4")>1)
+			if(PlayerPrefs.GetFloat("besttime4")>1 && PlayerPrefs.GetFloat("besttime4")<666)
 			{
 				GameObject.Find("mydailyscore").GetComponent<Text>().text = "My time: "+PlayerPrefs.GetFloat("besttime4").ToString()+" S.";
 			}

@@ -710,6 +710,14 @@ public class saveparts : MonoBehaviour
         GameObject.Find("chassisparent").transform.GetChild(2).gameObject.SetActive(false);
         GameObject.Find("chassisparent").transform.GetChild(3).gameObject.SetActive(false);
         GameObject.Find("chassisparent").transform.GetChild(4).gameObject.SetActive(false);
+
+        for (int i = 0; i < 5; i++)
+        {
+            GameObject.Find("nitronpaikka").transform.GetChild(i).gameObject.SetActive(i == 0);
+            GameObject.Find("iskarinpaikka").transform.GetChild(i).gameObject.SetActive(i == 0);
+        }
+        GameObject.Find("turbonpaikka").transform.GetChild(0).gameObject.SetActive(true);
+        GameObject.Find("turbonpaikka").transform.GetChild(1).gameObject.SetActive(false);
        
         GameObject.Find("WheelBack1").transform.position = new Vector3(GameObject.Find("takarenkaanpaikka").transform.position.x, GameObject.Find("WheelBack1").transform.position.y, GameObject.Find("WheelBack1").transform.position.z);
     }

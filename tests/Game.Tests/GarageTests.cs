@@ -235,7 +235,7 @@ public class GarageTests : GameTest
 		Action tryOn = () => { for (int r = 3; r < 6; r++) { Assert.True(Row(r).GetChild(2).GetComponent<Button>().interactable); Row(r).GetChild(2).GetComponent<selectparts>().select(); } };
 		Func<bool> stock = () => Array.TrueForAll(holders, h => Part(h, 0).gameObject.activeSelf && !Part(h, 1).gameObject.activeSelf);
 
-		// Closing the parts menu, or loading the parts, puts the stock ones back.
+		// Closing the parts menu, loading the parts or backing out puts the stock ones back.
 		Find<showoptions2>("openpartsmenu").showopti();
 		tryOn();
 		Assert.False(stock());
@@ -244,6 +244,9 @@ public class GarageTests : GameTest
 		Assert.True(stock());
 		tryOn();
 		save.loadparts();
+		Assert.True(stock());
+		tryOn();
+		save.clear();
 		Assert.True(stock());
 
 		// Backing out of exhaust 4 leaves the stock pipe alone.

@@ -162,6 +162,15 @@ public class ServicesTests : GameTest
 	{
 		Rival("Fast", -8250);
 		Rival("Slow", -12345);
+		// A new player's first garage: its stand-in best times are no time to rank.
+		Engine.LoadScene(0);
+		Engine.Run(1.1f);
+		Find<playfaboma>("playfab").gotoleadernow();
+		Assert.Equal("", TextOf("mydailyscore"));
+		Assert.Equal(new[] { "1. Fast 8,250 S.", "2. Slow 12,345 S.", "", "" }, Rows());
+		Assert.Null(PlayFabServerStandIn.StatisticOf(PlayFabServerStandIn.PlayFabIdOf(SystemInfo.deviceUniqueIdentifier), "time4"));
+
+		PlayerPrefs.DeleteAll();
 		playfaboma lb = Ranking();
 		lb.opennamemenu();
 		Find<InputField>("InputFieldname").text = "Rider";
