@@ -715,9 +715,9 @@ public class gamelogic : MonoBehaviour {
     }
     public  void tarkastaenemy()
     {
-        if (vihollinenmaalissa == 0 && mylaptime- (mytimer - 6)<-2
+        if (itsemaalissa == 1 && (vihollinenmaalissa == 0 && mylaptime- (mytimer - 6)<-2
             && GameObject.Find("enemy").GetComponent<enemy>().liikkuu == 1 || (Vector3.Distance(new Vector3(GameObject.Find("enemy").transform.position.x, GameObject.Find("enemy").transform.position.y, GameObject.Find("enemy").transform.position.z),
-            new Vector3(GameObject.Find("mopo").transform.position.x, GameObject.Find("mopo").transform.position.y, GameObject.Find("mopo").transform.position.z))>50 && vihollinenmaalissa == 0 && GameObject.Find("enemy").GetComponent<enemy>().liikkuu == 1))
+            new Vector3(GameObject.Find("mopo").transform.position.x, GameObject.Find("mopo").transform.position.y, GameObject.Find("mopo").transform.position.z))>50 && vihollinenmaalissa == 0 && GameObject.Find("enemy").GetComponent<enemy>().liikkuu == 1)))
         {
             voitot2s = PlayerPrefs.GetInt("voitot2s");
             voitot1s = PlayerPrefs.GetInt("voitot1s");

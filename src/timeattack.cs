@@ -66,8 +66,8 @@ public class timeattack : MonoBehaviour {
     {
         if (running == 1) {
 
-            // If the bike object has been destroyed the access throws; recording stops and
-            // findparts looks the body up again after a second.
+            // If the bike object has been destroyed the access throws; recording stops, the lap
+            // in progress no longer counts, and findparts looks the body up again after a second.
             try
             {
                 paikat.Add(mopo.transform.position);
@@ -77,6 +77,7 @@ public class timeattack : MonoBehaviour {
             catch
             {
                 running = 0;
+                checkpoint = 0;
                 gameObject.SendMessage("findparts");
             }
         }

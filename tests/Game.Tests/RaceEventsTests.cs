@@ -172,6 +172,22 @@ public class RaceEventsTests : GameTest
 	}
 
 	[Fact]
+	public void RestartAfterACrashCountsNoWin()
+	{
+		// On a long level the rival is far ahead and still racing when the player restarts.
+		Open(101);
+		Race.Launch();
+		Engine.Run(1f);
+		Crash();
+		RaceScene.RunUntil(() => false, 4f);
+		Assert.Equal(0, Find<gamelogic>("gamelogic").vihollinenmaalissa);
+		Find<restart>("restart").restart2();
+		Assert.Equal(0, PlayerPrefs.GetInt("voitot2s"));
+		Assert.Equal(0, PlayerPrefs.GetInt("difficult"));
+		NoErrors();
+	}
+
+	[Fact]
 	public void LevelButtonsInTheRaceMenuLeaveOrRestartAtTheNewLevel()
 	{
 		PlayerPrefs.SetInt("coins", 12000);
@@ -362,9 +378,18 @@ public class RaceEventsTests : GameTest
 
 		// Time attack: the gates stand on the strip, and the bike passes them as it rides.
 		Open(999);
-		Race.Launch();
-		timeattack attack = Find<timeattack>("mapwood");
 		System.Func<int, bool> past = g => RaceScene.RunUntil(() => Race.Bike.transform.position.x > GameObject.Find("gate" + g).transform.position.x, 10);
+
+		// A lap left through two checkpoints by a restart counts for nothing at the next start.
+		Race.Launch();
+		Assert.True(past(2));
+		Race.Escape();
+		Find<restart>("restart").restart2();
+		Race.Launch();
+		Assert.True(past(0));
+		Assert.False(PlayerPrefs.HasKey("timeattack"));
+		Assert.Equal("", TextOf("lap record"));
+		timeattack attack = Find<timeattack>("mapwood");
 
 		// Lap 1 (gates 0-3) passes two checkpoints and beats the record: kept, saved, announced.
 		Assert.True(past(3));
