@@ -336,7 +336,7 @@ public static class RaceScene
 		for (int k = 0; k < 8; k++) Row("showbikes" + k, null, 2, true).AddComponent<showmopot>();
 	}
 
-	// Objects that only some levels use and no script turns on; a job's test activates them.
+	// Objects that only some levels use and no script turns on; a test that uses one activates it.
 	static void LevelOnly()
 	{
 		var levelOnly = Make("levelonly", null);

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// R11: camera, HUD and effects of the race scene.
+// The camera, HUD and effects of the race scene.
 public class EffectsTests : GameTest
 {
 	[Fact]

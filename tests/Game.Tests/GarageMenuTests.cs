@@ -6,7 +6,7 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// G7-G12: paint and stickers, selling a bike, picking a race, menus and stats, achievements, daily bonus.
+// Paint and stickers, selling a bike, picking a race, menus and stats, achievements, daily bonus.
 public class GarageMenuTests : GameTest
 {
 	static readonly Vector3 Away = GarageScene.Far;

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// G1–G6: the garage (scene 0) as a player uses it.
+// The garage (scene 0) as a player uses it: the saved bike, browsing, unlocking, parts, upgrades and tuning.
 public class GarageTests : GameTest
 {
 	static readonly Vector3 Far = GarageScene.Far;
@@ -24,7 +24,7 @@ public class GarageTests : GameTest
 	static float Bar(string name) { return Find<Slider>(name).value; }
 
 	[Fact]
-	public void G1_GarageOpensOnTheSavedBike()
+	public void GarageOpensOnTheSavedBike()
 	{
 		// A new player: the name menu opens on a made-up name, cups 2-5 are shut, bike 1 stands with stock parts and first colours.
 		Garage();
@@ -72,7 +72,7 @@ public class GarageTests : GameTest
 	}
 
 	[Fact]
-	public void G2_BrowseBikesShowsNamePriceLockAndStats()
+	public void BrowseBikesShowsNamePriceLockAndStats()
 	{
 		Garage();
 		Engine.Run(0.2f);
@@ -114,7 +114,7 @@ public class GarageTests : GameTest
 	}
 
 	[Fact]
-	public void G3_UnlockABikeWithCoinsOrGoToTheShop()
+	public void UnlockABikeWithCoinsOrGoToTheShop()
 	{
 		PlayerPrefs.SetInt("coins", 10000);
 		Garage();
@@ -155,7 +155,7 @@ public class GarageTests : GameTest
 	}
 
 	[Fact]
-	public void G4_BuyAndFitParts()
+	public void BuyAndFitParts()
 	{
 		PlayerPrefs.SetInt("coins", 3000);
 		Garage();
@@ -224,7 +224,7 @@ public class GarageTests : GameTest
 
 	// A game saved before parts were stored (no suspension, turbo or nitro saved), exhausts up to 4 paid for.
 	[Fact]
-	public void G4_PartsTriedOnGoBackToTheSavedOnes()
+	public void PartsTriedOnGoBackToTheSavedOnes()
 	{
 		PlayerPrefs.SetInt("varit", 1);
 		PlayerPrefs.SetInt("0exhaustpaid3", 1);
@@ -263,7 +263,7 @@ public class GarageTests : GameTest
 	static string Level(buyupgrade up) { return up.transform.GetChild(2).GetComponent<Text>().text; }
 
 	[Fact]
-	public void G5_UpgradesClimbAndStepDown()
+	public void UpgradesClimbAndStepDown()
 	{
 		PlayerPrefs.SetInt("coins", 3000);
 		Garage();
@@ -336,7 +336,7 @@ public class GarageTests : GameTest
 	}
 
 	[Fact]
-	public void G6_TuneSavesPerBikeAndResets()
+	public void TuneSavesPerBikeAndResets()
 	{
 		Garage();
 		Engine.Run(0.2f);

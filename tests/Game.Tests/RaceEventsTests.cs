@@ -6,8 +6,8 @@ using CompleteProject;
 using System.Collections.Generic;
 using Xunit;
 
-// R3 crash, R4 restart and continue (with the ads' free continues and the coin offer), R5 pause
-// and resume, R6 time attack.
+// Crash, restart and continue (with the ads' free continues and the coin offer), pause and
+// resume, time attack.
 public class RaceEventsTests : GameTest
 {
 	static Vector3 MenuAt { get { return GameObject.Find("gamemenu").transform.localPosition; } }

@@ -42,7 +42,7 @@ static class Race
 	}
 }
 
-// R1 the drag race from the lights to the result, R2 gears and expert mode, and BikeSwitch.
+// The drag race from the lights to the result, gears and expert mode, and BikeSwitch.
 public class RaceTests : GameTest
 {
 	static string Result { get { return TextOf("menuinfoa"); } }

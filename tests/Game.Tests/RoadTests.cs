@@ -5,8 +5,8 @@ using UnityEngine.UI;
 using Xunit;
 using Random = UnityEngine.Random;
 
-// R7 timed modes, R8 traffic and road, R9 hit props, R10 sound, and R11's gyro, FPSDisplay, race
-// graphics, ImageEffectBase and GizmoObject.
+// Timed modes, traffic and road, hit props, sound, and the gyro, FPSDisplay, race graphics,
+// ImageEffectBase and GizmoObject.
 public class RoadTests : GameTest
 {
 	static bool Crashed { get { return TextOf("menuinfoa") == "Crashed!\n\nTry again?"; } }

@@ -12,7 +12,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// G14 shop, G15 sign-in, name, leaderboards and cloud save, G16 analytics, G17 Tapjoy start-up.
+// Shop, sign-in, name, leaderboards and cloud save, analytics, Tapjoy start-up.
 // Purchaser keeps its store controller in a static field: it initialises once per process, so these tests hold
 // whichever of them runs first.
 public class ServicesTests : GameTest

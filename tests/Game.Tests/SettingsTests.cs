@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// G13: settings and small panels of the garage.
+// Settings and small panels of the garage.
 public class SettingsTests : GameTest
 {
 	static void Garage()
