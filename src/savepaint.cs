@@ -73,33 +73,33 @@ public class savepaint: MonoBehaviour
     }
   }
 
-  public void paint1(int prizee)
+  public void paint1(int colornumber)
   {
 
     if (GameObject.Find("renderplace").GetComponent<rendercamera>().mopo < 6)
     {
 
-      if (prizee < 7)
+      if (colornumber < 7)
       {
         hinta = 5000;
       }
-      if (prizee == 7)
+      if (colornumber == 7)
       {
         hinta = 10000;
       }
-      if (prizee == 8)
+      if (colornumber == 8)
       {
         hinta = 15000;
       }
-      if (prizee == 9)
+      if (colornumber == 9)
       {
         hinta = 20000;
       }
-      if (prizee == 10)
+      if (colornumber == 10)
       {
         hinta = 30000;
       }
-      if (prizee == 11)
+      if (colornumber == 11)
       {
         hinta = 40000;
       }
@@ -108,54 +108,54 @@ public class savepaint: MonoBehaviour
     if (GameObject.Find("renderplace").GetComponent<rendercamera>().mopo < 10)
     {
 
-      if (prizee < 7)
+      if (colornumber < 7)
       {
         hinta = 10000;
       }
-      if (prizee == 7)
+      if (colornumber == 7)
       {
         hinta = 20000;
       }
-      if (prizee == 8)
+      if (colornumber == 8)
       {
         hinta = 30000;
       }
-      if (prizee == 9)
+      if (colornumber == 9)
       {
         hinta = 40000;
       }
-      if (prizee == 10)
+      if (colornumber == 10)
       {
         hinta = 50000;
       }
-      if (prizee == 11)
+      if (colornumber == 11)
       {
         hinta = 60000;
       }
     }
     else
     {
-      if (prizee < 7)
+      if (colornumber < 7)
       {
         hinta = 20000;
       }
-      if (prizee == 7)
+      if (colornumber == 7)
       {
         hinta = 40000;
       }
-      if (prizee == 8)
+      if (colornumber == 8)
       {
         hinta = 50000;
       }
-      if (prizee == 9)
+      if (colornumber == 9)
       {
         hinta = 60000;
       }
-      if (prizee == 10)
+      if (colornumber == 10)
       {
         hinta = 80000;
       }
-      if (prizee == 11)
+      if (colornumber == 11)
       {
         hinta = 100000;
       }
@@ -163,31 +163,31 @@ public class savepaint: MonoBehaviour
     gameObject.transform.GetChild(1).GetComponent<Text>().text = "" + (hinta+hinta2+hinta3);
   }
 
-  public void paint2(int prizee)
+  public void paint2(int colornumber)
   {
     if (GameObject.Find("renderplace").GetComponent<rendercamera>().mopo < 6)
     {
-      if (prizee < 7)
+      if (colornumber < 7)
       {
         hinta2 = 5000;
       }
-      if (prizee == 7)
+      if (colornumber == 7)
       {
         hinta2 = 10000;
       }
-      if (prizee == 8)
+      if (colornumber == 8)
       {
         hinta2 = 15000;
       }
-      if (prizee == 9)
+      if (colornumber == 9)
       {
         hinta2 = 20000;
       }
-      if (prizee == 10)
+      if (colornumber == 10)
       {
         hinta2 = 30000;
       }
-      if (prizee == 11)
+      if (colornumber == 11)
       {
         hinta2 = 40000;
       }
@@ -196,54 +196,54 @@ public class savepaint: MonoBehaviour
     if (GameObject.Find("renderplace").GetComponent<rendercamera>().mopo < 10)
     {
 
-      if (prizee < 7)
+      if (colornumber < 7)
       {
         hinta2 = 10000;
       }
-      if (prizee == 7)
+      if (colornumber == 7)
       {
         hinta2 = 20000;
       }
-      if (prizee == 8)
+      if (colornumber == 8)
       {
         hinta2 = 30000;
       }
-      if (prizee == 9)
+      if (colornumber == 9)
       {
         hinta2 = 40000;
       }
-      if (prizee == 10)
+      if (colornumber == 10)
       {
         hinta2 = 50000;
       }
-      if (prizee == 11)
+      if (colornumber == 11)
       {
         hinta2 = 60000;
       }
     }
     else
     {
-      if (prizee < 7)
+      if (colornumber < 7)
       {
         hinta2 = 20000;
       }
-      if (prizee == 7)
+      if (colornumber == 7)
       {
         hinta2 = 40000;
       }
-      if (prizee == 8)
+      if (colornumber == 8)
       {
         hinta2 = 50000;
       }
-      if (prizee == 9)
+      if (colornumber == 9)
       {
         hinta2 = 60000;
       }
-      if (prizee == 10)
+      if (colornumber == 10)
       {
         hinta2 = 80000;
       }
-      if (prizee == 11)
+      if (colornumber == 11)
       {
         hinta2 = 100000;
       }
@@ -253,31 +253,31 @@ public class savepaint: MonoBehaviour
     gameObject.transform.GetChild(1).GetComponent<Text>().text = "" + (hinta + hinta2 + hinta3);
   }
 
-  public void paint3(int prizee)
+  public void paint3(int colornumber)
   {
     if (GameObject.Find("renderplace").GetComponent<rendercamera>().mopo < 6)
     {
-      if (prizee < 7)
+      if (colornumber < 7)
       {
         hinta3 = 5000;
       }
-      if (prizee == 7)
+      if (colornumber == 7)
       {
         hinta3 = 10000;
       }
-      if (prizee == 8)
+      if (colornumber == 8)
       {
         hinta3 = 15000;
       }
-      if (prizee == 9)
+      if (colornumber == 9)
       {
         hinta3 = 20000;
       }
-      if (prizee == 10)
+      if (colornumber == 10)
       {
         hinta3 = 30000;
       }
-      if (prizee == 11)
+      if (colornumber == 11)
       {
         hinta3 = 40000;
       }
@@ -286,54 +286,54 @@ public class savepaint: MonoBehaviour
     if (GameObject.Find("renderplace").GetComponent<rendercamera>().mopo < 10)
     {
 
-      if (prizee < 7)
+      if (colornumber < 7)
       {
         hinta3 = 10000;
       }
-      if (prizee == 7)
+      if (colornumber == 7)
       {
         hinta3 = 20000;
       }
-      if (prizee == 8)
+      if (colornumber == 8)
       {
         hinta3 = 30000;
       }
-      if (prizee == 9)
+      if (colornumber == 9)
       {
         hinta3 = 40000;
       }
-      if (prizee == 10)
+      if (colornumber == 10)
       {
         hinta3 = 50000;
       }
-      if (prizee == 11)
+      if (colornumber == 11)
       {
         hinta3 = 60000;
       }
     }
     else
     {
-      if (prizee < 7)
+      if (colornumber < 7)
       {
         hinta3 = 20000;
       }
-      if (prizee == 7)
+      if (colornumber == 7)
       {
         hinta3 = 40000;
       }
-      if (prizee == 8)
+      if (colornumber == 8)
       {
         hinta3 = 50000;
       }
-      if (prizee == 9)
+      if (colornumber == 9)
       {
         hinta3 = 60000;
       }
-      if (prizee == 10)
+      if (colornumber == 10)
       {
         hinta3 = 80000;
       }
-      if (prizee == 11)
+      if (colornumber == 11)
       {
         hinta3 = 100000;
       }
