@@ -235,7 +235,7 @@ public class sliderpaintchange : MonoBehaviour {
          respawns = GameObject.FindGameObjectsWithTag("body1");
     foreach (GameObject elements in respawns)
         {
-            elements.gameObject.GetComponent<Renderer>().material = specialpaint0;
+            elements.GetComponent<Renderer>().material = specialpaint0;
         }
     }
     public void ispaint1() {
@@ -244,7 +244,7 @@ public class sliderpaintchange : MonoBehaviour {
         specialpaint = 1;
         respawns = GameObject.FindGameObjectsWithTag("body1");
         foreach (GameObject elements in respawns) {
-            elements.gameObject.GetComponent<Renderer>().material = specialpaint1;
+            elements.GetComponent<Renderer>().material = specialpaint1;
         }
     }
     public void ispaint2() {
@@ -253,7 +253,7 @@ public class sliderpaintchange : MonoBehaviour {
         specialpaint = 2;
         respawns = GameObject.FindGameObjectsWithTag("body1");
         foreach (GameObject elements in respawns) {
-            elements.gameObject.GetComponent<Renderer>().material = specialpaint2;
+            elements.GetComponent<Renderer>().material = specialpaint2;
         }
     }
     public void ispaint3() {
@@ -262,7 +262,7 @@ public class sliderpaintchange : MonoBehaviour {
         specialpaint = 3;
         respawns = GameObject.FindGameObjectsWithTag("body1");
         foreach (GameObject elements in respawns) {
-            elements.gameObject.GetComponent<Renderer>().material = specialpaint3;
+            elements.GetComponent<Renderer>().material = specialpaint3;
         }
     }
     public void ispaint4() {
@@ -271,7 +271,7 @@ public class sliderpaintchange : MonoBehaviour {
         specialpaint = 4;
         respawns = GameObject.FindGameObjectsWithTag("body1");
         foreach (GameObject elements in respawns) {
-            elements.gameObject.GetComponent<Renderer>().material = specialpaint4;
+            elements.GetComponent<Renderer>().material = specialpaint4;
         }
     }
     public void ispaint5() {
@@ -280,7 +280,7 @@ public class sliderpaintchange : MonoBehaviour {
         specialpaint = 5;
         respawns = GameObject.FindGameObjectsWithTag("body1");
         foreach (GameObject elements in respawns) {
-            elements.gameObject.GetComponent<Renderer>().material = specialpaint5;
+            elements.GetComponent<Renderer>().material = specialpaint5;
         }
     }
     public void ispaint6() {
@@ -289,7 +289,7 @@ public class sliderpaintchange : MonoBehaviour {
         specialpaint = 6;
         respawns = GameObject.FindGameObjectsWithTag("body1");
         foreach (GameObject elements in respawns) {
-            elements.gameObject.GetComponent<Renderer>().material = specialpaint6;
+            elements.GetComponent<Renderer>().material = specialpaint6;
         }
     }
     public void ispaint7() {
@@ -298,7 +298,7 @@ public class sliderpaintchange : MonoBehaviour {
         specialpaint = 7;
         respawns = GameObject.FindGameObjectsWithTag("body1");
         foreach (GameObject elements in respawns) {
-                           elements.gameObject.GetComponent<Renderer>().material = specialpaint7;
+                           elements.GetComponent<Renderer>().material = specialpaint7;
         }
     }
     public void ispaint8() {
@@ -307,7 +307,7 @@ public class sliderpaintchange : MonoBehaviour {
         specialpaint = 8;
         respawns = GameObject.FindGameObjectsWithTag("body1");
         foreach (GameObject elements in respawns) {
-            elements.gameObject.GetComponent<Renderer>().material = specialpaint8;
+            elements.GetComponent<Renderer>().material = specialpaint8;
         }
     }
 
@@ -316,7 +316,7 @@ public class sliderpaintchange : MonoBehaviour {
         specialpaint = 9;
         respawns = GameObject.FindGameObjectsWithTag("body1");
         foreach (GameObject elements in respawns) {
-            elements.gameObject.GetComponent<Renderer>().material = specialpaint9;
+            elements.GetComponent<Renderer>().material = specialpaint9;
         }
     }
 
@@ -325,7 +325,7 @@ public class sliderpaintchange : MonoBehaviour {
         specialpaint = 10;
         respawns = GameObject.FindGameObjectsWithTag("body1");
         foreach (GameObject elements in respawns) {
-            elements.gameObject.GetComponent<Renderer>().material = specialpaint10;
+            elements.GetComponent<Renderer>().material = specialpaint10;
         }
     }
     public void ispaint11() {
@@ -333,7 +333,7 @@ public class sliderpaintchange : MonoBehaviour {
         specialpaint = 11;
         respawns = GameObject.FindGameObjectsWithTag("body1");
         foreach (GameObject elements in respawns) {
-            elements.gameObject.GetComponent<Renderer>().material = specialpaint11;
+            elements.GetComponent<Renderer>().material = specialpaint11;
         }
     }
     public void ispaint12() {
@@ -341,7 +341,7 @@ public class sliderpaintchange : MonoBehaviour {
         specialpaint = 12;
         respawns = GameObject.FindGameObjectsWithTag("body1");
         foreach (GameObject elements in respawns) {
-            elements.gameObject.GetComponent<Renderer>().material = specialpaint12;
+            elements.GetComponent<Renderer>().material = specialpaint12;
         }
     }
     public void ispaint13() {
@@ -349,7 +349,7 @@ public class sliderpaintchange : MonoBehaviour {
         specialpaint = 13;
         respawns = GameObject.FindGameObjectsWithTag("body1");
         foreach (GameObject elements in respawns) {
-            elements.gameObject.GetComponent<Renderer>().material = specialpaint13;
+            elements.GetComponent<Renderer>().material = specialpaint13;
         }
     }
     public void ispaint14() {
@@ -357,7 +357,7 @@ public class sliderpaintchange : MonoBehaviour {
         specialpaint = 14;
         respawns = GameObject.FindGameObjectsWithTag("body1");
         foreach (GameObject elements in respawns) {
-            elements.gameObject.GetComponent<Renderer>().material = specialpaint14;
+            elements.GetComponent<Renderer>().material = specialpaint14;
         }
     }
     public void ispaint15() {
@@ -365,7 +365,7 @@ public class sliderpaintchange : MonoBehaviour {
         specialpaint = 15;
         respawns = GameObject.FindGameObjectsWithTag("body1");
         foreach (GameObject elements in respawns) {
-            elements.gameObject.GetComponent<Renderer>().material = specialpaint15;
+            elements.GetComponent<Renderer>().material = specialpaint15;
         }
     }
     public void ispaint16() {
@@ -373,7 +373,7 @@ public class sliderpaintchange : MonoBehaviour {
         specialpaint = 16;
         respawns = GameObject.FindGameObjectsWithTag("body1");
         foreach (GameObject elements in respawns) {
-            elements.gameObject.GetComponent<Renderer>().material = specialpaint16;
+            elements.GetComponent<Renderer>().material = specialpaint16;
         }
     }
     public void ischassis() {
@@ -589,7 +589,7 @@ public class sliderpaintchange : MonoBehaviour {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)
             {
-                elements.gameObject.GetComponent<Renderer>().material = specialpaint0;
+                elements.GetComponent<Renderer>().material = specialpaint0;
             }
         }
         else if (specialpaint == 1)
@@ -597,7 +597,7 @@ public class sliderpaintchange : MonoBehaviour {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)
             {
-                elements.gameObject.GetComponent<Renderer>().material = specialpaint1;
+                elements.GetComponent<Renderer>().material = specialpaint1;
             }
         }
         else if (specialpaint == 2)
@@ -605,7 +605,7 @@ public class sliderpaintchange : MonoBehaviour {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)
             {
-                elements.gameObject.GetComponent<Renderer>().material = specialpaint2;
+                elements.GetComponent<Renderer>().material = specialpaint2;
             }
         }
         else if (specialpaint == 3)
@@ -613,7 +613,7 @@ public class sliderpaintchange : MonoBehaviour {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)
             {
-                elements.gameObject.GetComponent<Renderer>().material = specialpaint3;
+                elements.GetComponent<Renderer>().material = specialpaint3;
             }
         }
         else if (specialpaint == 4)
@@ -621,7 +621,7 @@ public class sliderpaintchange : MonoBehaviour {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)
             {
-                elements.gameObject.GetComponent<Renderer>().material = specialpaint4;
+                elements.GetComponent<Renderer>().material = specialpaint4;
             }
         }
         else if (specialpaint == 5)
@@ -629,7 +629,7 @@ public class sliderpaintchange : MonoBehaviour {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)
             {
-                elements.gameObject.GetComponent<Renderer>().material = specialpaint5;
+                elements.GetComponent<Renderer>().material = specialpaint5;
             }
         }
         else if (specialpaint == 6)
@@ -637,7 +637,7 @@ public class sliderpaintchange : MonoBehaviour {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)
             {
-                elements.gameObject.GetComponent<Renderer>().material = specialpaint6;
+                elements.GetComponent<Renderer>().material = specialpaint6;
             }
         }
         else if (specialpaint == 7)
@@ -645,7 +645,7 @@ public class sliderpaintchange : MonoBehaviour {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)
             {
-                elements.gameObject.GetComponent<Renderer>().material = specialpaint7;
+                elements.GetComponent<Renderer>().material = specialpaint7;
             }
         }
         else if (specialpaint == 8)
@@ -653,7 +653,7 @@ public class sliderpaintchange : MonoBehaviour {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)
             {
-                elements.gameObject.GetComponent<Renderer>().material = specialpaint8;
+                elements.GetComponent<Renderer>().material = specialpaint8;
             }
         }
         else if (specialpaint == 9)
@@ -661,7 +661,7 @@ public class sliderpaintchange : MonoBehaviour {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)
             {
-                elements.gameObject.GetComponent<Renderer>().material = specialpaint9;
+                elements.GetComponent<Renderer>().material = specialpaint9;
             }
         }
         else if (specialpaint == 10)
@@ -669,7 +669,7 @@ public class sliderpaintchange : MonoBehaviour {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)
             {
-                elements.gameObject.GetComponent<Renderer>().material = specialpaint10;
+                elements.GetComponent<Renderer>().material = specialpaint10;
             }
         }
         else if (specialpaint == 11)
@@ -677,7 +677,7 @@ public class sliderpaintchange : MonoBehaviour {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)
             {
-                elements.gameObject.GetComponent<Renderer>().material = specialpaint11;
+                elements.GetComponent<Renderer>().material = specialpaint11;
             }
         }
         else if (specialpaint == 12)
@@ -685,7 +685,7 @@ public class sliderpaintchange : MonoBehaviour {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)
             {
-                elements.gameObject.GetComponent<Renderer>().material = specialpaint12;
+                elements.GetComponent<Renderer>().material = specialpaint12;
             }
         }
         else if (specialpaint == 13)
@@ -693,7 +693,7 @@ public class sliderpaintchange : MonoBehaviour {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)
             {
-                elements.gameObject.GetComponent<Renderer>().material = specialpaint13;
+                elements.GetComponent<Renderer>().material = specialpaint13;
             }
         }
         else if (specialpaint == 14)
@@ -701,7 +701,7 @@ public class sliderpaintchange : MonoBehaviour {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)
             {
-                elements.gameObject.GetComponent<Renderer>().material = specialpaint14;
+                elements.GetComponent<Renderer>().material = specialpaint14;
             }
         }
         else if (specialpaint == 15)
@@ -709,7 +709,7 @@ public class sliderpaintchange : MonoBehaviour {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)
             {
-                elements.gameObject.GetComponent<Renderer>().material = specialpaint15;
+                elements.GetComponent<Renderer>().material = specialpaint15;
             }
         }
         else if (specialpaint == 16)
@@ -717,7 +717,7 @@ public class sliderpaintchange : MonoBehaviour {
             respawns = GameObject.FindGameObjectsWithTag("body1");
             foreach (GameObject elements in respawns)
             {
-                elements.gameObject.GetComponent<Renderer>().material = specialpaint16;
+                elements.GetComponent<Renderer>().material = specialpaint16;
             }
         }
         if (PlayerPrefs.GetInt("stickermopo" + moponumero) == 1)
