@@ -21,100 +21,100 @@ public class selectpaint : MonoBehaviour {
 
 							if (colornumber == 1) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().defaultmusta, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor1 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 2) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().defaultmusta, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor2 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 3) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().defaultmusta, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor3 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 4) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().defaultmusta, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor4 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 5) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().defaultmusta, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor5 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 6) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().defaultmusta, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor6 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 7) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().defaultmusta, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor7 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 8) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().defaultmusta, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor8 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 9) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().defaultmusta, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor9 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 10) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().defaultmusta, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor10 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 11) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().defaultmusta, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor11 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							}
 
 						}
 						if (respawn.gameObject.name == "Steer") {
 							if (colornumber == 1) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor1 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 2) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor2 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 3) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor3 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 4) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor4 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 5) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor5 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 6) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor6 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 7) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor7 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 8) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor8 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 9) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor9 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 10) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor10 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 11) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().reff, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor11 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							}
 							
 						}
 					} else {
 						if (colornumber == 1) {
-							respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor1;
+							respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor1;
 						} else if (colornumber == 2) {
-							respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor2;
+							respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor2;
 						} else if (colornumber == 3) {
-							respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor3;
+							respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor3;
 						} else if (colornumber == 4) {
-							respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor4;
+							respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor4;
 						} else if (colornumber == 5) {
-							respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor5;
+							respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor5;
 						} else if (colornumber == 6) {
-							respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor6;
+							respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor6;
 						} else if (colornumber == 7) {
-							respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor7;
+							respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor7;
 						} else if (colornumber == 8) {
-							respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor8;
+							respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor8;
 						} else if (colornumber == 9) {
-							respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor9;
+							respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor9;
 						} else if (colornumber == 10) {
-							respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor10;
+							respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor10;
 						} else if (colornumber == 11) {
-							respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor11;
+							respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor11;
 						}
 					}
 				}
@@ -129,86 +129,86 @@ public class selectpaint : MonoBehaviour {
 						if (respawn.gameObject.name == "crossirunko") {
 							if (colornumber == 1) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor1, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor1 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 2) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor2, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor2 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 3) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor3, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor3 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 4) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor4, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor4 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 5) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor5, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor5 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 6) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor6, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor6 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 7) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor7, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor7 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 8) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor8, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor8 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 9) {
 
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor9, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor9 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 10) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor10, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor10 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							} else if (colornumber == 11) {
 								Material[] materialus = { GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor11, GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor11 };
-								respawn.gameObject.GetComponent<Renderer> ().materials = materialus;
+								respawn.GetComponent<Renderer> ().materials = materialus;
 							}
 						} else {
 							if (colornumber == 1) {
-								respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor1;
+								respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor1;
 							} else if (colornumber == 2) {
-								respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor2;
+								respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor2;
 							} else if (colornumber == 3) {
-								respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor3;
+								respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor3;
 							} else if (colornumber == 4) {
-								respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor4;
+								respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor4;
 							} else if (colornumber == 5) {
-								respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor5;
+								respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor5;
 							} else if (colornumber == 6) {
-								respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor6;
+								respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor6;
 							} else if (colornumber == 7) {
-								respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor7;
+								respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor7;
 							} else if (colornumber == 8) {
-								respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor8;
+								respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor8;
 							} else if (colornumber == 9) {
-								respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor9;
+								respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor9;
 							} else if (colornumber == 10) {
-								respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor10;
+								respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor10;
 							} else if (colornumber == 11) {
-								respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor11;
+								respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor11;
 							}
 						}
 					} else if (colornumber == 1) {
-						respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor1;
+						respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor1;
 					} else if (colornumber == 2) {
-						respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor2;
+						respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor2;
 					} else if (colornumber == 3) {
-						respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor3;
+						respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor3;
 					} else if (colornumber == 4) {
-						respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor4;
+						respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor4;
 					} else if (colornumber == 5) {
-						respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor5;
+						respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor5;
 					} else if (colornumber == 6) {
-						respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor6;
+						respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor6;
 					} else if (colornumber == 7) {
-						respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor7;
+						respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor7;
 					} else if (colornumber == 8) {
-						respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor8;
+						respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor8;
 					} else if (colornumber == 9) {
-						respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor9;
+						respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor9;
 					} else if (colornumber == 10) {
-						respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor10;
+						respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor10;
 					} else if (colornumber == 11) {
-						respawn.gameObject.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor11;
+						respawn.GetComponent<Renderer> ().material = GameObject.Find ("paintcolors").GetComponent<paintcolors> ().rimcolor11;
 					}
 				}
 			}
@@ -222,27 +222,27 @@ public class selectpaint : MonoBehaviour {
 			respawns = GameObject.FindGameObjectsWithTag ("rim");
 			foreach (GameObject respawn in respawns) {
 				if (colornumber == 1) {
-					respawn.gameObject.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor1;
+					respawn.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor1;
 				} else if (colornumber == 2) {
-					respawn.gameObject.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor2;
+					respawn.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor2;
 				} else if (colornumber == 3) {
-					respawn.gameObject.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor3;
+					respawn.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor3;
 				} else if (colornumber == 4) {
-					respawn.gameObject.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor4;
+					respawn.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor4;
 				} else if (colornumber == 5) {
-					respawn.gameObject.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor5;
+					respawn.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor5;
 				} else if (colornumber == 6) {
-					respawn.gameObject.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor6;
+					respawn.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor6;
 				} else if (colornumber == 7) {
-					respawn.gameObject.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor7;
+					respawn.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor7;
 				} else if (colornumber == 8) {
-					respawn.gameObject.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor8;
+					respawn.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor8;
 				} else if (colornumber == 9) {
-					respawn.gameObject.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor9;
+					respawn.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor9;
 				} else if (colornumber == 10) {
-					respawn.gameObject.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor10;
+					respawn.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor10;
 				} else if (colornumber == 11) {
-					respawn.gameObject.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor11;
+					respawn.GetComponent <Renderer>().material = GameObject.Find("paintcolors").GetComponent <paintcolors>().rimcolor11;
 				}
 			}
 
