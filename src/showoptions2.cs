@@ -308,11 +308,11 @@ public class showoptions2 : MonoBehaviour {
             GameObject.Find("sound1").GetComponent<sound1>().soitabuttonpush();
             for (int i = 0; i < 100; i++)
             {
-                contentlevels.transform.GetChild(i).transform.GetChild(1).GetComponent<UnityEngine.UI.Text>().text = (100-i).ToString();
+                contentlevels.transform.GetChild(i).GetChild(1).GetComponent<UnityEngine.UI.Text>().text = (100-i).ToString();
                 contentlevels.transform.GetChild(i).GetComponent<startchallenge>().challengenumber = i + 1;
 
 
-                contentlevels.transform.GetChild(i).transform.GetChild(2).GetComponent<Text>().text = enemy.GetComponent<enemy>().names[i].Replace(" ", "\n");
+                contentlevels.transform.GetChild(i).GetChild(2).GetComponent<Text>().text = enemy.GetComponent<enemy>().names[i].Replace(" ", "\n");
 
                 if (PlayerPrefs.GetInt("maaunlocked" + (i + 1)) == 1)
                 {
@@ -343,8 +343,8 @@ public class showoptions2 : MonoBehaviour {
             GameObject.Find("sound1").GetComponent<sound1>().soitabuttonpush();
             for (int i = 0; i < 100; i++)
             {
-                contentlevels.transform.GetChild(i).transform.GetChild(2).GetComponent<Text>().text = enemy.GetComponent<enemy>().names[i+100].Replace(" ", "\n");
-                contentlevels.transform.GetChild(i).transform.GetChild(1).GetComponent<UnityEngine.UI.Text>().text = (100 - i).ToString();
+                contentlevels.transform.GetChild(i).GetChild(2).GetComponent<Text>().text = enemy.GetComponent<enemy>().names[i+100].Replace(" ", "\n");
+                contentlevels.transform.GetChild(i).GetChild(1).GetComponent<UnityEngine.UI.Text>().text = (100 - i).ToString();
                 contentlevels.transform.GetChild(i).GetComponent<startchallenge>().challengenumber = i + 101;
 
                 
@@ -378,9 +378,9 @@ public class showoptions2 : MonoBehaviour {
             GameObject.Find("sound1").GetComponent<sound1>().soitabuttonpush();
             for (int i = 0; i < 100; i++)
             {
-                contentlevels.transform.GetChild(i).transform.GetChild(1).GetComponent<UnityEngine.UI.Text>().text = (100 - i).ToString();
+                contentlevels.transform.GetChild(i).GetChild(1).GetComponent<UnityEngine.UI.Text>().text = (100 - i).ToString();
                 contentlevels.transform.GetChild(i).GetComponent<startchallenge>().challengenumber = i + 201;
-                contentlevels.transform.GetChild(i).transform.GetChild(2).GetComponent<Text>().text = enemy.GetComponent<enemy>().names[i + 200].Replace(" ", "\n");
+                contentlevels.transform.GetChild(i).GetChild(2).GetComponent<Text>().text = enemy.GetComponent<enemy>().names[i + 200].Replace(" ", "\n");
 
                 if (PlayerPrefs.GetInt("maaunlocked" + (i+201)) == 1)
                 {
@@ -411,8 +411,8 @@ public class showoptions2 : MonoBehaviour {
             GameObject.Find("sound1").GetComponent<sound1>().soitabuttonpush();
             for (int i = 0; i < 100; i++)
             {
-                contentlevels.transform.GetChild(i).transform.GetChild(1).GetComponent<UnityEngine.UI.Text>().text = (100 - i).ToString();
-                contentlevels.transform.GetChild(i).transform.GetChild(2).GetComponent<Text>().text = enemy.GetComponent<enemy>().names[i + 300].Replace(" ", "\n");
+                contentlevels.transform.GetChild(i).GetChild(1).GetComponent<UnityEngine.UI.Text>().text = (100 - i).ToString();
+                contentlevels.transform.GetChild(i).GetChild(2).GetComponent<Text>().text = enemy.GetComponent<enemy>().names[i + 300].Replace(" ", "\n");
                 contentlevels.transform.GetChild(i).GetComponent<startchallenge>().challengenumber = i + 301;
 
                 if (PlayerPrefs.GetInt("maaunlocked" + (i+301)) == 1)
@@ -445,9 +445,9 @@ public class showoptions2 : MonoBehaviour {
             for (int i = 0; i < 100; i++)
             {
 
-                contentlevels.transform.GetChild(i).transform.GetChild(1).GetComponent<UnityEngine.UI.Text>().text = (100 - i).ToString();
+                contentlevels.transform.GetChild(i).GetChild(1).GetComponent<UnityEngine.UI.Text>().text = (100 - i).ToString();
                 contentlevels.transform.GetChild(i).GetComponent<startchallenge>().challengenumber = i + 401;
-                contentlevels.transform.GetChild(i).transform.GetChild(2).GetComponent<Text>().text = enemy.GetComponent<enemy>().names[i + 400].Replace(" ", "\n");
+                contentlevels.transform.GetChild(i).GetChild(2).GetComponent<Text>().text = enemy.GetComponent<enemy>().names[i + 400].Replace(" ", "\n");
                                 
 
                 if (PlayerPrefs.GetInt("maaunlocked" + (i + 401)) == 1)
