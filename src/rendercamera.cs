@@ -251,84 +251,84 @@ public class rendercamera : MonoBehaviour {
 		}
 
 		if (mopo == 0) {
-			GameObject newBike = Instantiate (mopo1, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo1, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 1) {
-			GameObject newBike = Instantiate (mopo2, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo2, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 2) {
-			GameObject newBike = Instantiate (mopo3, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo3, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 3) {
-			GameObject newBike = Instantiate (mopo4, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo4, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 4) {
-			GameObject newBike = Instantiate (mopo5, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo5, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 5) {
-			GameObject newBike = Instantiate (mopo6, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo6, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 6) {
-			GameObject newBike = Instantiate (mopo7, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo7, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 7) {
-			GameObject newBike = Instantiate (mopo8, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo8, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 8) {
-			GameObject newBike = Instantiate (mopo9, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo9, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 9) {
-			GameObject newBike = Instantiate (mopo10, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo10, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 10) {
-			GameObject newBike = Instantiate (mopo11, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo11, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 11) {
-			GameObject newBike = Instantiate (mopo12, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo12, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
