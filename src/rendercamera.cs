@@ -84,8 +84,8 @@ public class rendercamera : MonoBehaviour {
 
 
 		if (camera.aspect > 1.7 && camera.aspect < 1.8) {
-			GameObject.Find ("Main Camera").transform.GetChild (0).transform.localScale = new Vector3 (0.08f, 0.12f, 0.03f);
-			GameObject.Find ("Main Camera").transform.GetChild (0).transform.localPosition = new Vector3 (-0.05f, 0.05f, 0.075f);
+			GameObject.Find ("Main Camera").transform.GetChild (0).localScale = new Vector3 (0.08f, 0.12f, 0.03f);
+			GameObject.Find ("Main Camera").transform.GetChild (0).localPosition = new Vector3 (-0.05f, 0.05f, 0.075f);
 		}
 
 
