@@ -246,8 +246,8 @@ public class rendercamera : MonoBehaviour {
 
 	public void activate(){
 		respawns = GameObject.FindGameObjectsWithTag ("rendermopo");  
-		foreach (GameObject preload in respawns) {  
-			Destroy (preload.gameObject);  
+		foreach (GameObject rendermopo in respawns) {  
+			Destroy (rendermopo.gameObject);  
 		}
 
 		if (mopo == 0) {
@@ -341,8 +341,8 @@ public class rendercamera : MonoBehaviour {
 
 	public void disable(){
 		respawns = GameObject.FindGameObjectsWithTag ("rendermopo");  
-		foreach (GameObject preload in respawns) {  
-			Destroy (preload.gameObject);  
+		foreach (GameObject rendermopo in respawns) {  
+			Destroy (rendermopo.gameObject);  
 		}
 	}
 
