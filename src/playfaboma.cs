@@ -62,7 +62,7 @@ public class playfaboma : MonoBehaviour {
 	}
 	public void loginfabiinjalatausldeader()
 	{
-		GameObject go = (GameObject)GameObject.Instantiate(loading, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation );
+		GameObject go = GameObject.Instantiate(loading, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation );
 		go.transform.SetParent(GameObject.Find("Canvas").transform, false);
 		
 		go.transform.localPosition = new Vector3(0,100,0);
@@ -78,7 +78,7 @@ public class playfaboma : MonoBehaviour {
 	
 	public void loginfabiinjalatausldeader2()
 	{
-		GameObject go = (GameObject)GameObject.Instantiate(loading, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation );
+		GameObject go = GameObject.Instantiate(loading, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation );
 		go.transform.SetParent(GameObject.Find("Canvas").transform, false);
 		
 		go.transform.localPosition = new Vector3(0,100,0);
@@ -93,7 +93,7 @@ public class playfaboma : MonoBehaviour {
 	}
 	public void loginfabiinjalatausldeader3()
 	{
-		GameObject go = (GameObject)GameObject.Instantiate(loading, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation );
+		GameObject go = GameObject.Instantiate(loading, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation );
 		go.transform.SetParent(GameObject.Find("Canvas").transform, false);
 		
 		go.transform.localPosition = new Vector3(0,100,0);
@@ -108,7 +108,7 @@ public class playfaboma : MonoBehaviour {
 	}
 	public void loginfabiinjalatausldeader3b()
 	{
-		GameObject go = (GameObject)GameObject.Instantiate(loading, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation );
+		GameObject go = GameObject.Instantiate(loading, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation );
 		go.transform.SetParent(GameObject.Find("Canvas").transform, false);
 		
 		go.transform.localPosition = new Vector3(0,100,0);
