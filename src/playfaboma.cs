@@ -584,9 +584,9 @@ public class playfaboma : MonoBehaviour {
 		GameObject.Find("dailyrankingmenu").GetComponent<Transform>().localPosition = new Vector3(0,0,0);
 	}
 	
-	void FailureCallback(PlayFabError obj)
+	void FailureCallback(PlayFabError error)
 	{
-		Debug.LogError(obj.GenerateErrorReport());
+		Debug.LogError(error.GenerateErrorReport());
 	}
 	
 	
