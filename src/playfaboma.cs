@@ -62,7 +62,7 @@ public class playfaboma : MonoBehaviour {
 	}
 	public void loginfabiinjalatausldeader()
 	{
-		GameObject go = (GameObject)GameObject.Instantiate(loading, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation );
+		GameObject go = GameObject.Instantiate(loading, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation );
 		go.transform.SetParent(GameObject.Find("Canvas").transform, false);
 		
 		go.transform.localPosition = new Vector3(0,100,0);
@@ -78,7 +78,7 @@ public class playfaboma : MonoBehaviour {
 	
 	public void loginfabiinjalatausldeader2()
 	{
-		GameObject go = (GameObject)GameObject.Instantiate(loading, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation );
+		GameObject go = GameObject.Instantiate(loading, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation );
 		go.transform.SetParent(GameObject.Find("Canvas").transform, false);
 		
 		go.transform.localPosition = new Vector3(0,100,0);
@@ -93,7 +93,7 @@ public class playfaboma : MonoBehaviour {
 	}
 	public void loginfabiinjalatausldeader3()
 	{
-		GameObject go = (GameObject)GameObject.Instantiate(loading, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation );
+		GameObject go = GameObject.Instantiate(loading, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation );
 		go.transform.SetParent(GameObject.Find("Canvas").transform, false);
 		
 		go.transform.localPosition = new Vector3(0,100,0);
@@ -108,7 +108,7 @@ public class playfaboma : MonoBehaviour {
 	}
 	public void loginfabiinjalatausldeader3b()
 	{
-		GameObject go = (GameObject)GameObject.Instantiate(loading, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation );
+		GameObject go = GameObject.Instantiate(loading, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation );
 		go.transform.SetParent(GameObject.Find("Canvas").transform, false);
 		
 		go.transform.localPosition = new Vector3(0,100,0);
@@ -584,9 +584,9 @@ public class playfaboma : MonoBehaviour {
 		GameObject.Find("dailyrankingmenu").GetComponent<Transform>().localPosition = new Vector3(0,0,0);
 	}
 	
-	void FailureCallback(PlayFabError obj)
+	void FailureCallback(PlayFabError error)
 	{
-		Debug.LogError(obj.GenerateErrorReport());
+		Debug.LogError(error.GenerateErrorReport());
 	}
 	
 	

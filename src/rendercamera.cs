@@ -84,8 +84,8 @@ public class rendercamera : MonoBehaviour {
 
 
 		if (camera.aspect > 1.7 && camera.aspect < 1.8) {
-			GameObject.Find ("Main Camera").transform.GetChild (0).transform.localScale = new Vector3 (0.08f, 0.12f, 0.03f);
-			GameObject.Find ("Main Camera").transform.GetChild (0).transform.localPosition = new Vector3 (-0.05f, 0.05f, 0.075f);
+			GameObject.Find ("Main Camera").transform.GetChild (0).localScale = new Vector3 (0.08f, 0.12f, 0.03f);
+			GameObject.Find ("Main Camera").transform.GetChild (0).localPosition = new Vector3 (-0.05f, 0.05f, 0.075f);
 		}
 
 
@@ -246,89 +246,89 @@ public class rendercamera : MonoBehaviour {
 
 	public void activate(){
 		respawns = GameObject.FindGameObjectsWithTag ("rendermopo");  
-		foreach (GameObject preload in respawns) {  
-			Destroy (preload.gameObject);  
+		foreach (GameObject rendermopo in respawns) {  
+			Destroy (rendermopo.gameObject);  
 		}
 
 		if (mopo == 0) {
-			GameObject newBike = Instantiate (mopo1, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo1, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 1) {
-			GameObject newBike = Instantiate (mopo2, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo2, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 2) {
-			GameObject newBike = Instantiate (mopo3, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo3, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 3) {
-			GameObject newBike = Instantiate (mopo4, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo4, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 4) {
-			GameObject newBike = Instantiate (mopo5, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo5, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 5) {
-			GameObject newBike = Instantiate (mopo6, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo6, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 6) {
-			GameObject newBike = Instantiate (mopo7, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo7, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 7) {
-			GameObject newBike = Instantiate (mopo8, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo8, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 8) {
-			GameObject newBike = Instantiate (mopo9, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo9, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 9) {
-			GameObject newBike = Instantiate (mopo10, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo10, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 10) {
-			GameObject newBike = Instantiate (mopo11, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo11, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
 			newBike.GetComponent<rendertiedot> ().checkstatus ();
 		}
 		else if (mopo == 11) {
-			GameObject newBike = Instantiate (mopo12, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation) as GameObject; 
+			GameObject newBike = Instantiate (mopo12, GameObject.Find ("Canvas").transform.position,  GameObject.Find ("Canvas").transform.rotation); 
 			newBike.transform.localPosition = GameObject.Find ("renderplace").transform.position + new Vector3(0, 0.9f, 0);
 			newBike.transform.localEulerAngles = new Vector3 (0, 90, 0);
 			newBike.name = "mopo33";
@@ -341,8 +341,8 @@ public class rendercamera : MonoBehaviour {
 
 	public void disable(){
 		respawns = GameObject.FindGameObjectsWithTag ("rendermopo");  
-		foreach (GameObject preload in respawns) {  
-			Destroy (preload.gameObject);  
+		foreach (GameObject rendermopo in respawns) {  
+			Destroy (rendermopo.gameObject);  
 		}
 	}
 
