@@ -20,7 +20,7 @@ public class selecttrack : MonoBehaviour
                 {
                     transform.GetChild(0).GetComponent<Text>().text = "Select";
 
-                    transform.GetChild(1).GetComponent<Transform>().localPosition = new Vector3(9999, 9999, 9999);
+                    transform.GetChild(1).localPosition = new Vector3(9999, 9999, 9999);
 
                     transform.GetChild(2).GetComponent<Text>().text = string.Empty;
                 }
