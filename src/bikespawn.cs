@@ -113,20 +113,20 @@ using UnityEngine;
  public void createrigid()
  {
      GameObject handle6;
-     handle6 = Instantiate(playerrigid, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+     handle6 = Instantiate(playerrigid, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
      handle6.transform.position=GameObject.Find("Player").transform.position;//mopon paikkaan
      handle6.transform.localEulerAngles=GameObject.Find("Player").transform.localEulerAngles;
      GameObject.Find("Player").transform.parent=null;//Irroittaa pelaajan mopon kuskin alta
      GameObject.Find("Player").transform.position=new Vector3(9990f,99990f,99990f);
      GameObject.Find("Player").gameObject.name="Player69";
-     handle6.gameObject.name="Player";
+     handle6.name="Player";
  }
 
 
  public void createexplosion()
  {
      GameObject handle6;
-     handle6 = Instantiate(explosion, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+     handle6 = Instantiate(explosion, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
      handle6.transform.position=GameObject.Find("mopo").transform.position;
      handle6.transform.localEulerAngles=new Vector3(0f,0f,0f);
  }
@@ -135,7 +135,7 @@ using UnityEngine;
    public void createenemyexplosion()
  {
      GameObject handle6;
-     handle6 = Instantiate(explosion, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+     handle6 = Instantiate(explosion, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
      handle6.transform.position=GameObject.Find("enemyplacee").transform.position;
      handle6.transform.localEulerAngles=new Vector3(0f,0f,0f);
        handle6.transform.SetParent(GameObject.Find("enemy").transform, true);
@@ -939,7 +939,7 @@ void Start()
  public void makeloading()
  {
      GameObject loadinghandle;
-     loadinghandle = Instantiate(loadingicon, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+     loadinghandle = Instantiate(loadingicon, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
      loadinghandle.transform.SetParent (GameObject.Find ("Canvas").transform, false);
      loadinghandle.transform.localPosition = new Vector3 (0f, 0f, 0f);
  }
@@ -1838,7 +1838,7 @@ else if(number == 5)
  public void spawncoins()
  {
      GameObject coinhandle;
-     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
      coinhandle.transform.SetParent (GameObject.Find ("Canvas").transform, false);
      coinhandle.transform.localPosition = new Vector3 (0f, -100f, 0f);
      coinhandle.GetComponent<UnityEngine.UI.Text>().text = "+"+coins.ToString("#")+" Coins";
@@ -1849,7 +1849,7 @@ else if(number == 5)
  public void spawnexp()
  {
      GameObject coinhandle;
-     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
      coinhandle.transform.SetParent (GameObject.Find ("Canvas").transform, false);
      coinhandle.transform.localPosition = new Vector3 (0f, -140f, 0f);
      coinhandle.GetComponent<UnityEngine.UI.Text>().text = "+"+expkerroin+" exp";
@@ -1861,7 +1861,7 @@ else if(number == 5)
  public void spawnexp2()
  {
      GameObject coinhandle;
-     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
      coinhandle.transform.SetParent (GameObject.Find ("Canvas").transform, false);
      coinhandle.transform.localPosition = new Vector3 (0f, -140f, 0f);
      coinhandle.GetComponent<UnityEngine.UI.Text>().text = "+"+3*expkerroin+" exp";
@@ -1872,7 +1872,7 @@ else if(number == 5)
  public void spawnexp3()
  {
      GameObject coinhandle;
-     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
      coinhandle.transform.SetParent (GameObject.Find ("Canvas").transform, false);
      coinhandle.transform.localPosition = new Vector3 (0f, -140f, 0f);
      coinhandle.GetComponent<UnityEngine.UI.Text>().text = "+"+5*expkerroin+" exp";
@@ -1918,7 +1918,7 @@ else if(number == 5)
  public void spawncoinslap()
  {
      GameObject coinhandle;
-     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
      coinhandle.transform.SetParent (GameObject.Find ("Canvas").transform, false);
      coinhandle.transform.localPosition = new Vector3 (0f, 220f, 0f);
      coinhandle.GetComponent<UnityEngine.UI.Text>().text = "Laptime: "+laptime.ToString("#")+" S.\n+20k coins";
@@ -1930,7 +1930,7 @@ else if(number == 5)
  public void spawncoinswheelie()
  {
      GameObject coinhandle;
-     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
      coinhandle.transform.SetParent (GameObject.Find ("Canvas").transform, false);
      coinhandle.transform.localPosition = new Vector3 (0f, -220f, 0f);
      coinhandle.GetComponent<UnityEngine.UI.Text>().text = "+200 Near wheelie Coins";
@@ -1941,7 +1941,7 @@ else if(number == 5)
  public void spawnstuntcoins3()
  {
      GameObject coinhandle;
-     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
      coinhandle.transform.SetParent (GameObject.Find ("Canvas").transform, false);
      coinhandle.transform.localPosition = new Vector3 (0f, -160f, 0f);
      coinhandle.GetComponent<UnityEngine.UI.Text>().text = "+50 Clutch bomb!";
@@ -1952,7 +1952,7 @@ else if(number == 5)
  public void spawnstuntcoins5()
  {
      GameObject coinhandle;
-     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
      coinhandle.transform.SetParent (GameObject.Find ("Canvas").transform, false);
      coinhandle.transform.localPosition = new Vector3 (0f, -160f, 0f);
      coinhandle.GetComponent<UnityEngine.UI.Text>().text = ""+coins+"+ Tail to ground!";
@@ -1963,7 +1963,7 @@ else if(number == 5)
  public void spawncoinspoltto()
  {
      GameObject coinhandle;
-     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+     coinhandle = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
      coinhandle.transform.SetParent (GameObject.Find ("Canvas").transform, false);
      coinhandle.transform.localPosition = new Vector3 (0f, -160f, 0f);
      coinhandle.GetComponent<UnityEngine.UI.Text>().text = "+"+coins.ToString("#")+" Coins";
