@@ -112,33 +112,33 @@ using UnityEngine;
 
  public void createrigid()
  {
-     GameObject handle6;
-     handle6 = Instantiate(playerrigid, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-     handle6.transform.position=GameObject.Find("Player").transform.position;//mopon paikkaan
-     handle6.transform.localEulerAngles=GameObject.Find("Player").transform.localEulerAngles;
+     GameObject rigidplayer;
+     rigidplayer = Instantiate(playerrigid, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+     rigidplayer.transform.position=GameObject.Find("Player").transform.position;//mopon paikkaan
+     rigidplayer.transform.localEulerAngles=GameObject.Find("Player").transform.localEulerAngles;
      GameObject.Find("Player").transform.parent=null;//Irroittaa pelaajan mopon kuskin alta
      GameObject.Find("Player").transform.position=new Vector3(9990f,99990f,99990f);
      GameObject.Find("Player").gameObject.name="Player69";
-     handle6.name="Player";
+     rigidplayer.name="Player";
  }
 
 
  public void createexplosion()
  {
-     GameObject handle6;
-     handle6 = Instantiate(explosion, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-     handle6.transform.position=GameObject.Find("mopo").transform.position;
-     handle6.transform.localEulerAngles=new Vector3(0f,0f,0f);
+     GameObject newexplosion;
+     newexplosion = Instantiate(explosion, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+     newexplosion.transform.position=GameObject.Find("mopo").transform.position;
+     newexplosion.transform.localEulerAngles=new Vector3(0f,0f,0f);
  }
 
 
    public void createenemyexplosion()
  {
-     GameObject handle6;
-     handle6 = Instantiate(explosion, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-     handle6.transform.position=GameObject.Find("enemyplacee").transform.position;
-     handle6.transform.localEulerAngles=new Vector3(0f,0f,0f);
-       handle6.transform.SetParent(GameObject.Find("enemy").transform, true);
+     GameObject newexplosion;
+     newexplosion = Instantiate(explosion, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+     newexplosion.transform.position=GameObject.Find("enemyplacee").transform.position;
+     newexplosion.transform.localEulerAngles=new Vector3(0f,0f,0f);
+       newexplosion.transform.SetParent(GameObject.Find("enemy").transform, true);
  }
 
 
@@ -215,83 +215,83 @@ public void restartmopo()
 
     if (moponumero == 0)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo1manki"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo1manki"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
 
        GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
     }
     else if (moponumero == 1)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo2isorengasmopo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo2isorengasmopo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
 
        GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
     }
     else if (moponumero == 2)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo3kevari1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo3kevari1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
 
        GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
     }
     else if (moponumero == 3)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo5cross"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo5cross"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
     }
     else if (moponumero == 4)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo4streetbike600cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo4streetbike600cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
     }
     else if (moponumero == 5)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo6fighter"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo6fighter"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
     }
      else if (moponumero == 6)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo7r1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo7r1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
     }
      else if (moponumero == 7)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo8harley"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo8harley"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
 
       GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
     }
      else if (moponumero == 8)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo9busa"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo9busa"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
     }
      else if (moponumero == 9)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo10turbinebike"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo10turbinebike"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
     }
      else if (moponumero == 10)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo11dragbike"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo11dragbike"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
     }
      else if (moponumero == 11)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo12dragbike2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo12dragbike2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
     }
         GameObject.Find("Main Camera").SendMessage("findparts2");
         gameObject.SendMessage("changeparts3");
@@ -626,83 +626,83 @@ void Start()
 
     if (moponumero == 0)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo1manki"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo1manki"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
 
        GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
     }
     else if (moponumero == 1)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo2isorengasmopo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo2isorengasmopo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
 
        GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
     }
     else if (moponumero == 2)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo3kevari1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo3kevari1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
 
        GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
     }
     else if (moponumero == 3)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo5cross"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo5cross"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
     }
     else if (moponumero == 4)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo4streetbike600cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo4streetbike600cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
     }
     else if (moponumero == 5)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo6fighter"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo6fighter"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
     }
      else if (moponumero == 6)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo7r1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo7r1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
     }
      else if (moponumero == 7)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo8harley"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo8harley"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
 
        GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
     }
      else if (moponumero == 8)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo9busa"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo9busa"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
     }
      else if (moponumero == 9)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo10turbinebike"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo10turbinebike"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
     }
      else if (moponumero == 10)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo11dragbike"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo11dragbike"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
     }
      else if (moponumero == 11)
     {
-       GameObject handle6;
-       handle6 = Instantiate(Resources.Load("mopo12dragbike2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-       handle6.transform.localPosition=GameObject.Find("spawnplace").transform.position; handle6.transform.localEulerAngles=new Vector3(0f,90f,0f); handle6.name= "mopo";
+       GameObject newbike;
+       newbike = Instantiate(Resources.Load("mopo12dragbike2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+       newbike.transform.localPosition=GameObject.Find("spawnplace").transform.position; newbike.transform.localEulerAngles=new Vector3(0f,90f,0f); newbike.name= "mopo";
     }
 
 
