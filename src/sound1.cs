@@ -49,22 +49,22 @@ public class sound1 : MonoBehaviour
     }
     public void soitaennatys()
     {
-        // The int overload of Random.Range excludes the maximum, so a is 0 to 4; 1, 2 and 3 pick
+        // The int overload of Random.Range excludes the maximum, so randomclip is 0 to 4; 1, 2 and 3 pick
         // one clip each, while 0 and 4 both reach the else branch, so record4 plays with chance 2
         // in 5.
-        int a = UnityEngine.Random.Range(0, 5);
+        int randomclip = UnityEngine.Random.Range(0, 5);
         GetComponent<AudioSource>().loop = false;
         GetComponent<AudioSource>().Stop();
         transform.GetComponent<AudioSource>().pitch = 1f;
-        if (a == 1)
+        if (randomclip == 1)
         {
             GetComponent<AudioSource>().PlayOneShot(record2);
         }
-        else if (a == 2)
+        else if (randomclip == 2)
         {
             GetComponent<AudioSource>().PlayOneShot(record);
         }
-        else if (a == 3)
+        else if (randomclip == 3)
         {
             GetComponent<AudioSource>().PlayOneShot(record3);
         }
@@ -82,9 +82,9 @@ public class sound1 : MonoBehaviour
     {
         // Random.Range(0, 2) yields 0 or 1 with equal chance; unlike most methods here, this one
         // does not stop a running loop, only resets its pitch.
-        int a = UnityEngine.Random.Range(0, 2);
+        int randomclip = UnityEngine.Random.Range(0, 2);
         transform.GetComponent<AudioSource>().pitch = 1f;
-        if (a == 1)
+        if (randomclip == 1)
         {
             GetComponent<AudioSource>().PlayOneShot(kissa1);
         }
@@ -99,9 +99,9 @@ public class sound1 : MonoBehaviour
 
     public void soitapossu()
     {
-        int a = UnityEngine.Random.Range(0, 2);
+        int randomclip = UnityEngine.Random.Range(0, 2);
         transform.GetComponent<AudioSource>().pitch = 1f;
-        if (a == 1)
+        if (randomclip == 1)
         {
             GetComponent<AudioSource>().PlayOneShot(possu1);
         }
