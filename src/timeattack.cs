@@ -163,13 +163,13 @@ public class timeattack : MonoBehaviour {
         mopo = GameObject.Find("Body");
         }
         catch { }
-        var clone2 = Instantiate(ghostt, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        var clone = Instantiate(ghostt, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
         // The ghost starts at a fixed spot facing 90 degrees about y; with a replay loaded it is
         // moved 1 unit behind the bike on z instead.
-        clone2.transform.position = new Vector3(11340.8f, 4.12f, 108.3F);
-        clone2.transform.localEulerAngles = new Vector3(0, 90, 0);
-        clone2.gameObject.name = "ghost";
-        ghostt = clone2;
+        clone.transform.position = new Vector3(11340.8f, 4.12f, 108.3F);
+        clone.transform.localEulerAngles = new Vector3(0, 90, 0);
+        clone.gameObject.name = "ghost";
+        ghostt = clone;
         if (ennatyspaikat.Count > 0) { 
         ghostt.transform.position = mopo.transform.position + new Vector3(0, 0, -1);
         }
