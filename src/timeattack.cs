@@ -168,7 +168,7 @@ public class timeattack : MonoBehaviour {
         // moved 1 unit behind the bike on z instead.
         clone.transform.position = new Vector3(11340.8f, 4.12f, 108.3F);
         clone.transform.localEulerAngles = new Vector3(0, 90, 0);
-        clone.gameObject.name = "ghost";
+        clone.name = "ghost";
         ghostt = clone;
         if (ennatyspaikat.Count > 0) { 
         ghostt.transform.position = mopo.transform.position + new Vector3(0, 0, -1);
