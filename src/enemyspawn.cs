@@ -278,97 +278,97 @@ public class enemyspawn : MonoBehaviour
 
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint1;
+respawn.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint1;
 }
 		}else if(color[challengenumber] == 2 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint2;
+respawn.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint2;
 }
 		} else if(color[challengenumber] == 3 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint3;
+respawn.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint3;
 }
 		} else if(color[challengenumber] == 4 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint4;
+respawn.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint4;
 }
 		} else if(color[challengenumber] == 5 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint5;
+respawn.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint5;
 }
 		}else if(color[challengenumber] == 6 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint6;
+respawn.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint6;
 }
 		} else if(color[challengenumber] == 7 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint7;
+respawn.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint7;
 }
 		} else if(color[challengenumber] == 8 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint8;
+respawn.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint8;
 }
 		} else if(color[challengenumber] == 9 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint9;
+respawn.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint9;
 }
 		}else if(color[challengenumber] == 10 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint10;
+respawn.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint10;
 }
 		} else if(color[challengenumber] == 11 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint11;
+respawn.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint11;
 }
 		} else if(color[challengenumber] == 12 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint12;
+respawn.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint12;
 }
 		} else if(color[challengenumber] == 13 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint13;
+respawn.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint13;
 }
 		} else if(color[challengenumber] == 14 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint14;
+respawn.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint14;
 }
 		} else if(color[challengenumber] == 15 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint15;
+respawn.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint15;
 }
 		} else {
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint16;
+respawn.GetComponent<Renderer>().material = GameObject.Find("savepaintbutton").GetComponent<sliderpaintchange>().specialpaint16;
 }
 		}}
 		else {
@@ -376,97 +376,97 @@ respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("savepain
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint1;
+respawn.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint1;
 }
 		}else if(color[challengenumber] == 2 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint2;
+respawn.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint2;
 }
 		} else if(color[challengenumber] == 3 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint3;
+respawn.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint3;
 }
 		} else if(color[challengenumber] == 4 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint4;
+respawn.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint4;
 }
 		} else if(color[challengenumber] == 5 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint5;
+respawn.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint5;
 }
 		}else if(color[challengenumber] == 6 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint6;
+respawn.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint6;
 }
 		} else if(color[challengenumber] == 7 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint7;
+respawn.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint7;
 }
 		} else if(color[challengenumber] == 8 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint8;
+respawn.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint8;
 }
 		} else if(color[challengenumber] == 9 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint9;
+respawn.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint9;
 }
 		}else if(color[challengenumber] == 10 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint10;
+respawn.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint10;
 }
 		} else if(color[challengenumber] == 11 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint11;
+respawn.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint11;
 }
 		} else if(color[challengenumber] == 12 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint12;
+respawn.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint12;
 }
 		} else if(color[challengenumber] == 13 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint13;
+respawn.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint13;
 }
 		} else if(color[challengenumber] == 14 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint14;
+respawn.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint14;
 }
 		} else if(color[challengenumber] == 15 ){
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint15;
+respawn.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint15;
 }
 		} else {
 			respawns = GameObject.FindGameObjectsWithTag("vastusbody");
 			foreach (GameObject respawn in respawns)
 {
-respawn.gameObject.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint16;
+respawn.GetComponent<Renderer>().material = GameObject.Find("bikespawn").GetComponent<bikespawn>().specialpaint16;
 }
 		}
 		}
