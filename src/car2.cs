@@ -48,10 +48,10 @@ public class car2 : MonoBehaviour {
 			// The distance is per fixed step rather than scaled by time, so the speed follows the
 			// physics step rate.
 			transform.Translate(Vector3.right *-0.4f);
-			transform.GetChild (0).transform.GetChild (4).Rotate (-5, 0, 0);
-			transform.GetChild (0).transform.GetChild (1).Rotate (-5, 0, 0);
-			transform.GetChild (0).transform.GetChild (2).Rotate (-5, 0, 0);
-			transform.GetChild (0).transform.GetChild (3).Rotate (-5, 0, 0);
+			transform.GetChild (0).GetChild (4).Rotate (-5, 0, 0);
+			transform.GetChild (0).GetChild (1).Rotate (-5, 0, 0);
+			transform.GetChild (0).GetChild (2).Rotate (-5, 0, 0);
+			transform.GetChild (0).GetChild (3).Rotate (-5, 0, 0);
 		}
 	}
 }
