@@ -11,9 +11,9 @@ public class pyoriirengas : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-         transform.GetChild(0).transform.Rotate(10,0,10);
-         transform.GetChild(1).transform.Rotate(10,0,10);
-         transform.GetChild(2).transform.Rotate(10,0,10);
+         transform.GetChild(0).Rotate(10,0,10);
+         transform.GetChild(1).Rotate(10,0,10);
+         transform.GetChild(2).Rotate(10,0,10);
 
     }
 }
