@@ -20,22 +20,22 @@ public class kavelijarigidbody : MonoBehaviour
 	{
 		// The force is the negated world up vector times speed times 5, applied in local space; at
 		// speed 10 its magnitude is 50.
-		gameObject.transform.GetChild(0).transform.GetChild(1).transform.GetComponent<Rigidbody>().AddRelativeForce(gameObject.transform.up*-GameObject.Find("mopo").GetComponent<BikeControl>().speed*5,ForceMode.Impulse);
+		gameObject.transform.GetChild(0).GetChild(1).GetComponent<Rigidbody>().AddRelativeForce(gameObject.transform.up*-GameObject.Find("mopo").GetComponent<BikeControl>().speed*5,ForceMode.Impulse);
 
 		// Gravity stays off for the first 0.2 seconds, so the kick alone moves the part at first.
 		yield return new WaitForSeconds(0.2f);
 
-		gameObject.transform.GetChild(0).transform.GetChild(1).transform.GetComponent<Rigidbody>().useGravity=true;
+		gameObject.transform.GetChild(0).GetChild(1).GetComponent<Rigidbody>().useGravity=true;
 
-		gameObject.transform.GetChild(0).transform.GetChild(1).transform.GetChild(0).transform.transform.GetComponent<Rigidbody>().useGravity=true;
+		gameObject.transform.GetChild(0).GetChild(1).GetChild(0).GetComponent<Rigidbody>().useGravity=true;
 
-		gameObject.transform.GetChild(0).transform.GetChild(1).transform.GetChild(0).transform.GetChild(0).transform.transform.GetComponent<Rigidbody>().useGravity=true;
+		gameObject.transform.GetChild(0).GetChild(1).GetChild(0).GetChild(0).GetComponent<Rigidbody>().useGravity=true;
 
-		gameObject.transform.GetChild(0).transform.GetChild(1).transform.transform.GetChild(1).transform.transform.GetComponent<Rigidbody>().useGravity=true;
+		gameObject.transform.GetChild(0).GetChild(1).GetChild(1).GetComponent<Rigidbody>().useGravity=true;
 
-		gameObject.transform.GetChild(0).transform.GetChild(1).transform.transform.GetChild(1).GetChild(0).transform.GetComponent<Rigidbody>().useGravity=true;
+		gameObject.transform.GetChild(0).GetChild(1).GetChild(1).GetChild(0).GetComponent<Rigidbody>().useGravity=true;
 
-		gameObject.transform.GetChild(0).transform.GetChild(1).transform.transform.GetChild(2).transform.GetComponent<Rigidbody>().useGravity=true;
+		gameObject.transform.GetChild(0).GetChild(1).GetChild(2).GetComponent<Rigidbody>().useGravity=true;
 
 			
 	}
