@@ -35,11 +35,11 @@ public GameObject roadblock;
 
 		if (lane == 0)
 		{
-		roadblock = transform.parent.transform.GetChild(0).GetChild(0).gameObject;
+		roadblock = transform.parent.GetChild(0).GetChild(0).gameObject;
 		}
 		else
 		{
-        roadblock = transform.parent.transform.GetChild(0).GetChild(0).gameObject;
+        roadblock = transform.parent.GetChild(0).GetChild(0).gameObject;
 		}
 	
 
@@ -57,13 +57,13 @@ public GameObject roadblock;
         // carries this checkpoint ahead of the bike too, so it fires once per pass.
         if (mopo.transform.position.x - 50 > transform.position.x)
         {
-				transform.parent.transform.position = new Vector3(transform.parent.transform.position.x + 1199, transform.parent.transform.position.y, transform.parent.transform.position.z);
+				transform.parent.position = new Vector3(transform.parent.position.x + 1199, transform.parent.position.y, transform.parent.position.z);
 			if (mopo.GetComponent<BikeControl>().mytime > 500 || mopo.GetComponent<BikeControl>().suttauslaskuri2 > 500)
 			{
-				transform.parent.transform.GetChild(1).gameObject.SetActive(true);
+				transform.parent.GetChild(1).gameObject.SetActive(true);
 			} else
 			{
-				transform.parent.transform.GetChild(1).gameObject.SetActive(false);
+				transform.parent.GetChild(1).gameObject.SetActive(false);
 			}
 			}
         }
