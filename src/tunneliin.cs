@@ -18,7 +18,7 @@ public int hitted;
             hitted = 1;
             var clone = Instantiate(autot, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
             clone.transform.position = GameObject.Find("carplace").transform.position;
-            clone.gameObject.name = "cars";
+            clone.name = "cars";
         }
     }
 	
