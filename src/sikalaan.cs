@@ -15,9 +15,9 @@ public class sikalaan : MonoBehaviour
     {
 		if(hitted==0){
 			hitted=1;
-			GameObject k=Instantiate(pigsss, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-			k.transform.position=GameObject.Find("pigplace").transform.position;
-			k.name="pigs";
+			GameObject clone=Instantiate(pigsss, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+			clone.transform.position=GameObject.Find("pigplace").transform.position;
+			clone.name="pigs";
 		}
 		
 	
