@@ -5,8 +5,7 @@ public class showmopot : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		int a = Random.Range(0,2);
-		if (a == 0) {
+		if (Random.Range(0,2) == 0) {
 			gameObject.transform.GetChild (0).gameObject.SetActive (true);
 		} else {
 			gameObject.transform.GetChild (1).gameObject.SetActive (true);
