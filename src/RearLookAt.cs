@@ -11,8 +11,7 @@ public class RearLookAt : MonoBehaviour {
     void Update () {
 
         Vector3 relPos = transform.localPosition - target.localPosition;
-        Quaternion x = Quaternion.LookRotation(relPos + position);
 
-        transform.localRotation = x;
+        transform.localRotation = Quaternion.LookRotation(relPos + position);
     }
 }
