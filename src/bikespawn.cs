@@ -301,9 +301,9 @@ public void restartmopo()
           if(PlayerPrefs.GetInt("paintmopo"+moponumero)==1)
           {
               respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-              foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+              foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
               {
-                  file.gameObject.GetComponent<Renderer>().material = specialpaint1;
+                  respawn.GetComponent<Renderer>().material = specialpaint1;
               }
 
           }
@@ -311,63 +311,63 @@ public void restartmopo()
           else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==2)
           {
               respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-              foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+              foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
               {
-                  file.gameObject.GetComponent<Renderer>().material = specialpaint2;
+                  respawn.GetComponent<Renderer>().material = specialpaint2;
               }
           }
 
           else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==3)
           {
               respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-              foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+              foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
               {
-                  file.gameObject.GetComponent<Renderer>().material = specialpaint3;
+                  respawn.GetComponent<Renderer>().material = specialpaint3;
               }
           }
 
           else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==4)
           {
              respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-              foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+              foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
               {
-                  file.gameObject.GetComponent<Renderer>().material = specialpaint4;
+                  respawn.GetComponent<Renderer>().material = specialpaint4;
               }
           }
 
           else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==5)
           {
               respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-              foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+              foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
               {
-                  file.gameObject.GetComponent<Renderer>().material = specialpaint5;
+                  respawn.GetComponent<Renderer>().material = specialpaint5;
               }
           }
 
           else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==6)
           {
               respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-              foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+              foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
               {
-                  file.gameObject.GetComponent<Renderer>().material = specialpaint6;
+                  respawn.GetComponent<Renderer>().material = specialpaint6;
               }
           }
 
           else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==7)
           {
               respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-              foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+              foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
               {
-                  file.gameObject.GetComponent<Renderer>().material = specialpaint7;
+                  respawn.GetComponent<Renderer>().material = specialpaint7;
               }
           }
 
           else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==8)
           {
               respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-              foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+              foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
               {
-                  file.gameObject.GetComponent<Renderer>().material = specialpaint8;
+                  respawn.GetComponent<Renderer>().material = specialpaint8;
               }
 
           }
@@ -375,72 +375,72 @@ public void restartmopo()
           else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==9)
           {
               respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-              foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+              foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
               {
-                  file.gameObject.GetComponent<Renderer>().material = specialpaint9;
+                  respawn.GetComponent<Renderer>().material = specialpaint9;
               }
           }
 
           else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==10)
           {
               respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-              foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+              foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
               {
-                  file.gameObject.GetComponent<Renderer>().material = specialpaint10;
+                  respawn.GetComponent<Renderer>().material = specialpaint10;
               }
           }
 
           else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==11)
           {
               respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-              foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+              foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
               {
-                  file.gameObject.GetComponent<Renderer>().material = specialpaint11;
+                  respawn.GetComponent<Renderer>().material = specialpaint11;
               }
           }
 
           else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==12)
           {
               respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-              foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+              foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
               {
-                  file.gameObject.GetComponent<Renderer>().material = specialpaint12;
+                  respawn.GetComponent<Renderer>().material = specialpaint12;
               }
           }
 
           else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==13)
           {
               respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-              foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+              foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
               {
-                  file.gameObject.GetComponent<Renderer>().material = specialpaint13;
+                  respawn.GetComponent<Renderer>().material = specialpaint13;
               }
           }
 
           else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==14)
           {
               respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-              foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+              foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
               {
-                  file.gameObject.GetComponent<Renderer>().material = specialpaint14;
+                  respawn.GetComponent<Renderer>().material = specialpaint14;
               }
           }
 
           else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==15)
           {
               respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-              foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+              foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
               {
-                  file.gameObject.GetComponent<Renderer>().material = specialpaint15;
+                  respawn.GetComponent<Renderer>().material = specialpaint15;
               }
           }
 
           else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==16)
           {
               respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-              foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+              foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
               {
-                  file.gameObject.GetComponent<Renderer>().material = specialpaint16;
+                  respawn.GetComponent<Renderer>().material = specialpaint16;
               }
           }
 
@@ -716,9 +716,9 @@ void Start()
            if(PlayerPrefs.GetInt("paintmopo"+moponumero)==1)
            {
                respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-               foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+               foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
                {
-                   file.gameObject.GetComponent<Renderer>().material = specialpaint1;
+                   respawn.GetComponent<Renderer>().material = specialpaint1;
                }
 
            }
@@ -726,63 +726,63 @@ void Start()
            else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==2)
            {
                respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-               foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+               foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
                {
-                   file.gameObject.GetComponent<Renderer>().material = specialpaint2;
+                   respawn.GetComponent<Renderer>().material = specialpaint2;
                }
            }
 
            else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==3)
            {
                respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-               foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+               foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
                {
-                   file.gameObject.GetComponent<Renderer>().material = specialpaint3;
+                   respawn.GetComponent<Renderer>().material = specialpaint3;
                }
            }
 
            else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==4)
            {
               respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-               foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+               foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
                {
-                   file.gameObject.GetComponent<Renderer>().material = specialpaint4;
+                   respawn.GetComponent<Renderer>().material = specialpaint4;
                }
            }
 
            else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==5)
            {
                respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-               foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+               foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
                {
-                   file.gameObject.GetComponent<Renderer>().material = specialpaint5;
+                   respawn.GetComponent<Renderer>().material = specialpaint5;
                }
            }
 
            else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==6)
            {
                respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-               foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+               foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
                {
-                   file.gameObject.GetComponent<Renderer>().material = specialpaint6;
+                   respawn.GetComponent<Renderer>().material = specialpaint6;
                }
            }
 
            else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==7)
            {
                respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-               foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+               foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
                {
-                   file.gameObject.GetComponent<Renderer>().material = specialpaint7;
+                   respawn.GetComponent<Renderer>().material = specialpaint7;
                }
            }
 
            else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==8)
            {
                respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-               foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+               foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
                {
-                   file.gameObject.GetComponent<Renderer>().material = specialpaint8;
+                   respawn.GetComponent<Renderer>().material = specialpaint8;
                }
 
            }
@@ -790,72 +790,72 @@ void Start()
            else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==9)
            {
                respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-               foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+               foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
                {
-                   file.gameObject.GetComponent<Renderer>().material = specialpaint9;
+                   respawn.GetComponent<Renderer>().material = specialpaint9;
                }
            }
 
            else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==10)
            {
                respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-               foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+               foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
                {
-                   file.gameObject.GetComponent<Renderer>().material = specialpaint10;
+                   respawn.GetComponent<Renderer>().material = specialpaint10;
                }
            }
 
            else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==11)
            {
                respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-               foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+               foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
                {
-                   file.gameObject.GetComponent<Renderer>().material = specialpaint11;
+                   respawn.GetComponent<Renderer>().material = specialpaint11;
                }
            }
 
            else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==12)
            {
                respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-               foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+               foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
                {
-                   file.gameObject.GetComponent<Renderer>().material = specialpaint12;
+                   respawn.GetComponent<Renderer>().material = specialpaint12;
                }
            }
 
            else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==13)
            {
                respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-               foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+               foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
                {
-                   file.gameObject.GetComponent<Renderer>().material = specialpaint13;
+                   respawn.GetComponent<Renderer>().material = specialpaint13;
                }
            }
 
            else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==14)
            {
                respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-               foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+               foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
                {
-                   file.gameObject.GetComponent<Renderer>().material = specialpaint14;
+                   respawn.GetComponent<Renderer>().material = specialpaint14;
                }
            }
 
            else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==15)
            {
                respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-               foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+               foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
                {
-                   file.gameObject.GetComponent<Renderer>().material = specialpaint15;
+                   respawn.GetComponent<Renderer>().material = specialpaint15;
                }
            }
 
            else if(PlayerPrefs.GetInt("paintmopo"+moponumero)==16)
            {
                respawns = GameObject.FindGameObjectsWithTag("body");// Assigns all object with this tag to targets array
-               foreach (GameObject file in respawns)// Retrieves each item in objects array, storing values in new variable: file
+               foreach (GameObject respawn in respawns)// Retrieves each item in objects array, storing values in new variable: respawn
                {
-                   file.gameObject.GetComponent<Renderer>().material = specialpaint16;
+                   respawn.GetComponent<Renderer>().material = specialpaint16;
                }
            }
 
